@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JalteTor.Harmony {
+    /// <summary>
+    /// Holds a native pointer without owning it.
+    /// </summary>
+    public class SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t {
+        private HandleRef swigCPtr;
+        internal SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t(IntPtr cPtr, bool futureUse) {
+            swigCPtr = new HandleRef(this, cPtr);
+        }
+        /// <summary>
+        /// Subclasses start with a zero handle.
+        /// </summary>
+        protected SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t() {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
+        }
+        /// <summary>
+        /// Null maps to a zero handle.
+        /// </summary>
+        internal static HandleRef getCPtr(SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t obj) => obj == null ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JalteTor.Harmony {
+    /// <summary>
+    /// Opaque pointer holder. It never frees the pointer.
+    /// </summary>
+    public class SWIGTYPE_p_std__wstring {
+        private HandleRef swigCPtr;
+        internal SWIGTYPE_p_std__wstring(IntPtr cPtr, bool futureUse) {
+            swigCPtr = new HandleRef(this, cPtr);
+        }
+        protected SWIGTYPE_p_std__wstring() {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
+        }
+        /// <summary>
+        /// Null gives a zero handle.
+        /// </summary>
+        internal static HandleRef getCPtr(SWIGTYPE_p_std__wstring obj) => obj == null ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+}
