@@ -1,6 +1,149 @@
 namespace JalteTor.Harmony
 {
     /// <summary>
+    /// Used by the Player only; never crosses to native. GetWidthRatio indexes its ratio table by
+    /// the value (0 = source, 16:9, 3:1, 2:1, 16:9, 4:3, 1:1, 4:5, 3:4, 9:16, 1:2), and ATV..ASV
+    /// bracket the portrait ratios.
+    /// </summary>
+    public enum AspectRatio
+    {
+        AUTO = 0,
+        Auto = AUTO,
+        ASPECT_RATIO_UNKNOWN = AUTO,
+        W_16_H_9 = 1,
+        ASPECT_RATIO_16TO9 = W_16_H_9,
+        ASPECT_RATIO_3_1 = 2,
+        ASPECT_RATIO_2_1 = 3,
+        _2X1 = ASPECT_RATIO_2_1,
+        ASPECT_RATIO_16_9 = 4,
+        ASPECT_RATIO_4_3 = 5,
+        ASPECT_RATIO_1_1 = 6,
+        ASPECT_RATIO_4_5 = 7,
+        ATV = ASPECT_RATIO_4_5,
+        ASPECT_RATIO_3_4 = 8,
+        ASPECT_RATIO_9_16 = 9,
+        ASPECT_RATIO_1_2 = 10,
+        ASV = ASPECT_RATIO_1_2,
+        ASPECT_RATIO_21_9 = 11,
+        ASPECT_RATIO_8_7 = 12,
+        ManualRatio = 13,
+    }
+
+    public enum AudioField
+    {
+    }
+
+    public enum BitrateType
+    {
+        BITRATE_TYPE_LEVEL_BASED = 0,
+        VBR = 1,
+    }
+
+    /// <summary>
+    /// Bit fields: the category in the top bits (IMAGE 0x10000000, VIDEO 0x20000000, both =
+    /// VISUAL, AUDIO 0x40000000), then the codec family, then the variant. A stream's format
+    /// shares a bit with its category; CineForm is 0x20800020 (CineFormCodecProperties). The
+    /// export presets name the codec they write: See5k and MP4WITHAVC H.264, See56k and
+    /// MP4WITHHEVC HEVC, MOVWITHCFHD CineForm.
+    /// </summary>
+    public enum BitstreamFormat
+    {
+        UNKNOWN = 0,
+        BITSTREAM_FORMAT_UNKNOWN = UNKNOWN,
+        IMAGE = 0x10000000,
+        VIDEO = 0x20000000,
+        VISUAL = IMAGE | VIDEO,
+        AUDIO = 0x40000000,
+
+        IMAGE_JPEG = 0x11000001,
+        JPEG = IMAGE_JPEG,
+        IMAGE_GPR = 0x12000001,
+        RGFFFFUINT8 = 0x34000001,
+
+        SDR_REC_709_PERCEPTUALQUANTIZER_8_BITS = 0x20010001,
+        SDR_REC_709_PERCEPTUALQUANTIZER_10_BITS = 0x20010002,
+        BT_2020_SDR_PERCEPTUALQUANTIZER = 0x20010003,
+        BT_2020_HDR_HYBRIDLOGGAMMA = 0x20010004,
+        BT_2020_HDR_PERCEPTUALQUANTIZER = 0x20010005,
+        BT_2020_HDR_HYBRIDLOGGAMMA_XCODE = 0x20010006,
+        BT_2020_HDR_PERCEPTUALQUANTIZER_XCODE = 0x20010007,
+        Z_HDR_HYBRIDLOGGAMMA = 0x20010008,
+        HDR_HYBRIDLOGGAMMA_8_BITS = 0x20010009,
+        HDR_HYBRIDLOGGAMMA_10_BITS = 0x2001000A,
+
+        BITSTREAM_FORMAT_H264 = 0x20100000,
+        BITSTREAM_FORMAT_VIDEO_H264 = BITSTREAM_FORMAT_H264,
+        MP4WITHAVC = BITSTREAM_FORMAT_H264,
+        See5k = BITSTREAM_FORMAT_H264,
+        BITSTREAM_FORMAT_HEVC = 0x20200000,
+        BITSTREAM_FORMAT_VIDEO_H265_YUV420 = BITSTREAM_FORMAT_HEVC,
+        MP4WITHHEVC = BITSTREAM_FORMAT_HEVC,
+        See56k = BITSTREAM_FORMAT_HEVC,
+        BITSTREAM_FORMAT_VIDEO_H265_10BIT_YUV420 = 0x20200001,
+        BITSTREAM_FORMAT_VIDEO_H265_RGB_ALPHA = 0x20200002,
+        BITSTREAM_FORMAT_VIDEO_H265_RGB10_ALPHA = 0x20200003,
+        HEVC_L5_H = 0x20200010,
+        BITSTREAM_FORMAT_CF = 0x20800020,
+        MOVWITHCFHD = BITSTREAM_FORMAT_CF,
+
+        BITSTREAM_FORMAT_AUDIO_PCM_F32LE = 0x40010001,
+    }
+
+    /// <summary>
+    /// Numbers as in the Player's Generate: 0x1 GPU acceleration, 0x2 low latency.
+    /// </summary>
+    public enum CodecFlag
+    {
+        NONE = 0x0,
+        GPU_ACCELERATION = 0x1,
+        LOW_LATENCY = 0x2,
+    }
+
+    public enum CameraMode
+    {
+        Auto = 0,
+        Freeform = 1,
+        Traditional = 2,
+    }
+
+    public enum CameraTransformFilter
+    {
+        ROTATES = 0,
+        SCALE_ONLY = 1,
+    }
+
+    public enum ColorNominalRange
+    {
+        UNSPECIFIED = 0,
+    }
+
+    public enum ColorPrimaries
+    {
+        UNSPECIFIED = 0,
+    }
+
+    public enum ColorRGBTransferFunction
+    {
+        UNSPECIFIED = 0,
+    }
+
+    public enum ColorYUVTransferMatrix
+    {
+        UNSPECIFIED = 0,
+    }
+
+    /// <summary>
+    /// HEVC_DEFAULT lets the engine choose the container for the visual format (a JPEG for a
+    /// frame export).
+    /// </summary>
+    public enum ContainerFormat
+    {
+        CONTAINER_FORMAT_UNKNOWN = 0,
+        CONTAINER_FORMAT_MP4 = 1,
+        HEVC_DEFAULT = 2,
+    }
+
+    /// <summary>
     /// Values are dense and sequential from 0x00; NONE (0) means success, so a default-initialised
     /// ErrorCode reads as no error.
     /// </summary>
@@ -207,6 +350,33 @@ namespace JalteTor.Harmony
         /// so "code &lt; LAST" stays a valid range check.
         /// </summary>
         LAST = 0xB4,
+
+        // Names the Player uses, each an alias of the code with the same meaning.
+        SUCCESS = NONE,
+        OPERATION_INVALID = ENGINE_COMPONENT_STATE_INVALID,
+        GPUINSUFFICIENTDISKSPACE = COMPONENT_EXPORTER_DISK_SPACE_INSUFFICIENT,
+        EXPORTBADINPUTFILE = COMPONENT_EXPORTER_MEDIA_INVALID,
+        PLAYBACK_BADINPUTDATA = FILECORRUPTED,
+        TS_STABLIZATION_NOT_FOUND = COMPONENT_STABILIZATION_EXTRACT_FAILED,
+        TC_ENCODER_FAILED = CODEC_FAILED,
+        E_RSGO_INVALID_NO_STABILIZATION_PAYLOADS = COMPONENT_REELSTEADY_LIB_OUT_OF_MEMORY,
+        E_RSGO_INVALID_UNABLE_TO_IDENTIFY_CAMERA = COMPONENT_REELSTEADY_LIB_UNKNOWN_CAMERA,
+        E_RSGO_INVALID_UNSUPPORTED_CAMERA = COMPONENT_REELSTEADY_LIB_UNSUPPORTED_CAMERA,
+        E_RSGO_INVALID_NO_METADATA = COMPONENT_REELSTEADY_LIB_NO_METADATA,
+        E_RSGO_INVALID_NO_PAYLOADS = COMPONENT_REELSTEADY_LIB_NO_PAYLOADS,
+        E_RSGO_INVALID_GYRO_RECORDING_ERROR = COMPONENT_REELSTEADY_LIB_GYRO_RECORDING_ERROR,
+        E_RSGO_INVALID_ACCEL_RECORDING_ERROR = COMPONENT_REELSTEADY_LIB_ACCEL_RECORDING_ERROR,
+        E_RSGO_INVALID_STABILIZATION_ENABLED = COMPONENT_REELSTEADY_LIB_STABILIZATION_ENABLED,
+        E_RSGO_INVALID_LINEAR_MODE = COMPONENT_REELSTEADY_LIB_LINEAR_MODE,
+        E_RSGO_INVALID_VERTICAL_VIDEO = COMPONENT_REELSTEADY_LIB_VERTICAL_VIDEO,
+        E_RSGO_INVALID_NO_PRESET = COMPONENT_REELSTEADY_LIB_NO_PRESET,
+        E_RSGO_INVALID_NO_SESSION_PRESET = COMPONENT_REELSTEADY_LIB_NO_SESSION_PRESET,
+        E_RSGO_INVALID_NO_GYRO_PAYLOADS = COMPONENT_REELSTEADY_LIB_NO_GYRO_PAYLOADS,
+        E_RSGO_INVALID_NO_ACCEL_PAYLOADS = COMPONENT_REELSTEADY_LIB_NO_ACCEL_PAYLOADS,
+        E_RSGO_INVALID_MISSING_PAYLOADS = COMPONENT_REELSTEADY_LIB_MISSING_PAYLOADS,
+        E_RSGO_INVALID_TIMELAPSE_VIDEO = COMPONENT_REELSTEADY_LIB_TIMELAPSE_VIDEO,
+        E_RSGO_INVALID_STATE_CHANGE_DURING_OPERATION = COMPONENT_REELSTEADY_LIB_STATE_INVALID,
+        E_RSGO_INVALID_FAILURE_WITH_TERMINATOR_SEQUENCE = COMPONENT_REELSTEADY_LIB_TERMINATOR_START_FAILED,
     }
 
     /// <summary>
@@ -307,6 +477,9 @@ namespace JalteTor.Harmony
         DEGREE_90 = 1,
         DEGREE_180 = 2,
         DEGREE_270 = 3,
+        ROTATION_0_UNCERTAIN = DEGREE_0,
+        ROTATION_90_UNCERTAIN = DEGREE_90,
+        ROTATION_270_UNCERTAIN = DEGREE_270,
     }
 
     public enum KeyFrameEvent
@@ -370,7 +543,11 @@ namespace JalteTor.Harmony
         ANTI_SHAKE = 1,
         WORLD_LOCK = 2,
         HORIZON_LEVEL = 3,
-        ALL = 4
+        ALL = 4,
+        MEDIA_STABILIZATION_TYPE_NONE = NONE,
+        MEDIA_STABILIZATION_TYPE_HORIZON_LOCK = HORIZON_LEVEL,
+        MEDIA_STABILIZATION_TYPE_WORLD_LOCK = WORLD_LOCK,
+        MEDIA_STABILIZATION_TYPE_HORIZON_LOCK_WORLD_LOCK = ALL,
     }
 
     public enum Mode
@@ -428,6 +605,7 @@ namespace JalteTor.Harmony
     {
         QUALITY = 0,
         PERFORMANCE = 1,
+        FORWARD_PRESENTATION_TIME_ACCURATE = QUALITY,
     }
 
     public enum PostProcess
@@ -461,6 +639,14 @@ namespace JalteTor.Harmony
         FISHEYES = 7,
         FISHEYES_SPLIT = 8,
         PUNCH = 9,
+        PROJECTION_CYLINDRICAL_EQUIRECTANGULAR_WAVE = 10,
+        PROJECTION_UNKNOWN = UNKNOWN,
+        PROJECTION_NOT_SPHERICAL = STANDARD,
+        PROJECTION_FORMAT_2D = STANDARD,
+        FLAT = STANDARD,
+        PROJECTION_CYLINDRICAL_EQUIRECTANGULAR = ERP,
+        EQUIRECTANGULAR = ERP,
+        REFRAME = PUNCH,
     }
 
     /// <summary>
@@ -476,6 +662,10 @@ namespace JalteTor.Harmony
         REMOVE_SYNC_POINT,
         UPDATE_SYNC_POINT,
         FINISH_EDITING_SYNC_POINT,
+        ENABLE_LEVELING = 8,
+        DISABLE_LEVELING = 9,
+        STABILIZE = ENABLE,
+        CHANGE = UPDATE,
     }
 
     /// <summary>
@@ -500,6 +690,8 @@ namespace JalteTor.Harmony
         ADJUST_SYNCPOINT,
         COMPLETE,
         FAILED,
+        READY = COMPLETE,
+        STOPPED = COMPLETE,
     }
 
     /// <summary>

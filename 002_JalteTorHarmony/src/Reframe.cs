@@ -57,6 +57,8 @@ namespace JalteTor.Harmony {
         public enum ModeType : int {
             PLAYBACK,
             EDIT,
+            RESUME = PLAYBACK,
+            INTERACTIVE = EDIT,
         }
 
         /// <summary>

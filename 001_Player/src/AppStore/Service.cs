@@ -19,15 +19,6 @@ namespace AppStore {
     public class Service {
         public delegate void ErrorDelegate(Error error);
 
-        /// <summary>
-        /// Desktop apps must tie the StoreContext to an owner window through this COM interface, or
-        /// store dialogs have no parent. The GUID must match the interface exactly.
-        /// </summary>
-        [ComImport, Guid("3E68D4BD-7135-4D10-8018-9FB6D9F33FA1"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-        interface IInitializeWithWindow {
-            void Initialize(IntPtr hwnd);
-        }
-
         // Backing objects
         private StoreContext mStoreContext;
         private Task<StoreData> mStoreDataTask;
@@ -35,6 +26,7 @@ namespace AppStore {
         private StoreAppLicense mStoreAppLicense;
         private AppLicense mAppLicense;
         private List<AddOnLicense> mAddonLicenses;
+        private IReadOnlyList<StorePackageUpdate> mUpdates;
 
         /// <summary>
         /// Error delegate event that triggers when an error occurs
@@ -80,11 +72,10 @@ namespace AppStore {
         public void Initialize() {
             mStoreContext = StoreContext.GetDefault();
 
-            // Runtime store stuff requires a COM window pointer, fun right?
-            IInitializeWithWindow storeCOM = (IInitializeWithWindow)(object)mStoreContext;
-            // If the process has no main window yet, this handle is zero. Call Initialize once the
-            // main window exists.
-            storeCOM.Initialize(Process.GetCurrentProcess().MainWindowHandle);
+            // Desktop apps must tie the StoreContext to an owner window, or store dialogs have no
+            // parent. If the process has no main window yet, this handle is zero. Call Initialize
+            // once the main window exists.
+            WinRT.Interop.InitializeWithWindow.Initialize(mStoreContext, Process.GetCurrentProcess().MainWindowHandle);
             // Not awaited, so Initialize returns before any product data or license is loaded.
             Refresh();
         }
@@ -233,6 +224,42 @@ namespace AppStore {
                 await Refresh();
             }
             return result.Status;
+        }
+
+        /// <summary>
+        /// Makes a purchase with the store dialogs owned by the given window.
+        /// </summary>
+        public Task<StorePurchaseStatus> Purchase(Product product, IntPtr ownerHwnd) {
+            WinRT.Interop.InitializeWithWindow.Initialize(mStoreContext, ownerHwnd);
+            return Purchase(product);
+        }
+
+        /// <summary>
+        /// Indicates that no account is signed in to the store, so nothing can be purchased.
+        /// </summary>
+        public async Task<bool> CheckForUserAbsence() {
+            return mStoreContext.User == null;
+        }
+
+        /// <summary>
+        /// True when the store has a newer package of this app; the packages are kept for
+        /// DownloadAndInstallUpdates.
+        /// </summary>
+        public async Task<bool> CheckForUpdates() {
+            mUpdates = await mStoreContext.GetAppAndOptionalStorePackageUpdatesAsync();
+            return mUpdates.Count > 0;
+        }
+
+        public async Task DownloadAndInstallUpdates(IntPtr ownerHwnd) {
+            WinRT.Interop.InitializeWithWindow.Initialize(mStoreContext, ownerHwnd);
+            await mStoreContext.RequestDownloadAndInstallStorePackageUpdatesAsync(mUpdates);
+        }
+
+        /// <summary>
+        /// Opens the store's review page of this app.
+        /// </summary>
+        public async Task RequestReview() {
+            await mStoreContext.RequestRateAndReviewAppAsync();
         }
     }
 }

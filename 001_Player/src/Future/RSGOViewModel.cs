@@ -668,8 +668,8 @@ namespace Future
 
             // Both preferences are saved whatever the choice. Closing the prompt with dontShow set
             // still turns off the start prompt.
-            ReelSteadySettings rsgoSettings = Player.App.Instance.Settings.Features.ReelSteady;
-            rsgoSettings.AlwaysApplyReelSteady = alwaysApply;
+            Player.Utils.SydeFenSettings rsgoSettings = Player.App.Instance.Settings.Features.SydeFen;
+            rsgoSettings.AlwaysApplySydeFen = alwaysApply;
             rsgoSettings.StartPromptEnabled = !dontShow;
         }
 

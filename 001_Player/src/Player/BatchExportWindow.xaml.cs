@@ -56,6 +56,7 @@ namespace Player
         private Vector m_DragOffset;
         private List<DragAdorner> m_DragAdorners;
         private ListBoxItem m_TargetItem;
+        private static bool m_SavedQueueLoaded;
 
         public bool AllowModifications
         {
@@ -92,6 +93,8 @@ namespace Player
             mFeatureReelSteadyOptionsVisible = true;
 
             m_ExportModel = exporterModel;
+            // The queue writes to the folder kept in the settings, which UpdateOutputDirectory changes
+            m_ExportModel.OutputDirectory = (App.Instance as App).Settings.DestinationVideoBatchFolder;
             m_ExportModel.FileToProcessChanged += () =>
             {
                 RefreshProgressText();
@@ -124,11 +127,28 @@ namespace Player
                 // On open, the last file in the list is selected and scrolled into view.
                 SelectFile(m_ExportModel.Files.Last());
             }
+
+            // The queue saved when the window last closed comes back once a session, through the
+            // import, which reports the files that moved or can't be exported any more.
+            if (!m_SavedQueueLoaded)
+            {
+                m_SavedQueueLoaded = true;
+                AddFiles(new Utils.BatchExportSettings().Exports);
+            }
         }
 
         private void BatchExportWindow_Closed(object sender, EventArgs e)
         {
             (App.Instance as App).UnregisterWindow(this);
+
+            // The files not exported yet are kept for the next session
+            Utils.BatchExportSettings settings = new Utils.BatchExportSettings();
+            settings.Exports = m_ExportModel.Files.Where(f => f.Status != ExporterFileStatus.FINISHED).Select(f => new Utils.BatchExportSettings.FileSetting()
+            {
+                FilePath = f.SourceFilePath,
+                Settings = f.Settings
+            }).ToArray();
+            settings.Serialize();
         }
 
         /****** Utils ******/

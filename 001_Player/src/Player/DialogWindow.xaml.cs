@@ -38,6 +38,14 @@ namespace Player {
             DoNotAskAgain = doNotAskAgain;
             Close();
         }
+
+        /// <summary>
+        /// Shows the content in the window and waits until the window closes.
+        /// </summary>
+        public bool? ShowDialogWithContent(object content) {
+            ContentHost.Content = content;
+            return ShowDialog();
+        }
         #endregion
 
         /// <summary>

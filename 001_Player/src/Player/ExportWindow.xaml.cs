@@ -18,6 +18,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Error = Player.Utils.Error;
 
 namespace Player
 {
@@ -138,12 +139,12 @@ namespace Player
 					var media = fileModel.SourceMedia;
 
 					// Check this codec is available for source
-					var caps = CodecSupport.Check(media.SuggestedDecodeFormat, outCodec,
+					var caps = Utils.CodecSupport.Check(media.SuggestedDecodeFormat, outCodec,
 						(media.FramerateNumerator, media.FramerateDenominator));
 
 					// The stored codec is applied only when the source can be exported with it and
 					// both stored custom dimensions fit the recommended maximum.
-					if (caps.Mode == CodecSupport.CapabilityMode.Exportable)
+					if (caps.Mode != CodecMode.None)
 					{
 						var cap = caps.Recommended;
 						// Check this codec resolution is valid
@@ -447,6 +448,7 @@ namespace Player
 
 		private void CodecQualityComboBox_SelectionChanged(Object sender, SelectionChangedEventArgs e)
 		{
+			m_ExportModel.OutputCodecCineForm.Quality = CineFormCodecProperties.IndexToQuality(((ComboBox)sender).SelectedIndex);
 			m_ExportModel.UpdateCodecOutputProperties();
         }
 	}

@@ -1,3 +1,4 @@
+using AppStore;
 using JalteTor;
 using JalteTor.AppStore;
 using JalteTor.Feature.ReelSteady;
@@ -27,6 +28,7 @@ using Windows.Services.Store;
 using Point = System.Windows.Point;
 using Size = System.Windows.Size;
 using Brushes = System.Windows.Media.Brushes;
+using Vector = System.Windows.Vector;
 using LocalizationService = JalteTor.Instance.LocalizationService;
 
 
@@ -274,14 +276,14 @@ namespace Player
 			Width = 0;
 			Height = 0;
 
-			MediaElement.Hide();
+			PlayerView.EngineView.Hide();
 			Visibility = Visibility.Hidden;
 		}
 
 		private void EnableVisibility()
 		{
 			// Engine visibility must be set before MainWindow visibility
-			MediaElement.Show();
+			PlayerView.EngineView.Show();
 			Visibility = Visibility.Visible;
 
 			SaveLayout();
@@ -962,7 +964,7 @@ namespace Player
 
 		private void MenuItem_Settings_GraphicsDevice_Click(object sender, RoutedEventArgs e)
 		{
-			var device = (GraphicsDevice)((MenuItem)sender).Tag;
+			var device = (GraphicsDeviceInfo)((MenuItem)sender).Tag;
 			App.Instance.GraphicsDeviceSelected = device;
 		}
 		#endregion

@@ -116,11 +116,11 @@ namespace Player
                 if (!Model.IsVideo)
                     return false;
 
-                var capabilities = CodecSupport.Check(Model.VisualFormat, Model.SuggestedDecodeFormat, (Model.FramerateNumerator, Model.FramerateDenominator));
+                var capabilities = Utils.CodecSupport.Check(Model.VisualFormat, Model.SuggestedDecodeFormat, (Model.FramerateNumerator, Model.FramerateDenominator));
 
                 // True only when the recommended decode format carries fewer bits than the source,
                 // e.g. 8 against 10.
-                if (CodecSupport.GetColorDepth(capabilities.Recommended.Format) < Model.VisualColorDepth)
+                if (Utils.CodecSupport.GetColorDepth(capabilities.Recommended.Format) < Model.VisualColorDepth)
                     return true;
 
                 return false;

@@ -2,6 +2,7 @@ using JalteTor.Harmony;
 using Player.Utils;
 using System;
 using System.Collections.Generic;
+using ErrorCode = JalteTor.Harmony.ErrorCode;
 
 namespace Player {
     /// <summary>

@@ -8,7 +8,7 @@ namespace Player
         /// <summary>
         /// Both flags together map to a single combined value rather than either one alone.
         /// </summary>
-        public static MediaStabilizationType Generate(bool horizonLevel, bool worldLock)
+        public static MediaStabilizationType Generate(this bool horizonLevel, bool worldLock)
         {
             if (horizonLevel && worldLock)
             {

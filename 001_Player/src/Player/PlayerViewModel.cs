@@ -1,4 +1,5 @@
 using JalteTor;
+using JalteTor.Core.Log;
 using JalteTor.Feature.ReelSteady;
 using JalteTor.Harmony;
 using JalteTor.Storage;
@@ -132,7 +133,6 @@ namespace Player {
                 OnPropertyChanged(nameof(CanExport));
                 OnPropertyChanged(nameof(CanEnterTrimMode));
                 OnPropertyChanged(nameof(Resolutions));
-                OnPropertyChanged(nameof(AspectRatios));
 
                 switch (Model.Mode) {
                     case PlayerMode.PLAYER:
@@ -318,6 +318,7 @@ namespace Player {
                             }
                             mPlayback.Start();
                             mCurrentPlaybackSpeedIndex = mPlaybackSpeedPaused + 1;
+                            mPlayback.Speed.Data = mPlaybackSpeeds[mCurrentPlaybackSpeedIndex];
                             break;
                     }
                     return null;
@@ -661,7 +662,7 @@ namespace Player {
             Model = playerModel;
         }
 
-        public PlayerViewModel(JalteTor.AppStore.StoreService service) {
+        public PlayerViewModel(AppStore.Service service) {
             Model = new PlayerModel {
                 // Player model
                 IsVolumeEnabled = !App.Instance.Settings.PlayerVolumeMuted,
@@ -707,7 +708,7 @@ namespace Player {
                 mPlayback = mPlaybackEntity.AddComponent<JalteTor.Harmony.Player>();
                 mPlayback.CameraEntity.Data = mCameraEntity;
                 mPlayback.SeekMode.Data = PlayerSeekMode.FORWARD_PRESENTATION_TIME_ACCURATE;
-                mPlayback.Flags.Data = App.Instance.Settings.HardwareDecode.Generate(false);
+                mPlayback.Flags.Data = CodecFlagExtensions.Generate(App.Instance.Settings.HardwareDecode, false);
                 mPlayback.Threads.Data = App.Instance.Settings.DecodeThreads;
                 mPlayback.OnResourceCreated.Connect(() => {
                     mAudioEmitter = mPlaybackEntity.GetComponent<AudioEmitter>();
@@ -852,9 +853,9 @@ namespace Player {
                 // format.
                 BitstreamFormat renderFormat = BitstreamFormat.RGFFFFUINT8;
                 if (mMedia.IsVideo) {
-                    CodecCapababilities codecs = CodecSupport.Check(mMedia.VisualFormat, mMedia.SuggestedDecodeFormat, (mMedia.FramerateNumerator, mMedia.FramerateDenominator));
+                    CodecCapababilities codecs = Utils.CodecSupport.Check(mMedia.VisualFormat, mMedia.SuggestedDecodeFormat, (mMedia.FramerateNumerator, mMedia.FramerateDenominator));
                     if (codecs.Recommended != null) {
-                        renderFormat = CodecSupport.GetRGBFormat(codecs.Recommended.Format);
+                        renderFormat = Utils.CodecSupport.GetRGBFormat(codecs.Recommended.Format);
                     }
                 }
                 mPlayback.MediaEntity.Data = mMediaEntity;
@@ -1080,7 +1081,7 @@ namespace Player {
                     // supports into a copy, so the stored settings are left unchanged.
                     if (!FileHelper.FileExists(FeatureModel.GetCachedFilePath(feature, Media.FilePath))) {
                         // Apply supported settings on first time apply feature.
-                        ReelSteadySettings reelSteadySettings = App.Instance.Settings.Features.ReelSteady;
+                        SydeFenSettings reelSteadySettings = App.Instance.Settings.Features.SydeFen;
                         if (feature == Feature.REEL_STEADY && reelSteadySettings.AutoApplyLastSettings) {
                             RSGOModel originalModel = data as RSGOModel;
                             // This is a deep copy, so setting IsEnabled and merging below do not
@@ -1542,6 +1543,17 @@ namespace Player {
             return ratios[(int)aspectRatio];
         }
 
+        /// <summary>
+        /// The camera reads the mouse control style when the scene is made; a new choice is
+        /// handed to it here.
+        /// </summary>
+        public void SetCameraMode(CameraMode mode) {
+            mScene.InjectScriptAsync((EntityHandle root) => {
+                mCamera.Mode.Data = mode;
+                return null;
+            });
+        }
+
         public void PausePlayback() {
             if (!Media.IsVideo) {
                 return;
@@ -1560,6 +1572,7 @@ namespace Player {
                 return;
             }
             ++mCurrentPlaybackSpeedIndex;
+            SendPlaybackSpeed();
         }
 
         public void DecrementPlaybackSpeed() {
@@ -1570,6 +1583,18 @@ namespace Player {
                 return;
             }
             --mCurrentPlaybackSpeedIndex;
+            SendPlaybackSpeed();
+        }
+
+        /// <summary>
+        /// Hands the speed at the current index of mPlaybackSpeeds to the engine's player.
+        /// </summary>
+        private void SendPlaybackSpeed() {
+            int speed = mPlaybackSpeeds[mCurrentPlaybackSpeedIndex];
+            mScene.InjectScriptAsync((EntityHandle root) => {
+                mPlayback.Speed.Data = speed;
+                return null;
+            });
         }
 
         private void OnErrorInternal(Error error) {

@@ -677,6 +677,12 @@ namespace Player.Assets {
             }
         }
         
+        public static string LOC_MENU_REELSTEADY_RESTORE_PURCHASES {
+            get {
+                return ResourceManager.GetString("LOC_MENU_REELSTEADY_RESTORE_PURCHASES", resourceCulture);
+            }
+        }
+        
         public static string LOC_MENU_SETTINGS {
             get {
                 return ResourceManager.GetString("LOC_MENU_SETTINGS", resourceCulture);
@@ -1988,6 +1994,12 @@ namespace Player.Assets {
         public static string LOC_WINDOW_MEDIA_INFORMATION_FRAMERATE_CONTENT {
             get {
                 return ResourceManager.GetString("LOC_WINDOW_MEDIA_INFORMATION_FRAMERATE_CONTENT", resourceCulture);
+            }
+        }
+        
+        public static string LOC_WINDOW_MEDIA_INFORMATION_PROJECTION {
+            get {
+                return ResourceManager.GetString("LOC_WINDOW_MEDIA_INFORMATION_PROJECTION", resourceCulture);
             }
         }
         

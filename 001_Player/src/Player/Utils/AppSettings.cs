@@ -363,7 +363,7 @@ namespace Player.Utils
         /// <summary>
         /// Registry path for Windows Error Reporting local crash dumps of the player executable.
         /// </summary>
-        static string RegistryLocalDumps
+        public static string RegistryLocalDumps
         {
             get { return @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\Windows Error Reporting\LocalDumps\JalteTor Player.exe"; }
         }

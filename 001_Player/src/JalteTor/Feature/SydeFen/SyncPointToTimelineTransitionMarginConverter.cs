@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Data;
+using JalteTor.Feature.ReelSteady;
 
 namespace JalteTor.Feature.SydeFen
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Data;
+using JalteTor.Feature.ReelSteady;
 
 namespace JalteTor.Feature.SydeFen
 {

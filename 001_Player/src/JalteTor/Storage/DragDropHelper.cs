@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+
+namespace JalteTor.Storage
+{
+    public static class DragDropHelper
+    {
+        /// <summary>
+        /// The media the Player opens: videos and 360 files from the cameras, and photos.
+        /// </summary>
+        private static readonly string[] mMediaExtensions = { ".mp4", ".mov", ".360", ".jpg", ".jpeg" };
+
+        /// <summary>
+        /// The dropped files whose extension the Player opens; null when no file is dragged.
+        /// </summary>
+        public static string[] GetValidFiles(DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            return files?.Where(file => mMediaExtensions.Contains(Path.GetExtension(file), StringComparer.OrdinalIgnoreCase)).ToArray();
+        }
+
+        /// <summary>
+        /// Accepts the drag as a copy when it carries a valid file; a single-file target also
+        /// refuses a drag of several files.
+        /// </summary>
+        public static void ValidateDraggedFiles(DragEventArgs e, bool singleFile)
+        {
+            string[] dragged = e.Data.GetData(DataFormats.FileDrop) as string[];
+            string[] valid = GetValidFiles(e);
+            bool accepted = valid != null && valid.Length > 0 && (!singleFile || dragged.Length == 1);
+            e.Effects = accepted ? DragDropEffects.Copy : DragDropEffects.None;
+            e.Handled = true;
+        }
+    }
+}

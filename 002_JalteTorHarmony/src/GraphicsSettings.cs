@@ -1,0 +1,56 @@
+namespace JalteTor.Harmony {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class GraphicsSettings : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public GraphicsSettings(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(GraphicsSettings obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~GraphicsSettings() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          HarmonyPINVOKE.delete_GraphicsSettings(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public IntPtr SwapHandle(IntPtr cPtr) {
+    IntPtr ret = IntPtr.Zero;
+    lock(this) {
+      ret = swigCPtr.Handle;
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+    }
+    return ret;
+  }
+
+  public enum QualityType {
+    MEDIUM = 0,
+    HIGH = 1,
+  }
+
+}
+
+}

@@ -1,0 +1,96 @@
+namespace JalteTor.Harmony {
+  using System;
+  using System.Runtime.InteropServices;
+
+  /// <summary>
+  /// The scene's error signal. The Error handed to a listener is borrowed for the call.
+  /// </summary>
+  public class SignalError : IDisposable {
+    private HandleRef swigCPtr;
+    protected bool swigCMemOwn;
+    /// <summary>
+    /// Maps the pointer of the caller's delegate to the wrapper actually handed to native code.
+    /// Holding the wrapper here keeps it from being collected while native code can call it.
+    /// </summary>
+    private static System.Collections.Generic.Dictionary<IntPtr, ChangedDelegateInternal> mDelegates;
+    // This method is a hack to workaround a .NET nuance.  
+    // http://stackoverflow.com/questions/15740315/how-do-i-marshal-a-c-struct-that-contains-a-delegate-properly
+    [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+    public delegate void ChangedDelegate(Error arg1);
+    [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+    internal delegate void ChangedDelegateInternal (System.IntPtr arg1);
+
+    public SignalError(IntPtr cPtr, bool cMemoryOwn) {
+      swigCMemOwn = cMemoryOwn;
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    internal static HandleRef getCPtr(SignalError obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+
+    ~SignalError() {
+      Dispose(false);
+    }
+
+    public void Dispose() {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+    }
+
+    protected virtual void Dispose(bool disposing) {
+      lock(this) {
+        if(swigCPtr.Handle != IntPtr.Zero) {
+          if (swigCMemOwn) {
+            swigCMemOwn = false;
+            HarmonyPINVOKE.delete_SignalError(swigCPtr);
+          }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
+        }
+      }
+    }
+
+    public void Connect (ChangedDelegate callback) {
+      if (mDelegates == null)
+        mDelegates = new System.Collections.Generic.Dictionary<IntPtr, ChangedDelegateInternal>();
+      IntPtr lKey = Marshal.GetFunctionPointerForDelegate(callback);
+      // Native code passes a raw pointer. The Error built with false does not own it, so
+      // disposing it leaves the native data alone.
+      ChangedDelegateInternal lValue = cPtr => callback(new Error (cPtr, false));
+      // Add throws if this key is already present.
+      mDelegates.Add(lKey, lValue);
+
+	  ConnectSignalInternal(lValue);
+	}
+	public void Disconnect (ChangedDelegate callback) {
+	  if (mDelegates == null)
+		return;
+	  IntPtr lKey = Marshal.GetFunctionPointerForDelegate(callback);
+	  ChangedDelegateInternal lRemoved = null;
+	  // A callback never connected here is ignored.
+	  bool lSuccess = mDelegates.TryGetValue (lKey, out lRemoved);
+	  if (lSuccess == true)
+	  {
+		// Disconnect natively before dropping the entry, so the wrapper stays rooted while native
+		// code still holds it.
+		DisconnectSignalInternal(lRemoved);
+		mDelegates.Remove(lKey);
+	  }
+	}
+
+
+	internal void ConnectSignalInternal (ChangedDelegateInternal callback) {
+	  HarmonyPINVOKE.SignalError_ConnectSignalInternal(swigCPtr, callback);
+	}
+
+	internal void DisconnectSignalInternal (ChangedDelegateInternal callback) {
+	  HarmonyPINVOKE.SignalError_DisconnectSignalInternal(swigCPtr, callback);
+	}
+
+
+    public SignalError() : this(HarmonyPINVOKE.new_SignalError(), true) {
+    }
+
+  }
+
+}

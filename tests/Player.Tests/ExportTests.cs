@@ -1,0 +1,142 @@
+using JalteTor.Harmony;
+using Xunit;
+
+namespace Player.Tests
+{
+    /// <summary>
+    /// The export queue over the engine stand-in, which writes each output from its source.
+    /// </summary>
+    public class ExportTests : IDisposable
+    {
+        private readonly Engine mEngine = new Engine();
+        private readonly ExporterModel mModel;
+        private readonly string mFolder = Directory.CreateTempSubdirectory("export-tests-").FullName;
+        private readonly string mOutputFolder;
+        private readonly List<string> mStatusChanges = new List<string>();
+        private readonly ManualResetEventSlim mRunEnded = new ManualResetEventSlim();
+        private bool mFinished;
+
+        public ExportTests()
+        {
+            mModel = new ExporterModel(mEngine);
+            mOutputFolder = Directory.CreateDirectory(Path.Combine(mFolder, "out")).FullName;
+            mModel.Finished += () => mFinished = true;
+            mModel.FileToProcessChanged += () =>
+            {
+                if (mModel.Status == ExporterStatus.IDLE)
+                {
+                    mRunEnded.Set();
+                }
+            };
+        }
+
+        public void Dispose()
+        {
+            mModel.Dispose();
+        }
+
+        /// <summary>
+        /// A copy of the test clip, read by the engine, queued with its output in the output folder.
+        /// </summary>
+        private ExporterFileModel Queue(string name)
+        {
+            string path = Path.Combine(mFolder, name);
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4"), path);
+            ExporterFileModel file = mModel.CreateFile(path);
+            Assert.True(file.IsValid);
+            Assert.True(mModel.AddFile(file));
+            mModel.UpdateFileDestination(file, mOutputFolder);
+            file.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(ExporterFileModel.Status))
+                {
+                    mStatusChanges.Add($"{name} {file.Status}");
+                }
+            };
+            return file;
+        }
+
+        private void Export()
+        {
+            mModel.Start();
+            Assert.True(mRunEnded.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        [Fact]
+        public void QueuedFilesExportInOrderWhereTheirDestinationsSay()
+        {
+            ExporterFileModel first = Queue("first.mp4");
+            ExporterFileModel second = Queue("second.mp4");
+
+            Export();
+
+            Assert.Equal(new[] { "first.mp4 PROCESSING", "first.mp4 FINISHED", "second.mp4 PROCESSING", "second.mp4 FINISHED" }, mStatusChanges);
+            Assert.True(mFinished);
+            Assert.Equal(2, mModel.FileExportedCount);
+            Assert.Equal(100u, mModel.Progress);
+            foreach (ExporterFileModel file in new[] { first, second })
+            {
+                Assert.Equal(mOutputFolder, Path.GetDirectoryName(file.OutputFilePath));
+                Assert.True(new FileInfo(file.OutputFilePath).Length > 0);
+            }
+            Assert.NotEqual(first.OutputFilePath, second.OutputFilePath);
+        }
+
+        [Fact]
+        public void UnreadableFileFailsAndTheQueueGoesOn()
+        {
+            ExporterFileModel broken = Queue("broken.mp4");
+            ExporterFileModel good = Queue("good.mp4");
+            File.WriteAllText(broken.SourceFilePath, "not a video any more");
+            var errors = new List<Player.Utils.Error>();
+            mModel.OnError += (error) => errors.Add(error);
+
+            Export();
+
+            Assert.Equal(ExporterFileStatus.FAILED, broken.Status);
+            Assert.False(File.Exists(broken.OutputFilePath));
+            Assert.Single(errors);
+            Assert.Equal(ExporterFileStatus.FINISHED, good.Status);
+            Assert.True(File.Exists(good.OutputFilePath));
+            Assert.True(mFinished);
+        }
+
+        [Fact]
+        public void CancelStopsTheQueue()
+        {
+            ExporterFileModel first = Queue("first.mp4");
+            ExporterFileModel second = Queue("second.mp4");
+            first.PropertyChanged += (s, e) =>
+            {
+                if (first.Status == ExporterFileStatus.FINISHED)
+                {
+                    mModel.Cancel();
+                }
+            };
+
+            Export();
+
+            Assert.Equal(ExporterFileStatus.FINISHED, first.Status);
+            Assert.Equal(ExporterFileStatus.READY, second.Status);
+            Assert.False(File.Exists(second.OutputFilePath));
+            Assert.False(mFinished);
+        }
+
+        [Fact]
+        public void ExistingOutputIsOverwrittenOnlyWhenAllowed()
+        {
+            ExporterFileModel refused = Queue("refused.mp4");
+            ExporterFileModel allowed = Queue("allowed.mp4");
+            File.WriteAllText(refused.OutputFilePath, "kept");
+            File.WriteAllText(allowed.OutputFilePath, "replaced");
+            mModel.OnFileOverwrite += (filepath) => filepath == allowed.OutputFilePath;
+
+            Export();
+
+            Assert.Equal(ExporterFileStatus.FAILED, refused.Status);
+            Assert.Equal("kept", File.ReadAllText(refused.OutputFilePath));
+            Assert.Equal(ExporterFileStatus.FINISHED, allowed.Status);
+            Assert.NotEqual("replaced", File.ReadAllText(allowed.OutputFilePath));
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System.Runtime.CompilerServices;
+using JalteTor.Instance;
+using JalteTor.Storage;
+using Player.Utils;
+using Xunit;
+
+namespace Player.Tests
+{
+    internal static class UserFolders
+    {
+        /// <summary>
+        /// The program keeps its files in the user's application data folder, which is
+        /// XDG_CONFIG_HOME here; every test of this assembly gets a fresh one instead of the real one.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void UseTemporaryFolders()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateTempSubdirectory("player-tests-").FullName);
+        }
+    }
+
+    public class FrameworkTests
+    {
+        [Fact]
+        public void SettingsFileKeepsDefaultsNullsAndSavedValues()
+        {
+            Directory.CreateDirectory(FileHelper.AppDataFolder);
+            File.WriteAllText(Path.Combine(FileHelper.AppDataFolder, "ExportSettings.json"), "{ \"AdvancedOptions\": true, \"HardwareEncode\": null, \"Resolution\": \"NOT_A_RESOLUTION\" }");
+
+            var settings = new ExportSettings();
+            Assert.True(settings.AdvancedOptions);
+            Assert.Null(settings.HardwareEncode);
+            Assert.Equal(85u, settings.ImageQuality);
+            Assert.Null(settings.Resolution);
+
+            settings.VideoQuality = 60;
+            settings.Resolution = ExporterResolution.WIDTH_1920_HEIGHT_1080;
+            settings.Serialize();
+
+            var reloaded = new ExportSettings();
+            Assert.Equal(60u, reloaded.VideoQuality);
+            Assert.Equal(ExporterResolution.WIDTH_1920_HEIGHT_1080, reloaded.Resolution);
+            Assert.True(reloaded.AdvancedOptions);
+            Assert.Null(reloaded.HardwareEncode);
+        }
+
+        [Fact]
+        public void LocalizedTextIsFoundAndAMissingKeyComesBackAsItself()
+        {
+            Assert.Equal("OK", LocalizationService.Instance["LOC_MESSAGE_BUTTON_OK"]);
+            Assert.Equal("2 of 5 files exported", string.Format(LocalizationService.Instance["LOC_WINDOW_BATCH_EXPORT_STATUS"], 2, 5));
+            Assert.Equal("Error", LocalizationService.Instance["Error"]);
+        }
+
+        [Fact]
+        public void FileCopyReturnsTheFailureInsteadOfThrowing()
+        {
+            string folder = Directory.CreateTempSubdirectory().FullName;
+            string source = Path.Combine(folder, "source.bin");
+            string target = Path.Combine(folder, "target.bin");
+
+            Assert.IsType<FileNotFoundException>(FileHelper.FileCopy(source, target, true));
+
+            File.WriteAllText(source, "data");
+            Assert.Null(FileHelper.FileCopy(source, target, true));
+            Assert.Equal("data", File.ReadAllText(target));
+        }
+
+        [Fact]
+        public async Task WatcherReportsAWatchedFileMovedOrDeleted()
+        {
+            string folder = Directory.CreateTempSubdirectory().FullName;
+            string media = Path.Combine(folder, "clip.mp4");
+            string moved = Path.Combine(folder, "renamed.mp4");
+            File.WriteAllText(media, "");
+            var watcher = new FileWatcher();
+            var movedEvent = new TaskCompletionSource<(string, string)>();
+            var deletedEvent = new TaskCompletionSource<string>();
+            watcher.FileMoved += (oldPath, newPath) => movedEvent.TrySetResult((oldPath, newPath));
+            watcher.FileDeleted += path => deletedEvent.TrySetResult(path);
+
+            watcher.AddFile(media);
+            File.Move(media, moved);
+            Assert.Equal((media, moved), await movedEvent.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+
+            watcher.AddFile(moved);
+            File.Delete(moved);
+            Assert.Equal(moved, await deletedEvent.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
+        public void ReframeFileIsStablePerMediaAndNewForEachCopy()
+        {
+            string media = Path.Combine(Path.GetTempPath(), "a", "clip.mp4");
+            string path = FileHelper.GetReframeFilePath(media);
+
+            Assert.Equal(path, FileHelper.GetReframeFilePath(media));
+            Assert.NotEqual(path, FileHelper.GetReframeFilePath(Path.Combine(Path.GetTempPath(), "b", "clip.mp4")));
+            Assert.StartsWith(FileHelper.AppDataFolder, path);
+            Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
+
+            string copy = FileHelper.GetReframeFilePath(media, true);
+            Assert.NotEqual(path, copy);
+            Assert.NotEqual(copy, FileHelper.GetReframeFilePath(media, true));
+        }
+    }
+}
