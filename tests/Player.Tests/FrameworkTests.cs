@@ -9,13 +9,15 @@ namespace Player.Tests
     internal static class UserFolders
     {
         /// <summary>
-        /// The program keeps its files in the user's application data folder, which is
-        /// XDG_CONFIG_HOME here; every test of this assembly gets a fresh one instead of the real one.
+        /// The program and the App Center stand-in keep their files in the user's application data
+        /// folders, XDG_CONFIG_HOME and XDG_DATA_HOME here; the tests get a fresh one instead.
         /// </summary>
         [ModuleInitializer]
         internal static void UseTemporaryFolders()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateTempSubdirectory("player-tests-").FullName);
+            string folder = Directory.CreateTempSubdirectory("player-tests-").FullName;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
         }
     }
 
@@ -25,23 +27,21 @@ namespace Player.Tests
         public void SettingsFileKeepsDefaultsNullsAndSavedValues()
         {
             Directory.CreateDirectory(FileHelper.AppDataFolder);
-            File.WriteAllText(Path.Combine(FileHelper.AppDataFolder, "ExportSettings.json"), "{ \"AdvancedOptions\": true, \"HardwareEncode\": null, \"Resolution\": \"NOT_A_RESOLUTION\" }");
+            File.WriteAllText(Path.Combine(FileHelper.AppDataFolder, "Settings.json"), "{ \"AdviseGraphicsDriverUpdate\": null, \"PlayerVolume\": 0.5 }");
 
-            var settings = new ExportSettings();
-            Assert.True(settings.AdvancedOptions);
-            Assert.Null(settings.HardwareEncode);
-            Assert.Equal(85u, settings.ImageQuality);
-            Assert.Null(settings.Resolution);
+            var settings = new AppSettings();
+            Assert.True(settings.WarnSoftwareDecoder);
+            Assert.Null(settings.AdviseGraphicsDriverUpdate);
+            Assert.Equal(0.5f, settings.PlayerVolume);
 
-            settings.VideoQuality = 60;
-            settings.Resolution = ExporterResolution.WIDTH_1920_HEIGHT_1080;
+            settings.PlayerVolume = 0.25f;
+            settings.RecentFiles.Add("clip.mp4");
             settings.Serialize();
 
-            var reloaded = new ExportSettings();
-            Assert.Equal(60u, reloaded.VideoQuality);
-            Assert.Equal(ExporterResolution.WIDTH_1920_HEIGHT_1080, reloaded.Resolution);
-            Assert.True(reloaded.AdvancedOptions);
-            Assert.Null(reloaded.HardwareEncode);
+            var reloaded = new AppSettings();
+            Assert.Equal(0.25f, reloaded.PlayerVolume);
+            Assert.Equal(new[] { "clip.mp4" }, reloaded.RecentFiles);
+            Assert.Null(reloaded.AdviseGraphicsDriverUpdate);
         }
 
         [Fact]

@@ -258,7 +258,8 @@ namespace AppStore {
         /// <summary>
         /// Opens the store's review page of this app.
         /// </summary>
-        public async Task RequestReview() {
+        public async Task RequestReview(IntPtr ownerHwnd) {
+            WinRT.Interop.InitializeWithWindow.Initialize(mStoreContext, ownerHwnd);
             await mStoreContext.RequestRateAndReviewAppAsync();
         }
     }

@@ -9,8 +9,7 @@ using System.Security.AccessControl;
 namespace Future
 {
     using Player.Utils;
-    using ReelSteadyPanels;
-    using Windows.ApplicationModel;
+    using JalteTor.Feature.ReelSteady;
 
     /// <summary>
     /// Panel view model for the stabilization settings. Edits go into a snapshot-tracked model
@@ -264,6 +263,35 @@ namespace Future
             }
         }
 
+        /// <summary>
+        /// Both are kept in the settings file, so they hold for every media.
+        /// </summary>
+        public bool IsAlwaysApplyReelSteadyEnabled
+        {
+            get
+            {
+                return Player.App.Instance.Settings.Features.SydeFen.AlwaysApplySydeFen;
+            }
+            set
+            {
+                Player.App.Instance.Settings.Features.SydeFen.AlwaysApplySydeFen = value;
+                OnPropertyChanged("IsAlwaysApplyReelSteadyEnabled");
+            }
+        }
+
+        public bool IsAutoApplyLastSettingsEnabled
+        {
+            get
+            {
+                return Player.App.Instance.Settings.Features.SydeFen.AutoApplyLastSettings;
+            }
+            set
+            {
+                Player.App.Instance.Settings.Features.SydeFen.AutoApplyLastSettings = value;
+                OnPropertyChanged("IsAutoApplyLastSettingsEnabled");
+            }
+        }
+
         public bool HasUnappliedSettings
         {
             get
@@ -288,6 +316,37 @@ namespace Future
 
 
         #region Model schema values
+
+        /// <summary>
+        /// Lens correction slider maxima: the standard range and the advanced one.
+        /// </summary>
+        public const float LensCorrectionMax = 100;
+        public const float LensCorrectionMaxAdvanced = 133;
+
+        /// <summary>
+        /// Mirrors a value within [min, max], so 30 over 0..100 gives 70.
+        /// </summary>
+        public static int ReverseSliderValue(int min, int max, int value)
+        {
+            return max - (value - min);
+        }
+
+        /// <summary>
+        /// Shows the engine's ReelSteady state: a failure or an error code makes it UNAVAILABLE
+        /// with that error, a finished run STANDBY, and a run in progress STARTUP.
+        /// </summary>
+        public void UpdateState(JalteTor.Harmony.ReelSteadyState state, JalteTor.Harmony.ErrorCode error)
+        {
+            Error = error;
+            if (state == JalteTor.Harmony.ReelSteadyState.FAILED || error != JalteTor.Harmony.ErrorCode.NONE)
+            {
+                State = RSGOState.UNAVAILABLE;
+            }
+            else
+            {
+                State = state == JalteTor.Harmony.ReelSteadyState.READY ? RSGOState.STANDBY : RSGOState.STARTUP;
+            }
+        }
 
         public RSGOState State
         {
@@ -606,10 +665,12 @@ namespace Future
 
         /// <summary>
         /// Blocks on a modal dialog owned by the main window. Closing it without a choice leaves
-        /// the edits and snapshots untouched.
+        /// the edits and snapshots untouched and answers None; APPLY answers Yes, IGNORE No.
         /// </summary>
-        public void ApplyAdjustmentsPrompt()
+        public System.Windows.MessageBoxResult ApplyAdjustmentsPrompt()
         {
+            System.Windows.MessageBoxResult result = System.Windows.MessageBoxResult.None;
+
             // Create the ApplyAdjustmentsPanel
             ApplyAdjustmentsPanel adjustmentsPanel = new ApplyAdjustmentsPanel();
 
@@ -621,20 +682,8 @@ namespace Future
             // Create an event handler for MakeAdjustmentsChoice
             adjustmentsPanel.MakeChoice += delegate (ApplyAdjustmentChoice choice)
             {
-                switch (choice)
-                {
-                    // The user wants to Apply the changes
-                    case ApplyAdjustmentChoice.APPLY:
-                        Apply();
-                        break;
-
-                    // This restores the last applied changes and clears any snapshots on the stack
-                    case ApplyAdjustmentChoice.IGNORE:
-                        // Restores the pre-edit values and empties the snapshot stack, so
-                        // HasUnappliedSettings becomes false.
-                        mModel.RestoreBottomSnapshot();
-                        break;
-                }
+                result = choice == ApplyAdjustmentChoice.APPLY ? System.Windows.MessageBoxResult.Yes : System.Windows.MessageBoxResult.No;
+                ApplyAdjustmentsMakeChoice(choice);
 
                 // Close the window
                 applyWindow.Close();
@@ -642,6 +691,28 @@ namespace Future
 
             // Show the window as a dialog(blocks parent until window is closed
             applyWindow.ShowDialog();
+            return result;
+        }
+
+        /// <summary>
+        /// Handles the apply prompt's choice, as ApplyReelSteadyMakeChoice does the enable prompt's.
+        /// </summary>
+        public void ApplyAdjustmentsMakeChoice(ApplyAdjustmentChoice choice)
+        {
+            switch (choice)
+            {
+                // The user wants to Apply the changes
+                case ApplyAdjustmentChoice.APPLY:
+                    Apply();
+                    break;
+
+                // This restores the last applied changes and clears any snapshots on the stack
+                case ApplyAdjustmentChoice.IGNORE:
+                    // Restores the pre-edit values and empties the snapshot stack, so
+                    // HasUnappliedSettings becomes false.
+                    mModel.RestoreBottomSnapshot();
+                    break;
+            }
         }
 
         #endregion

@@ -28,8 +28,6 @@ namespace Player
         private static readonly long UPDATE_CHECK_INTERVAL = TimeSpan.TicksPerDay;
 
         private readonly List<Window> mWindows = new List<Window>();
-        private CameraMode mCameraMode;
-        private GraphicsDeviceInfo mGraphicsDeviceSelected;
 
         public static App Instance
         {
@@ -83,10 +81,9 @@ namespace Player
         /// </summary>
         public CameraMode CameraMode
         {
-            get { return mCameraMode; }
+            get { return Settings.CameraMode; }
             set
             {
-                mCameraMode = value;
                 Settings.CameraMode = value;
                 foreach (MainWindow window in mWindows.OfType<MainWindow>())
                 {
@@ -105,10 +102,9 @@ namespace Player
         /// </summary>
         public GraphicsDeviceInfo GraphicsDeviceSelected
         {
-            get { return mGraphicsDeviceSelected; }
+            get { return GraphicsDevices.FirstOrDefault(d => d.Id == Settings.GraphicsDevice); }
             set
             {
-                mGraphicsDeviceSelected = value;
                 Settings.GraphicsDevice = value.Id;
                 Utils.CodecSupport.Clear();
             }
@@ -118,11 +114,13 @@ namespace Player
         {
             Settings = new AppSettings();
             ExportSettings = new ExportSettings();
-            mCameraMode = Settings.CameraMode;
 
             Engine = new Engine();
             Watcher = new FileWatcher();
             AppStoreService = new AppStore.Service();
+            // Each store dialog is given its owner window when it opens, so the store starts
+            // before the first window, whose showing already checks for an update.
+            AppStoreService.Initialize();
             BatchExporter = new ExporterModel(Engine);
             Review = new Review(Settings);
 
@@ -131,9 +129,6 @@ namespace Player
 
             MainWindow window = new MainWindow(e.Args.Length > 0 ? e.Args[0] : null, AppFileContext.NONE);
             window.Show();
-
-            // The store ties its dialogs to the main window, which exists from here.
-            AppStoreService.Initialize();
 
             SendCrashReport(window);
         }
@@ -420,7 +415,10 @@ namespace Player
                 return;
             }
 
-            string dumpFilePath = new DirectoryInfo(dumpFolder).GetFiles("*.dmp").OrderByDescending(f => f.LastWriteTimeUtc).Select(f => f.FullName).FirstOrDefault();
+            // The default folder is shared by every program; the player's dumps are named
+            // "<exe name>.<process id>.dmp" after the key's last part.
+            string dumpPattern = Path.GetFileName(AppSettings.RegistryLocalDumps) + ".*.dmp";
+            string dumpFilePath = new DirectoryInfo(dumpFolder).GetFiles(dumpPattern).OrderByDescending(f => f.LastWriteTimeUtc).Select(f => f.FullName).FirstOrDefault();
             if (dumpFilePath == null)
             {
                 return;

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows;
 using System.Windows.Interop;
 
 namespace Player {
@@ -33,8 +34,14 @@ namespace Player {
             get { return Handle; }
         }
 
+        /// <summary>
+        /// Shows the engine's window unless the element itself is hidden, as it is behind the
+        /// splash view.
+        /// </summary>
         public void Show() {
-            ShowWindow(Handle, SW_SHOW);
+            if (Visibility == Visibility.Visible) {
+                ShowWindow(Handle, SW_SHOW);
+            }
         }
 
         public void Hide() {

@@ -1,13 +1,11 @@
 using JalteTor.Harmony;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace Player {
     /// <summary>
     /// One reframe keyframe as the timeline shows it. The engine's key hands over only its time;
     /// the edit values start at their defaults and are sent with the key on every update.
     /// </summary>
-    public class KeyFrameModel : INotifyPropertyChanged {
+    public class KeyFrameModel : ViewModelBase {
         public ulong TimeUs { get; set; }
         public KeyframeEasing Easing { get; set; }
         public float MotionBlur { get; set; }
@@ -20,18 +18,12 @@ namespace Player {
             get { return mMotionBlurEnabled; }
             set {
                 mMotionBlurEnabled = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(MotionBlurEnabled));
             }
         }
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public KeyFrameModel(Keyframe keyframe) {
             TimeUs = keyframe.presentationTime;
-        }
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null) {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         bool mMotionBlurEnabled;

@@ -2,6 +2,7 @@ using AppStore;
 using JalteTor;
 using JalteTor.AppStore;
 using JalteTor.Feature.ReelSteady;
+using JalteTor.Feature.SydeFen;
 using JalteTor.Harmony;
 using JalteTor.Storage;
 using JalteTor.Utils;

@@ -51,6 +51,7 @@ namespace Player {
             };
             mViewModel.ResetSyncPointsRequested += Scrubber.ResetSyncPoints;
             mReelSteady = new RSGOViewModel(App.Instance.AppStoreService);
+            ConnectReelSteady();
             // MainWindow reads the view model from here right after its own InitializeComponent.
             DataContext = mViewModel;
 
@@ -108,6 +109,7 @@ namespace Player {
             SplashView.Visibility = splash ? Visibility.Visible : Visibility.Collapsed;
             SplashView.IsEnabled = splashEnabled;
             // The engine's window would cover the splash view.
+            EngineView.Visibility = player ? Visibility.Visible : Visibility.Hidden;
             if (player) {
                 EngineView.Show();
             } else {

@@ -1718,7 +1718,21 @@ namespace Player {
             });
         }
 
+        /// <summary>
+        /// Sends the point's offset to ReelSteady, which reports the update through its state.
+        /// </summary>
         public void UpdateSyncPoint(RSGOSyncPointModel syncpoint) {
+            mScene.InjectScriptAsync((EntityHandle root) => {
+                ReelSteady reelSteady = mMediaEntity.GetComponent<ReelSteady>();
+                if (reelSteady == null) {
+                    return null;
+                }
+                Error error = reelSteady.UpdateSyncPoint(syncpoint.FrameIndex, syncpoint.Offset);
+                if (error != null) {
+                    return error;
+                }
+                return null;
+            });
         }
 
         public void RemoveSyncPoint(RSGOSyncPointModel syncpoint) {

@@ -41,7 +41,7 @@ namespace Player
             {
                 case MessageWindow.Choice.YES:
                     mSettings.LastVersionReviewRequested = version;
-                    App.Instance.AppStoreService.RequestReview();
+                    App.Instance.AppStoreService.RequestReview(App.ActiveWindowHandle);
                     break;
                 case MessageWindow.Choice.NO:
                     mSettings.LastVersionReviewRequested = version;

@@ -565,6 +565,21 @@ namespace Player
 
     public bool IsSyncPointAdjusting => Mode == ScrubberMode.SYNC_POINT_ADJUST;
 
+    private bool mAddingSyncPoint;
+
+    /// <summary>
+    /// Called once ReelSteady is idle again. A sync point asked for through ADD_SYNC_POINT is
+    /// then listed, which OnAddSyncPointCompleted reports.
+    /// </summary>
+    public void SyncPointActionFinished()
+    {
+      if (mAddingSyncPoint)
+      {
+        mAddingSyncPoint = false;
+        OnAddSyncPointCompleted?.Invoke();
+      }
+    }
+
     public void ResetSyncPoints()
     {
       SyncPointIndex = -1;
@@ -815,6 +830,7 @@ namespace Player
           // until it is shown again.
           CursorAction = ScrubberAction.NONE;
           CursorActionVisible = false;
+          mAddingSyncPoint = true;
           if (OnAddSyncPointRequested != null)
           {
             OnAddSyncPointRequested(TimeUs);
@@ -822,9 +838,14 @@ namespace Player
           break;
 
         // Success enters adjustment for the current sync point; failure removes it. Both read
-        // SyncPoints[SyncPointIndex].
+        // SyncPoints[SyncPointIndex]. While adjusting, it ends the adjustment: success applies
+        // the offset, failure drops it.
         case ScrubberAction.EDIT_SYNC_POINT:
-          if (success)
+          if (Mode == ScrubberMode.SYNC_POINT_ADJUST)
+          {
+            OnExitAdjustSyncPointRequested?.Invoke(success);
+          }
+          else if (success)
           {
             ActiveSyncPoint = CurrentSyncPoint;
             if (OnEnterAdjustSyncPointRequested != null)

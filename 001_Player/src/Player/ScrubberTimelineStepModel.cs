@@ -1,6 +1,3 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
-
 namespace Player {
     /// <summary>
     /// The timeline's modes. PLAYBACK is the default, so a new ScrubberModel starts in it.
@@ -37,12 +34,12 @@ namespace Player {
     /// One labelled step of the timeline. ScrubberModel reuses these objects and rewrites their
     /// values, so both notify.
     /// </summary>
-    public class ScrubberTimelineStepModel : INotifyPropertyChanged {
+    public class ScrubberTimelineStepModel : ViewModelBase {
         public ulong TimeUs {
             get { return mTimeUs; }
             set {
                 mTimeUs = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(TimeUs));
             }
         }
 
@@ -50,14 +47,8 @@ namespace Player {
             get { return mOffset; }
             set {
                 mOffset = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(Offset));
             }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null) {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         ulong mTimeUs;

@@ -305,6 +305,7 @@ namespace Player.Controls
 
 			if (state == ReelSteadyState.STOPPED)
 			{
+				m_Model.SyncPointActionFinished();
 				if (Mode == ScrubberMode.SYNC_POINT_ADJUST)
 				{
 					Mode = ScrubberMode.SYNC_POINT_PLAYBACK;

@@ -4,6 +4,12 @@ using System.Windows.Controls;
 
 namespace JalteTor.Feature.ReelSteady
 {
+    public enum ApplyAdjustmentChoice
+    {
+        APPLY,
+        IGNORE
+    }
+
     public partial class ApplyAdjustmentsPanel : UserControl
     {
         /// <summary>

@@ -6,6 +6,12 @@ using System.Runtime.CompilerServices;
 
 namespace JalteTor.Feature.ReelSteady
 {
+    public enum ApplyReelSteadyChoice
+    {
+        YES,
+        MAYBE_NEXT_TIME,
+        CLOSE
+    }
  
     /// <summary>
     /// Interaction logic for ApplyReelSteadyPanel.xaml

@@ -1,5 +1,4 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using Player;
 
 namespace JalteTor.Feature.ReelSteady
 {
@@ -17,7 +16,7 @@ namespace JalteTor.Feature.ReelSteady
     /// One ReelSteady sync point on the timeline. The state notifies, since a point shown while
     /// it is being created or deleted changes state in place.
     /// </summary>
-    public class RSGOSyncPointModel : INotifyPropertyChanged
+    public class RSGOSyncPointModel : ViewModelBase
     {
         /// <summary>
         /// Width of the loop played around a sync point while its offset is adjusted, in
@@ -35,22 +34,15 @@ namespace JalteTor.Feature.ReelSteady
             set
             {
                 mState = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(State));
             }
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public RSGOSyncPointModel(ulong frameIndex, ulong centerTimeUs, double offset)
         {
             FrameIndex = frameIndex;
             CenterTimeUs = centerTimeUs;
             Offset = offset;
-        }
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         private ReelSteadySyncPointState mState;

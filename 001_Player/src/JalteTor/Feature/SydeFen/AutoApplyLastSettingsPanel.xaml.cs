@@ -7,6 +7,13 @@ using System.Windows.Controls;
 
 namespace JalteTor.Feature.SydeFen
 {
+	public enum AutoApplyLastSettingsChoice
+	{
+		YES,
+		NO,
+		CLOSE
+	}
+
 	/// <summary>
 	/// Interaction logic for AutoApplyLastSettingsPanel.xaml
 	/// </summary>

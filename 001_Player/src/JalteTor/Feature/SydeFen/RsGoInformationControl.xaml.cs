@@ -64,7 +64,7 @@ namespace JalteTor.Feature.SydeFen
 		}
 
 		public static readonly DependencyProperty SettingProperty =
-			DependencyProperty.Register("MyProperty", typeof(RSGOInformationSetting), typeof(RSGOInformationControl));
+			DependencyProperty.Register("Setting", typeof(RSGOInformationSetting), typeof(RSGOInformationControl));
 
 		private RedeemErrorCode mError;
 

@@ -5,6 +5,8 @@ using System.Windows.Controls;
 using System.Runtime.CompilerServices;
 using System.Windows.Automation;
 using JalteTor.Harmony;
+using Future;
+using Player;
 
 
 namespace JalteTor.Feature.SydeFen
