@@ -49,6 +49,32 @@ public class GraphicsDeviceInfoList : IDisposable {
     return ret;
   }
 
+  /// <summary>
+  /// The items point into the list, so they last as long as it does.
+  /// </summary>
+  public GraphicsDeviceInfo this[int index] {
+    get {
+      return getitem(index);
+    }
+  }
+
+  public int Count {
+    get {
+      return (int)size();
+    }
+  }
+
+  private GraphicsDeviceInfo getitem(int index) {
+    GraphicsDeviceInfo ret = new GraphicsDeviceInfo(HarmonyPINVOKE.GraphicsDeviceInfoList_getitem(swigCPtr, index), false);
+    if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private uint size() {
+    uint ret = HarmonyPINVOKE.GraphicsDeviceInfoList_size(swigCPtr);
+    return ret;
+  }
+
 }
 
 }

@@ -3408,6 +3408,12 @@ class HarmonyPINVOKE {
   [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_delete_GraphicsDeviceInfoList")]
   public static extern void delete_GraphicsDeviceInfoList(global::System.Runtime.InteropServices.HandleRef jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_GraphicsDeviceInfoList_getitem")]
+  public static extern global::System.IntPtr GraphicsDeviceInfoList_getitem(global::System.Runtime.InteropServices.HandleRef jarg1, int jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_GraphicsDeviceInfoList_size")]
+  public static extern uint GraphicsDeviceInfoList_size(global::System.Runtime.InteropServices.HandleRef jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_delete_SharedPtrStreamFormat")]
   public static extern void delete_SharedPtrStreamFormat(global::System.Runtime.InteropServices.HandleRef jarg1);
 

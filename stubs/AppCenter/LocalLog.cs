@@ -14,7 +14,7 @@ namespace Microsoft.AppCenter {
         /// The folder of the log file and of the kept attachments.
         /// </summary>
         internal static string Folder {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AppCenter"); }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "AppCenter"); }
         }
 
         /// <summary>

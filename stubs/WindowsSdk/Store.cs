@@ -1,6 +1,7 @@
 // Stand-in for Windows.Services.Store (the Microsoft Store billing API), which runs on Windows only.
 // It answers unpaid: the catalogue is empty, every purchase answers NotPurchased and every licence is
-// inactive. Only a test's own call (internal members) sets other data.
+// inactive; no update is offered and no review page opens. Only a test's own call (internal members)
+// sets other data.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1046,6 +1046,15 @@ struct ExpectedScene {
     Scene* value = nullptr;
 };
 
+// ---------------------------------------------------------------- graphics devices
+
+/// Nothing is rendered here, so the machine offers one software device.
+struct GraphicsDeviceInfo {
+    uint64_t Id;
+    std::string Label;
+};
+using GraphicsDeviceInfoList = std::vector<GraphicsDeviceInfo>;
+
 // ---------------------------------------------------------------- exported entry points
 
 #define DELETE_API(T) EXPORT void API(delete_##T)(T* p) { delete p; }
@@ -1341,6 +1350,14 @@ EXPORT void API(EntityHandle_RemoveAllChilds)(EntityHandle* h) {
     if (h->entity) h->entity->children.clear();
 }
 DELETE_API(EntityHandle)
+
+// Graphics devices: the items belong to their list.
+EXPORT void* API(GraphicsDevice_List__SWIG_2)() { return new GraphicsDeviceInfoList{{1, "Software"}}; }
+EXPORT uint32_t API(GraphicsDeviceInfoList_size)(GraphicsDeviceInfoList* l) { return (uint32_t)l->size(); }
+EXPORT GraphicsDeviceInfo* API(GraphicsDeviceInfoList_getitem)(GraphicsDeviceInfoList* l, int i) { return &(*l)[i]; }
+DELETE_API(GraphicsDeviceInfoList)
+EXPORT uint64_t API(GraphicsDeviceInfo_Id_get)(GraphicsDeviceInfo* d) { return d->Id; }
+EXPORT char* API(GraphicsDeviceInfo_Label_get)(GraphicsDeviceInfo* d) { return strdup(d->Label.c_str()); }
 
 // Scenes and engine
 EXPORT void* API(new_Engine)() { return new Engine(); }

@@ -278,5 +278,14 @@ namespace JalteTor.Harmony.Tests {
             mScene.OnError.Disconnect(onError);
             Assert.Equal(new[] { ErrorCode.EXPORTBADINPUTFILE }, errors);
         }
+
+        [Fact]
+        public void GraphicsDeviceListGivesEachDeviceWithItsIdAndLabel() {
+            using (GraphicsDeviceInfoList devices = GraphicsDevice.List()) {
+                Assert.Equal(1, devices.Count);
+                Assert.Equal(1ul, devices[0].Id);
+                Assert.Equal("Software", devices[0].Label);
+            }
+        }
     }
 }

@@ -102,13 +102,14 @@ namespace Player.Tests
         }
 
         [Fact]
-        public void CancelStopsTheQueue()
+        public void CancelStopsTheRunningExportAndTheQueue()
         {
             ExporterFileModel first = Queue("first.mp4");
             ExporterFileModel second = Queue("second.mp4");
+            // Progress comes from the engine while the first file is being written
             first.PropertyChanged += (s, e) =>
             {
-                if (first.Status == ExporterFileStatus.FINISHED)
+                if (e.PropertyName == nameof(ExporterFileModel.Progress) && first.Status == ExporterFileStatus.PROCESSING)
                 {
                     mModel.Cancel();
                 }
@@ -116,10 +117,26 @@ namespace Player.Tests
 
             Export();
 
-            Assert.Equal(ExporterFileStatus.FINISHED, first.Status);
+            Assert.Equal(ExporterFileStatus.READY, first.Status);
+            Assert.False(File.Exists(first.OutputFilePath));
             Assert.Equal(ExporterFileStatus.READY, second.Status);
             Assert.False(File.Exists(second.OutputFilePath));
             Assert.False(mFinished);
+        }
+
+        [Fact]
+        public void ReelSteadySettingsGoWithTheExport()
+        {
+            ExporterFileModel file = Queue("steady.mp4");
+            file.Settings.Features.ReelSteady = new RSGOModel { IsEnabled = true, Smoothness = 80 };
+            var errors = new List<Player.Utils.Error>();
+            mModel.OnError += (error) => errors.Add(error);
+
+            Export();
+
+            Assert.Empty(errors);
+            Assert.Equal(ExporterFileStatus.FINISHED, file.Status);
+            Assert.True(File.Exists(file.OutputFilePath));
         }
 
         [Fact]

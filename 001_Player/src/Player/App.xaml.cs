@@ -29,6 +29,11 @@ namespace Player
 
         private readonly List<Window> mWindows = new List<Window>();
 
+        /// <summary>
+        /// The items of GraphicsDevices point into this native list, so it lives as long as the App.
+        /// </summary>
+        private GraphicsDeviceInfoList mGraphicsDeviceList;
+
         public static App Instance
         {
             get { return (App)Current; }
@@ -116,6 +121,12 @@ namespace Player
             ExportSettings = new ExportSettings();
 
             Engine = new Engine();
+            // The menu reads the list when the first window is built.
+            mGraphicsDeviceList = GraphicsDevice.List();
+            for (int i = 0; i < mGraphicsDeviceList.Count; i++)
+            {
+                GraphicsDevices.Add(mGraphicsDeviceList[i]);
+            }
             Watcher = new FileWatcher();
             AppStoreService = new AppStore.Service();
             // Each store dialog is given its owner window when it opens, so the store starts

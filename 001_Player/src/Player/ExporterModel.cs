@@ -551,7 +551,7 @@ namespace Player {
                 exporter.MediaEntity.Data = resourceEntity;
 
                 // ReelSteady, with the settings and cache copied for this export
-                if (settings.Features.ReelSteady != null) {
+                if (settings.Features.ReelSteady != null && settings.Features.ReelSteady.IsEnabled) {
                     SceneHelper.SetEnableFeatureScript(scene, resourceEntity, Feature.REEL_STEADY, true);
                     ReelSteady reelSteady = resourceEntity.GetComponent<ReelSteady>();
                     reelSteady.AutoStart.Data = true;
