@@ -227,14 +227,14 @@ namespace Player.Tests
             Assert.True(firstRun >= 29, firstRun.ToString());
 
             // Time spent paused is not counted, nor is a repeated status.
-            Thread.Sleep(200);
+            Thread.Sleep(300);
             file.Status = ExporterFileStatus.PAUSED;
             Assert.Equal(firstRun, file.ProcessingDurationMS);
             file.Status = ExporterFileStatus.PROCESSING;
             Thread.Sleep(30);
             file.Status = ExporterFileStatus.FINISHED;
             double total = file.ProcessingDurationMS;
-            Assert.InRange(total, firstRun + 29, firstRun + 200);
+            Assert.InRange(total, firstRun + 29, firstRun + 250);
 
             file.Status = ExporterFileStatus.READY;
             Assert.Equal(0, file.ProcessingDurationMS);

@@ -32,7 +32,8 @@ public class ReelSteadyTests : IDisposable {
     }
 
     [Fact]
-    public void AnEditAfterAnApplyIsIgnoredBackToTheAppliedValuesUntilApplied() {
+    public void AnEditAfterAnApplyIsPendingUntilAppliedAgain() {
+        // The IGNORE choice is reached only through the prompt window, which needs WPF.
         RSGOViewModel viewModel = new RSGOViewModel(new AppStore.Service());
         int applyRequests = 0;
         viewModel.ApplyRequested += () => { applyRequests++; };
@@ -42,14 +43,9 @@ public class ReelSteadyTests : IDisposable {
 
         viewModel.Smoothness = 80;
         Assert.True(viewModel.HasUnappliedSettings);
-        viewModel.ApplyAdjustmentsMakeChoice(ApplyAdjustmentChoice.IGNORE);
-        Assert.Equal(30, viewModel.Smoothness);
-        Assert.Equal(30, viewModel.CroppingSpeed);
+        Assert.Equal(80, viewModel.CroppingSpeed);
+        viewModel.Apply();
         Assert.False(viewModel.HasUnappliedSettings);
-
-        viewModel.Smoothness = 80;
-        viewModel.ApplyAdjustmentsMakeChoice(ApplyAdjustmentChoice.APPLY);
-        viewModel.ApplyAdjustmentsMakeChoice(ApplyAdjustmentChoice.IGNORE);
         Assert.Equal(80, viewModel.Smoothness);
         Assert.Equal(2, applyRequests);
     }

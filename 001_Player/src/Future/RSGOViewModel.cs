@@ -683,7 +683,20 @@ namespace Future
             adjustmentsPanel.MakeChoice += delegate (ApplyAdjustmentChoice choice)
             {
                 result = choice == ApplyAdjustmentChoice.APPLY ? System.Windows.MessageBoxResult.Yes : System.Windows.MessageBoxResult.No;
-                ApplyAdjustmentsMakeChoice(choice);
+                switch (choice)
+                {
+                    // The user wants to Apply the changes
+                    case ApplyAdjustmentChoice.APPLY:
+                        Apply();
+                        break;
+
+                    // This restores the last applied changes and clears any snapshots on the stack
+                    case ApplyAdjustmentChoice.IGNORE:
+                        // Restores the pre-edit values and empties the snapshot stack, so
+                        // HasUnappliedSettings becomes false.
+                        mModel.RestoreBottomSnapshot();
+                        break;
+                }
 
                 // Close the window
                 applyWindow.Close();
@@ -692,27 +705,6 @@ namespace Future
             // Show the window as a dialog(blocks parent until window is closed
             applyWindow.ShowDialog();
             return result;
-        }
-
-        /// <summary>
-        /// Handles the apply prompt's choice, as ApplyReelSteadyMakeChoice does the enable prompt's.
-        /// </summary>
-        public void ApplyAdjustmentsMakeChoice(ApplyAdjustmentChoice choice)
-        {
-            switch (choice)
-            {
-                // The user wants to Apply the changes
-                case ApplyAdjustmentChoice.APPLY:
-                    Apply();
-                    break;
-
-                // This restores the last applied changes and clears any snapshots on the stack
-                case ApplyAdjustmentChoice.IGNORE:
-                    // Restores the pre-edit values and empties the snapshot stack, so
-                    // HasUnappliedSettings becomes false.
-                    mModel.RestoreBottomSnapshot();
-                    break;
-            }
         }
 
         #endregion

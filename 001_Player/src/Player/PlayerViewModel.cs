@@ -726,6 +726,7 @@ namespace Player {
                 overrideColorProfile.rgbTransferFunction = App.Instance.Settings.PlayerColorRGBTransferFunction ?? ColorRGBTransferFunction.UNSPECIFIED;
                 overrideColorProfile.yuvTransferMatrix = App.Instance.Settings.PlayerColorYUVTransferMatrix ?? ColorYUVTransferMatrix.UNSPECIFIED;
                 overrideColorProfile.nominalRange = App.Instance.Settings.PlayerColorNominalRange ?? ColorNominalRange.UNSPECIFIED;
+                mPlayback.OverrideColorProfile.Data = overrideColorProfile;
                 return null;
             }, false);
 
