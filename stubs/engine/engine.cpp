@@ -803,8 +803,17 @@ struct ReelSteady : ComponentT<ReelSteady, 9> {
     }
     Error* Execute() {
         if (!Media()) return MAKE_ERROR(Code::INVALID_MEDIA_SOURCE, "no media");
-        Act(RsAction::ENABLE, RsState::STABILIZE, [this] { OnExecuted.Emit(Code::NONE); });
+        Act(RsAction::ENABLE, RsState::STABILIZE, [this] { Stabilized(); OnExecuted.Emit(Code::NONE); });
         return nullptr;
+    }
+    /// What a run leaves: the output size of the chosen aspect ratio, sync points that can be
+    /// edited from then on, and horizon levelling where the file carries motion data (GPMF).
+    void Stabilized() {
+        SizeFloat ratio = AspectRatio.Get();
+        SizeUInt size = GetResolutionForAspectRatio({(uint32_t)ratio.width, (uint32_t)ratio.height});
+        OutputSize.Set({(float)size.width, (float)size.height});
+        SyncPointEditingAvailable.Set(1);
+        HorizonLevelingSupported.Set(Media() && Media()->gpmf);
     }
     Error* AddSyncPoint(uint64_t centerTime) {
         FileMetadata2* md = Media();
@@ -841,10 +850,11 @@ struct ReelSteady : ComponentT<ReelSteady, 9> {
         editingOffset = it->second.offset;
         return nullptr;
     }
+    /// The adjustment is from the offset editing started with; with nothing rendered here, it
+    /// is only checked, and Finish applies it.
     Error* AdjustEditingSyncPointOffset(double adjustment) {
         std::lock_guard<std::mutex> l(m);
         if (!editing) return MAKE_ERROR(Code::COMPONENT_REELSTEADY_STATE_INVALID, "not editing");
-        editingOffset += adjustment;
         return nullptr;
     }
     Error* FinishEditingSyncPoint(uint64_t frame, double adjustment, bool update) {
@@ -865,6 +875,10 @@ struct ReelSteady : ComponentT<ReelSteady, 9> {
         std::string path = CacheFilePath.Get();
         std::ofstream out(path, std::ios::trunc);
         if (path.empty() || !out) return MAKE_ERROR(Code::COMPONENT_REELSTEADY_CACHE_FILEPATH_INVALID, path);
+        // The settings of the run come first, so a later Deserialize gives them back.
+        SizeFloat ratio = AspectRatio.Get();
+        out << Smoothness.Get() << ' ' << CroppingSpeed.Get() << ' ' << LinkSmoothingAndCropping.Get() << ' ' << UseHorizonLevel.Get()
+            << ' ' << Defisheye.Get() << ' ' << ratio.width << ' ' << ratio.height << '\n';
         std::lock_guard<std::mutex> l(m);
         for (auto& p : points) out << p.first << ' ' << p.second.centerTime << ' ' << p.second.offset << '\n';
         return out ? nullptr : MAKE_ERROR(Code::COMPONENT_REELSTEADY_CACHE_FILEPATH_INVALID, path);
@@ -873,12 +887,22 @@ struct ReelSteady : ComponentT<ReelSteady, 9> {
         std::string path = CacheFilePath.Get();
         std::ifstream in(path);
         if (!in) return MAKE_ERROR(Code::COMPONENT_REELSTEADY_CACHE_FILEPATH_INVALID, path);
+        float smoothness, cropping, defisheye;
+        int link, horizon;
+        SizeFloat ratio;
+        if (!(in >> smoothness >> cropping >> link >> horizon >> defisheye >> ratio.width >> ratio.height)) return MAKE_ERROR(Code::COMPONENT_REELSTEADY_CACHE_FILEPATH_INVALID, path);
+        Smoothness.Set(smoothness); CroppingSpeed.Set(cropping); LinkSmoothingAndCropping.Set(link); UseHorizonLevel.Set(horizon);
+        Defisheye.Set(defisheye); AspectRatio.Set(ratio);
         uint64_t frame, center;
         double offset;
         std::vector<std::pair<uint64_t, SyncPoint>> read;
         while (in >> frame >> center >> offset) read.push_back({frame, {center, offset}});
         { std::lock_guard<std::mutex> l(m); for (auto& p : read) points[p.first] = p.second; }
-        for (auto& p : read) OnSyncPointAdded.Emit(Code::NONE, p.first, p.second.centerTime, p.second.offset);
+        // Loading the cache restarts the feature with the run it holds.
+        Act(RsAction::RESTART, RsState::INITIALIZE, [&] {
+            for (auto& p : read) OnSyncPointAdded.Emit(Code::NONE, p.first, p.second.centerTime, p.second.offset);
+            Stabilized();
+        });
         return nullptr;
     }
     /// The largest size of the given aspect ratio that fits in the media's frame.
@@ -1251,7 +1275,7 @@ ERROR_METHOD_API(CodecSupport, CodecSupport, Execute)
 #define EXPORTER_MEMBER(M) MEMBER_API(Exporter, Exporter, M)
 EXPORTER_MEMBER(CameraEntity) EXPORTER_MEMBER(MediaEntity) EXPORTER_MEMBER(ReframeEntity) EXPORTER_MEMBER(ReelSteadyEntity)
 EXPORTER_MEMBER(OutputProjection) EXPORTER_MEMBER(MediaTrimRange) EXPORTER_MEMBER(VisualFormat) EXPORTER_MEMBER(VisualResolution)
-EXPORTER_MEMBER(VisualFramerate) EXPORTER_MEMBER(VisualEncodingQuality) EXPORTER_MEMBER(OutputBitrate) EXPORTER_MEMBER(AudioDisable)
+EXPORTER_MEMBER(VisualFramerate) EXPORTER_MEMBER(VisualEncodingQuality) EXPORTER_MEMBER(OutputBitrate) EXPORTER_MEMBER(OutputBitrateType) EXPORTER_MEMBER(AudioDisable)
 EXPORTER_MEMBER(AudioFormat) EXPORTER_MEMBER(OutputFilePath) EXPORTER_MEMBER(OutputContainerFormat) EXPORTER_MEMBER(EncodeFlags)
 EXPORTER_MEMBER(OnStarted) EXPORTER_MEMBER(OnProgressed) EXPORTER_MEMBER(OnStopped)
 ERROR_METHOD_API(Exporter, Exporter, Start)

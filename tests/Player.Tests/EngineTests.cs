@@ -280,6 +280,78 @@ namespace JalteTor.Harmony.Tests {
         }
 
         [Fact]
+        public void PlaybackStaysInsideItsTimeRangeAndLoopsIt() {
+            OpenMedia(DataFile("clip.mp4"), out EntityHandle media);
+            var progress = new ConcurrentQueue<ulong>();
+            var ended = new SemaphoreSlim(0);
+            mScene.InjectScriptSync((EntityHandle root) => {
+                Player player = root.AddChild("Playback").AddComponent<Player>();
+                player.OnProgressed.Connect((ulong timeUs, ulong durationUs) => progress.Enqueue(timeUs));
+                player.OnEnded.Connect(() => ended.Release());
+                player.MediaEntity.Data = media;
+                player.MediaTimeRange.Data = new TimeRange(500_000, 800_000);
+                player.Loop.Data = true;
+                player.Seek(500_000);
+                player.Start();
+                return null;
+            }, false);
+
+            // A second end means playback went round the range again instead of stopping.
+            Assert.True(ended.Wait(5_000));
+            Assert.True(ended.Wait(5_000));
+            Assert.All(progress, (ulong timeUs) => Assert.InRange(timeUs, 500_000ul, 800_000ul));
+        }
+
+        [Fact]
+        public void NegativeSpeedPlaysBackToTheStart() {
+            OpenMedia(DataFile("clip.mp4"), out EntityHandle media);
+            var progress = new BlockingCollection<ulong>();
+            mScene.InjectScriptSync((EntityHandle root) => {
+                Player player = root.AddChild("Playback").AddComponent<Player>();
+                player.OnProgressed.Connect((ulong timeUs, ulong durationUs) => progress.Add(timeUs));
+                player.MediaEntity.Data = media;
+                player.Seek(1_900_000);
+                player.Speed.Data = -10;
+                player.Start();
+                return null;
+            }, false);
+
+            var times = new List<ulong>();
+            while (times.LastOrDefault(ulong.MaxValue) != 0 && progress.TryTake(out ulong timeUs, 5_000)) {
+                times.Add(timeUs);
+            }
+            Assert.Equal(0ul, times.Last());
+            Assert.Equal(times.OrderByDescending(t => t), times);
+        }
+
+        [Fact]
+        public void ClearingKeysReportsEachRemovalAndEmptiesTheReframeFile() {
+            string reframeFile = TempFile(".reframe");
+            var removed = new List<ulong>();
+            var loaded = new List<ulong>();
+            mScene.InjectScriptSync((EntityHandle root) => {
+                EntityHandle playback = root.AddChild("Playback");
+                playback.AddComponent<Player>();
+                Reframe reframe = playback.InsertComponent<Player, Reframe>();
+                reframe.OnKeyRemoved.Connect((Keyframe key) => removed.Add(key.presentationTime));
+                reframe.FilePath.Data = reframeFile;
+                reframe.AddKey(100_000);
+                reframe.AddKey(200_000);
+                reframe.ClearAllKeys();
+                reframe.Serialize();
+                playback.RemoveComponent<Reframe>();
+                Reframe reopened = playback.InsertComponent<Player, Reframe>();
+                reopened.OnKeyAdded.Connect((Keyframe key) => loaded.Add(key.presentationTime));
+                reopened.FilePath.Data = reframeFile;
+                return null;
+            }, false);
+
+            // The Player's list drops keys only on these signals.
+            Assert.Equal(new ulong[] { 100_000, 200_000 }, removed);
+            Assert.Empty(loaded);
+        }
+
+        [Fact]
         public void GraphicsDeviceListGivesEachDeviceWithItsIdAndLabel() {
             using (GraphicsDeviceInfoList devices = GraphicsDevice.List()) {
                 Assert.Equal(1, devices.Count);

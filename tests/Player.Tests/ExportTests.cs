@@ -140,6 +140,28 @@ namespace Player.Tests
         }
 
         [Fact]
+        public void SavedQueueEntryComesBackWithItsSettingsUnlessTheFileNoLongerOffersThem()
+        {
+            ExporterFileModel file = Queue("saved.mp4");
+            file.Settings.StopTimeUs = 500000;
+            file.Settings.Features.ReelSteady = new RSGOModel { IsEnabled = true, Smoothness = 80 };
+            // Saved and read back as the batch window keeps its queue
+            string saved = Newtonsoft.Json.JsonConvert.SerializeObject(new Player.Utils.BatchExportSettings.FileSetting { FilePath = file.SourceFilePath, Settings = file.Settings });
+            var entry = Newtonsoft.Json.JsonConvert.DeserializeObject<Player.Utils.BatchExportSettings.FileSetting>(saved);
+            mModel.RemoveFile(file);
+
+            ExporterFileModel restored = mModel.CreateFile(entry.FilePath);
+            Assert.True(mModel.AddFile(restored, entry.Settings));
+            Assert.Equal(500000ul, restored.Settings.StopTimeUs);
+            Assert.Equal(80, restored.Settings.Features.ReelSteady.Smoothness);
+            Assert.Equal(file.OutputFilePath, restored.OutputFilePath);
+
+            // A flat clip outside reframe offers only its custom size
+            entry.Settings.Resolution = ExporterResolution.WIDTH_1920_HEIGHT_1080;
+            Assert.False(mModel.AddFile(mModel.CreateFile(entry.FilePath), entry.Settings));
+        }
+
+        [Fact]
         public void ExistingOutputIsOverwrittenOnlyWhenAllowed()
         {
             ExporterFileModel refused = Queue("refused.mp4");

@@ -78,6 +78,8 @@ namespace Player.Tests
             var deletedEvent = new TaskCompletionSource<string>();
             watcher.FileMoved += (oldPath, newPath) => movedEvent.TrySetResult((oldPath, newPath));
             watcher.FileDeleted += path => deletedEvent.TrySetResult(path);
+            // A player with no media yet closes it before its first open.
+            watcher.RemoveFile(null);
 
             watcher.AddFile(media);
             File.Move(media, moved);

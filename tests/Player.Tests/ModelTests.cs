@@ -74,6 +74,20 @@ namespace Player.Tests
         }
 
         [Fact]
+        public void MediaInformationShowsTheFileSizeInItsLargestUnit()
+        {
+            var information = new MediaInformationViewModel(OpenMedia(ClipPath));
+
+            Assert.Equal("clip.mp4", information.FileName);
+            // 5903 bytes: more than one kilobyte, less than one megabyte.
+            Assert.Equal(JalteTor.Core.FileSizeUnit.KILOBYTE, information.Unit);
+            Assert.Equal(5.76, information.Size);
+            Assert.Equal(TimeSpan.FromSeconds(2), information.Duration);
+            Assert.True(information.IsVideo);
+            Assert.False(information.IsSpherical);
+        }
+
+        [Fact]
         public void ScrubberSelectsATrimInEitherOrderAndIgnoresAnInvalidEnd()
         {
             var scrubber = new ScrubberModel() { DurationUs = 3_000_000 };

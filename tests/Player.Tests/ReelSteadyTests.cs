@@ -51,6 +51,22 @@ public class ReelSteadyTests : IDisposable {
     }
 
     [Fact]
+    public void ResettingShowsTheDefaultsAgain() {
+        RSGOViewModel viewModel = new RSGOViewModel(new AppStore.Service());
+        viewModel.Smoothness = 30;
+        List<string> changed = new List<string>();
+        viewModel.PropertyChanged += (object sender, System.ComponentModel.PropertyChangedEventArgs e) => { changed.Add(e.PropertyName); };
+
+        viewModel.ResetSettings();
+
+        // The panel's sliders are bound to these, so they must be told.
+        Assert.Equal(new RSGOModel().Smoothness, viewModel.Smoothness);
+        Assert.Contains("Smoothness", changed);
+        Assert.Contains("CroppingSpeed", changed);
+        Assert.False(viewModel.HasUnappliedSettings);
+    }
+
+    [Fact]
     public void ViewModelShowsTheEngineStatesAndTheirErrors() {
         RSGOViewModel viewModel = new RSGOViewModel(new AppStore.Service());
         viewModel.UpdateState(ReelSteadyState.STABILIZE, ErrorCode.NONE);
@@ -103,12 +119,85 @@ public class ReelSteadyTests : IDisposable {
         Assert.NotNull(reelSteady);
         Assert.Equal(FeatureModel.GetCachedFilePath(Feature.REEL_STEADY, Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4")), reelSteady.CacheFilePath.Data);
         Assert.Equal(new[] { ReelSteadyState.STABILIZE, ReelSteadyState.READY }, states);
+        // The run gives the media its adjusted resolution and opens sync-point editing.
+        Assert.True(reelSteady.OutputSize.Data.width > 0 && reelSteady.OutputSize.Data.height > 0);
+        Assert.True(reelSteady.SyncPointEditingAvailable.Data);
         reelSteady.OnStateChanged.Disconnect(onStateChanged);
 
         SceneHelper.SetEnableFeature(mScene, mMedia, Feature.REEL_STEADY, false, null).Wait();
         ReelSteady left = null;
         mScene.InjectScriptSync((EntityHandle root) => { left = mMedia.GetComponent<ReelSteady>(); return null; }, false);
         Assert.Null(left);
+    }
+
+    [Fact]
+    public void EnablingAgainLoadsTheCachedRunWithItsSettings() {
+        // A copy of its own, so its cache file is no other test's.
+        string clip = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mp4");
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4"), clip);
+        EntityHandle media = null;
+        mScene.InjectScriptSync((EntityHandle root) => {
+            media = root.AddChild("Media1");
+            media.AddComponent<MediaAsset>().FilePath.Data = clip;
+            return null;
+        }, false);
+        RSGOModel model = new RSGOModel() { Smoothness = 20, CroppingSpeed = 70, SmoothnessAndCroppingSpeedLinked = false, IsHorizonLevelEnabled = true, LensCorrection = 40, AspectRatio = AspectRatio.ASPECT_RATIO_1_1 };
+        SceneHelper.SetEnableFeature(mScene, media, Feature.REEL_STEADY, true, null).Wait();
+        SceneHelper.UpdateFeature(mScene, media, Feature.REEL_STEADY, model, false).Wait();
+        // The Player serializes once a run is back in READY.
+        mScene.InjectScriptSync((EntityHandle root) => { return media.GetComponent<ReelSteady>().Serialize(); }, false);
+        SceneHelper.SetEnableFeature(mScene, media, Feature.REEL_STEADY, false, null).Wait();
+
+        List<ReelSteadyState> states = new List<ReelSteadyState>();
+        SignalReelSteadyStateChanged.ChangedDelegate onStateChanged = (ErrorCode errorCode, ReelSteadyState state) => { lock (states) { states.Add(state); } };
+        ReelSteady reelSteady = null;
+        ErrorCode enabled = SceneHelper.SetEnableFeature(mScene, media, Feature.REEL_STEADY, true, () => {
+            reelSteady = media.GetComponent<ReelSteady>();
+            reelSteady.OnStateChanged.Connect(onStateChanged);
+        }).Result;
+        RSGOModel loaded = new RSGOModel();
+        mScene.InjectScriptSync((EntityHandle root) => { SceneHelper.CopyPropertiesToModelScript(mScene, Feature.REEL_STEADY, reelSteady, loaded); return null; }, false);
+        reelSteady.OnStateChanged.Disconnect(onStateChanged);
+        File.Delete(FeatureModel.GetCachedFilePath(Feature.REEL_STEADY, clip));
+        File.Delete(clip);
+
+        Assert.Equal(ErrorCode.SUCCESS, enabled);
+        // Ending in READY lets the panel out of STARTUP.
+        Assert.Equal(ReelSteadyState.READY, states.Last());
+        Assert.Equal((model.Smoothness, model.CroppingSpeed, model.SmoothnessAndCroppingSpeedLinked, model.IsHorizonLevelEnabled, model.LensCorrection, model.AspectRatio),
+            (loaded.Smoothness, loaded.CroppingSpeed, loaded.SmoothnessAndCroppingSpeedLinked, loaded.IsHorizonLevelEnabled, loaded.LensCorrection, loaded.AspectRatio));
+        Assert.Equal(reelSteady.OutputSize.Data.width, reelSteady.OutputSize.Data.height);
+    }
+
+    [Fact]
+    public void AnAdjustedSyncPointTakesItsOffsetFromWhereEditingStarted() {
+        // The Scrubber hands on its slider's value, the adjustment so far, at every move (job 26).
+        List<ulong> frames = new List<ulong>();
+        List<double> offsets = new List<double>();
+        SignalErrorULongULongDouble.ChangedDelegate onAdded = (ErrorCode errorCode, ulong frameIndex, ulong centerTimeUs, double offset) => { frames.Add(frameIndex); };
+        SignalErrorULongDouble.ChangedDelegate onUpdated = (ErrorCode errorCode, ulong frameIndex, double offset) => { offsets.Add(offset); };
+        SceneHelper.SetEnableFeature(mScene, mMedia, Feature.REEL_STEADY, true, null).Wait();
+        ReelSteady reelSteady = null;
+        mScene.InjectScriptSync((EntityHandle root) => {
+            reelSteady = mMedia.GetComponent<ReelSteady>();
+            reelSteady.OnSyncPointAdded.Connect(onAdded);
+            reelSteady.OnSyncPointUpdated.Connect(onUpdated);
+            reelSteady.AddSyncPoint(500000);
+            foreach (double[] adjustments in new[] { new[] { 0.2, 0.5 }, new[] { -0.1 } }) {
+                reelSteady.StartEditingSyncPoint(frames[0]);
+                foreach (double adjustment in adjustments) {
+                    reelSteady.AdjustEditingSyncPointOffset(adjustment);
+                }
+                reelSteady.FinishEditingSyncPoint(frames[0], adjustments.Last(), true);
+            }
+            reelSteady.OnSyncPointAdded.Disconnect(onAdded);
+            reelSteady.OnSyncPointUpdated.Disconnect(onUpdated);
+            return null;
+        }, false);
+
+        Assert.Equal(2, offsets.Count);
+        Assert.Equal(0.5, offsets[0], 6);
+        Assert.Equal(0.4, offsets[1], 6);
     }
 
     [Fact]

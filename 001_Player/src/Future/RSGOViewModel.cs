@@ -732,7 +732,8 @@ namespace Future
             // Both preferences are saved whatever the choice. Closing the prompt with dontShow set
             // still turns off the start prompt.
             Player.Utils.SydeFenSettings rsgoSettings = Player.App.Instance.Settings.Features.SydeFen;
-            rsgoSettings.AlwaysApplySydeFen = alwaysApply;
+            // Through the property, so the menu's check mark follows.
+            IsAlwaysApplyReelSteadyEnabled = alwaysApply;
             rsgoSettings.StartPromptEnabled = !dontShow;
         }
 

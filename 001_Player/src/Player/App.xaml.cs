@@ -129,6 +129,7 @@ namespace Player
             }
             Watcher = new FileWatcher();
             AppStoreService = new AppStore.Service();
+            AppStoreService.OnError += error => Utils.ErrorHelper.DisplayCode(ActiveWindow, error);
             // Each store dialog is given its owner window when it opens, so the store starts
             // before the first window, whose showing already checks for an update.
             AppStoreService.Initialize();
@@ -138,8 +139,14 @@ namespace Player
             // Must be answered before any media opens, or every codec check stays null.
             Utils.CodecSupport.CheckRequested += CheckCodecSupport;
 
-            MainWindow window = new MainWindow(e.Args.Length > 0 ? e.Args[0] : null, AppFileContext.NONE);
+            // A window made with a file takes its size from the saved layout, which a first start
+            // lacks, so the file given on the command line opens in the default view instead.
+            MainWindow window = new MainWindow(null, AppFileContext.NONE);
             window.Show();
+            if (e.Args.Length > 0)
+            {
+                window.PlayerView.Open(e.Args[0]);
+            }
 
             SendCrashReport(window);
         }

@@ -965,7 +965,7 @@ namespace Player
                                     // states depend on whether the output exists.
                                     case ExporterFileStatus.READY:
                                         {
-                                            Process.Start(Path.GetDirectoryName(file.OutputFilePath));
+                                            Process.Start(new ProcessStartInfo(Path.GetDirectoryName(file.OutputFilePath)) { UseShellExecute = true });
                                             break;
                                         }
                                     case ExporterFileStatus.FINISHED:
@@ -981,7 +981,7 @@ namespace Player
                                             }
                                             else
                                             {
-                                                Process.Start(Path.GetDirectoryName(file.OutputFilePath));
+                                                Process.Start(new ProcessStartInfo(Path.GetDirectoryName(file.OutputFilePath)) { UseShellExecute = true });
                                             }
 
                                             break;

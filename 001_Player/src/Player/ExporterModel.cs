@@ -579,6 +579,7 @@ namespace Player {
                 exporter.VisualResolution.Data = size;
                 exporter.VisualEncodingQuality.Data = settings.VideoCodec == BitstreamFormat.MOVWITHCFHD ? settings.Codecs.CineFormProperties.QualityValue : settings.QualityLevel;
                 exporter.OutputBitrate.Data = settings.OutputBitrate;
+                exporter.OutputBitrateType.Data = settings.OutputBitrateType;
                 exporter.EncodeFlags.Data = CodecFlagExtensions.Generate(settings.HardwareEncode ?? false, false);
                 exporter.OutputFilePath.Data = outputFilePath;
                 exporter.OutputContainerFormat.Data = settings.VideoCodec.GetConainerFormat();

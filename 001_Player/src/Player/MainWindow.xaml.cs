@@ -1461,6 +1461,9 @@ namespace Player
 
 		private void MainWindow_OnFullScreenStateChanged(bool fullscreen)
 		{
+			// Kept for the next start, where ApplyUserWindowState reads it.
+			App.Instance.Settings.PlayerFullScreen = fullscreen;
+
 			// Process native full screen properly
 			if (fullscreen)
 			{
@@ -1693,6 +1696,14 @@ namespace Player
 				redeemWindow.Close();
 			};
 
+			// Buy is the store purchase of the paid add-on (the store service's RSGOProduct); the
+			// redeem product is bought only after a key was redeemed.
+			redeemControl.PurchaseButtonClickEvent += async () =>
+			{
+				Product product = App.Instance.AppStoreService.StoreProducts.FirstOrDefault(p => p.StoreId == ProductId.REELSTEADY.ToStringExtended());
+				await App.Instance.AppStoreService.Purchase(product, App.ActiveWindowHandle);
+			};
+
 			redeemControl.RedeemButtonClickEvent += (error) =>
 			{
 				redeemError = error;
@@ -1716,7 +1727,7 @@ namespace Player
 						// close button added in CreateRedeemMessage does that.
 						redeemMessage.PrimaryButtonPressed += () =>
 						{
-							System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://support.example/help/ContactUs"));
+							System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://support.example/help/ContactUs") { UseShellExecute = true });
 						};
 						redeemWindow.Hide();
 						redeemMessage.ShowDialog();

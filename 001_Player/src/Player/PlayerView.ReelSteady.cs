@@ -104,7 +104,7 @@ namespace Player {
                     mReelSteady.AspectRatio = last.AspectRatio;
                     mReelSteady.Apply();
                 }
-                settings.AutoApplyLastSettings = alwaysApply;
+                mReelSteady.IsAutoApplyLastSettingsEnabled = alwaysApply;
                 settings.AutoApplyPromptEnabled = !dontShowAgain;
                 window.Close();
             };

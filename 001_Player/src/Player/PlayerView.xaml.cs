@@ -241,7 +241,10 @@ namespace Player {
                 finished = true;
                 progressWindow.Close();
                 if (error != null) {
-                    ErrorHelper.DisplayCode(owner, error);
+                    // A frame extraction's error also reaches OnError, which shows it.
+                    if (context == AppFileContext.TRIM) {
+                        ErrorHelper.DisplayCode(owner, error);
+                    }
                     return;
                 }
                 new MainWindow(filepath, context).Show();
@@ -330,6 +333,8 @@ namespace Player {
                     ActionDoneButton.Content = LocalizationService.Instance[action == ScrubberAction.UPDATE_TRIM ? "LOC_ACTION_BUTTON_EXPORT_TRIM" : "LOC_PLAYER_BUTTON_DONE"];
                     break;
                 case ScrubberAction.UPDATE_KEYFRAME:
+                    // Raised before the camera moves, so a cancel restores the view kept here.
+                    mViewModel.SaveTransform();
                     ActionBar.Visibility = Visibility.Visible;
                     ActionCancelButton.Content = LocalizationService.Instance["LOC_PLAYER_BUTTON_CANCEL"];
                     ActionDoneButton.Content = LocalizationService.Instance["LOC_PLAYER_BUTTON_DONE"];

@@ -195,6 +195,8 @@ namespace Player {
             }
             set {
                 Model.IsVolumeEnabled = value;
+                // The next window starts with the volume chosen last.
+                App.Instance.Settings.PlayerVolumeMuted = !value;
                 if (mAudioEmitter != null) {
                     float volume = Volume;
                     OnPropertyChanged(nameof(Volume));
@@ -217,6 +219,7 @@ namespace Player {
             }
             set {
                 Model.Volume = value;
+                App.Instance.Settings.PlayerVolume = value;
                 if (value == 0) {
                     IsVolumeEnabled = false;
                     return;
@@ -713,7 +716,8 @@ namespace Player {
                 mPlayback.OnResourceCreated.Connect(() => {
                     mAudioEmitter = mPlaybackEntity.GetComponent<AudioEmitter>();
                     if (mAudioEmitter != null) {
-                        mAudioEmitter.Volume.Data = Model.Volume;
+                        // Volume is 0 while muted.
+                        mAudioEmitter.Volume.Data = Volume;
                     }
                 });
                 mPlayback.OnResourceCreated.Connect(OnMediaLoadedInternal);
@@ -1268,11 +1272,10 @@ namespace Player {
         public ExporterFileModel PrepareExport(ScrubberModel scrubber, bool batch) {
             ExporterFileModel file = new ExporterFileModel(mMedia);
             file.Settings = new ExporterSetting();
-            // A TrimEndUs of 0 means no trim, and the whole clip is exported. The cast to uint
-            // wraps after about 71.6 minutes.
+            // A TrimEndUs of 0 means no trim, and the whole clip is exported.
             if (scrubber.TrimEndUs != 0) {
-                file.Settings.StartTimeUs = (uint)scrubber.TrimStartUs;
-                file.Settings.StopTimeUs = (uint)scrubber.TrimEndUs;
+                file.Settings.StartTimeUs = scrubber.TrimStartUs;
+                file.Settings.StopTimeUs = scrubber.TrimEndUs;
             }
 
             // Spherical media export at 16:9 outside reframe mode, and reframe mode uses the
@@ -1309,6 +1312,14 @@ namespace Player {
                     if (FileHelper.FileCopy(cachedFilepath, targetFilepath, true) == null) {
                         featureSetting.ReelSteadyCached = targetFilepath;
                     }
+                }
+                // The stabilized output size, taken as frame extraction takes it, is the export's size
+                FeatureDescModel reelSteadyDesc = Media.CheckFeatureSupport(Feature.REEL_STEADY);
+                if (reelSteadyDesc.SupportStatus == ErrorCode.SUCCESS && reelSteadyModel.Enabled) {
+                    (uint width, uint height) = ((RSGODescModel)reelSteadyDesc.Desc).AspectRatioToResolution[featureSetting.ReelSteady.AspectRatio];
+                    file.SetAdjustedResolution(width, height);
+                    file.Settings.CustomResolutionWidth = file.Width;
+                    file.Settings.CustomResolutionHeight = file.Height;
                 }
             }
             return file;
@@ -1658,9 +1669,11 @@ namespace Player {
         /// dispatcher. A binary search keeps the keyframes sorted by time.
         /// </summary>
         private void OnKeyFrameAdded(Keyframe keyFrame) {
+            // The engine's key is valid only during this call, so it is read here.
+            KeyFrameModel keyFrameViewModel = new KeyFrameModel(keyFrame);
             Application.Current.Dispatcher.InvokeAsync(() => {
                 // Insert binary search
-                ulong presentationTime = keyFrame.presentationTime;
+                ulong presentationTime = keyFrameViewModel.TimeUs;
                 int left = 0;
                 int right = mKeyFrames.Count;
                 while (left < right) {
@@ -1677,7 +1690,6 @@ namespace Player {
                     }
                 }
 
-                KeyFrameModel keyFrameViewModel = new KeyFrameModel(keyFrame);
                 mKeyFrames.Insert(left, keyFrameViewModel);
 
                 // The analytics event fires only when the collection goes from empty to one
@@ -1689,9 +1701,10 @@ namespace Player {
         }
 
         private void OnKeyFrameRemoved(Keyframe keyFrame) {
+            ulong presentationTime = keyFrame.presentationTime;
             Application.Current.Dispatcher.InvokeAsync(() => {
                 // First throws if no model has this time.
-                KeyFrameModel keyFrameModel = mKeyFrames.First((keyframe) => { return keyframe.TimeUs == keyFrame.presentationTime; });
+                KeyFrameModel keyFrameModel = mKeyFrames.First((keyframe) => { return keyframe.TimeUs == presentationTime; });
                 mKeyFrames.Remove(keyFrameModel);
             });
         }

@@ -40,11 +40,14 @@ namespace JalteTor.Storage
             }
         }
 
+        /// <summary>
+        /// A player closes its media before every open, when it may have no file yet (null).
+        /// </summary>
         public void RemoveFile(string filePath)
         {
             lock (mWatched)
             {
-                if (!mWatched.TryGetValue(filePath, out var entry))
+                if (filePath == null || !mWatched.TryGetValue(filePath, out var entry))
                 {
                     return;
                 }

@@ -41,10 +41,11 @@ namespace Player.Utils {
         }
 
         /// <summary>
-        /// Puts the defaults of T back into Data.
+        /// Puts the defaults of T back into Data; like a restore, it may change every field.
         /// </summary>
         public void ResetData() {
             JsonConvert.PopulateObject(JsonConvert.SerializeObject(new T()), mData);
+            SnapshotRestored?.Invoke();
         }
 
         public T CloneData() {

@@ -299,7 +299,7 @@ namespace Player.Utils
 												 "LOC_MESSAGE_WINDOW_HEVC_DECODER_MISSING_DESC");
 					if (mw.Selection == MessageWindow.Choice.YES)
 					{
-						System.Diagnostics.Process.Start("ms-windows-store://pdp/?ProductId=9NMZLZ57R3T7");
+						System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ms-windows-store://pdp/?ProductId=9NMZLZ57R3T7") { UseShellExecute = true });
 					}
 
 					break;
@@ -318,7 +318,7 @@ namespace Player.Utils
 												 "LOC_MESSAGE_WINDOW_WEB_DECODER_MISSING_DESC");
 					if (mw.Selection == MessageWindow.Choice.YES)
 					{
-						System.Diagnostics.Process.Start("ms-windows-store://pdp/?ProductId=9n5tdp8vcmhs");
+						System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ms-windows-store://pdp/?ProductId=9n5tdp8vcmhs") { UseShellExecute = true });
 					}
 
 					break;
@@ -336,6 +336,13 @@ namespace Player.Utils
 				{
 					DisplayMessageOk(owner, "LOC_MESSAGE_WINDOW_FILESYSTEM_GENERIC_TITLE",
 									 "LOC_MESSAGE_WINDOW_FILESYSTEM_GENERIC_DESC");
+					break;
+				}
+
+				case Player.Utils.ErrorCode.FILESYSTEM_MOVED_OR_DELETED:
+				{
+					DisplayMessageOk(owner, "LOC_MESSAGE_WINDOW_FILE_MOVED_OR_DELETED_TITLE",
+									 "LOC_MESSAGE_WINDOW_FILE_MOVED_OR_DELETED_DESC");
 					break;
 				}
 

@@ -133,7 +133,7 @@ namespace JalteTor.Feature.ReelSteady
         {
             // Hands the link to the shell to open. Marking it handled stops further navigation
             // handling.
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             e.Handled = true;
         }
 

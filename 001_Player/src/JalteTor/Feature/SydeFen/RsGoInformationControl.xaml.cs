@@ -229,9 +229,9 @@ namespace JalteTor.Feature.SydeFen
 		//! \date 16/08/2017
 		private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
 		{
-			// On .NET Framework this goes through the shell by default, so the link opens in the
-			// default browser. Marking it handled stops WPF from navigating as well.
-			Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+			// Through the shell, so the link opens in the default browser. Marking it handled
+			// stops WPF from navigating as well.
+			Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
 			e.Handled = true;
 		}
 
