@@ -296,9 +296,10 @@ namespace Player.Controls
 
 		public void SyncPointStateChanged(ReelSteadyState state)
 		{
-			// Only playback mode reacts. When stopped, the cursor offers editing if it is over a
-			// sync point and adding otherwise. Any other state hides the cursor action.
-			if (Mode != ScrubberMode.SYNC_POINT_PLAYBACK)
+			// Only the sync point modes react. When stopped, an adjustment ends, and otherwise the
+			// cursor offers editing if it is over a sync point and adding otherwise. Any other state
+			// hides the cursor action.
+			if (Mode != ScrubberMode.SYNC_POINT_PLAYBACK && Mode != ScrubberMode.SYNC_POINT_ADJUST)
 			{
 				return;
 			}
@@ -1184,7 +1185,7 @@ namespace Player.Controls
 			{
 				MoveSliderToKeyFrame(m_Model.KeyFrames[m_Model.KeyFrameIndex]);
 			}
-			else if (m_Model.CursorAction == ScrubberAction.ADD_SYNC_POINT)
+			else if (m_Model.CursorAction == ScrubberAction.EDIT_SYNC_POINT)
 			{
 				MoveSliderToSyncPoint(m_Model.SyncPoints[m_Model.SyncPointIndex]);
 			}
