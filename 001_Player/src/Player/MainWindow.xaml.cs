@@ -1562,7 +1562,9 @@ namespace Player
 
 		private void MainWindow_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
-			if (Camera == null)
+			// The controls share the window with the video, so only a press that hits no control (the
+			// video area) is a camera gesture; capturing on the others would take their mouse away.
+			if (Camera == null || e.Source != this)
 			{
 				return;
 			}
@@ -1586,7 +1588,7 @@ namespace Player
 
 		private void MainWindow_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
 		{
-			if (Camera == null)
+			if (Camera == null || e.Source != this)
 			{
 				return;
 			}
@@ -1608,7 +1610,8 @@ namespace Player
 
 		private void MainWindow_MouseWheel(object sender, MouseWheelEventArgs e)
 		{
-			if (Camera == null)
+			// Likewise the wheel: over the timeline it zooms the timeline, not the camera.
+			if (Camera == null || e.Source != this)
 			{
 				return;
 			}

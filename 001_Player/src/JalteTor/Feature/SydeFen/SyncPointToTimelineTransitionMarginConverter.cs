@@ -14,6 +14,12 @@ namespace JalteTor.Feature.SydeFen
     {
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
+            // Until the timeline is laid out a binding may have no value yet; the segment waits for it.
+            if (Array.IndexOf(values, DependencyProperty.UnsetValue) >= 0)
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
             // The top margin is always 18; Left stays 0 for the last sync point, which has no
             // following segment.
             Thickness margin = new Thickness(0, 18, 0, 0);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Windows;
 using System.Windows.Data;
 using JalteTor.Feature.ReelSteady;
 
@@ -13,6 +14,12 @@ namespace JalteTor.Feature.SydeFen
     {
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
+            // Until the timeline is laid out a binding may have no value yet; the segment waits for it.
+            if (Array.IndexOf(values, DependencyProperty.UnsetValue) >= 0)
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
             double syncPointToSyncPointTransitionWidthPercent = 1;
 
             int index = (int)values[1];
