@@ -14,13 +14,14 @@ namespace Player.Tests
         private readonly string mOutputFolder;
         private readonly List<string> mStatusChanges = new List<string>();
         private readonly ManualResetEventSlim mRunEnded = new ManualResetEventSlim();
-        private bool mFinished;
+        // Finished follows the IDLE status that ends the run, on the worker thread.
+        private readonly ManualResetEventSlim mFinished = new ManualResetEventSlim();
 
         public ExportTests()
         {
             mModel = new ExporterModel(mEngine);
             mOutputFolder = Directory.CreateDirectory(Path.Combine(mFolder, "out")).FullName;
-            mModel.Finished += () => mFinished = true;
+            mModel.Finished += () => mFinished.Set();
             mModel.FileToProcessChanged += () =>
             {
                 if (mModel.Status == ExporterStatus.IDLE)
@@ -71,7 +72,7 @@ namespace Player.Tests
             Export();
 
             Assert.Equal(new[] { "first.mp4 PROCESSING", "first.mp4 FINISHED", "second.mp4 PROCESSING", "second.mp4 FINISHED" }, mStatusChanges);
-            Assert.True(mFinished);
+            Assert.True(mFinished.Wait(TimeSpan.FromSeconds(5)));
             Assert.Equal(2, mModel.FileExportedCount);
             Assert.Equal(100u, mModel.Progress);
             foreach (ExporterFileModel file in new[] { first, second })
@@ -98,7 +99,7 @@ namespace Player.Tests
             Assert.Single(errors);
             Assert.Equal(ExporterFileStatus.FINISHED, good.Status);
             Assert.True(File.Exists(good.OutputFilePath));
-            Assert.True(mFinished);
+            Assert.True(mFinished.Wait(TimeSpan.FromSeconds(5)));
         }
 
         [Fact]
@@ -121,7 +122,7 @@ namespace Player.Tests
             Assert.False(File.Exists(first.OutputFilePath));
             Assert.Equal(ExporterFileStatus.READY, second.Status);
             Assert.False(File.Exists(second.OutputFilePath));
-            Assert.False(mFinished);
+            Assert.False(mFinished.IsSet);
         }
 
         [Fact]
