@@ -41,6 +41,20 @@ namespace Player {
                     Scrubber.SyncPointStateChanged(state);
                 }
             };
+            // An added sync point shows how sync points are used, until that prompt is turned off.
+            Scrubber.OnAddSyncPointCompleted += () => {
+                SydeFenSettings settings = App.Instance.Settings.Features.SydeFen;
+                if (!settings.SyncPointAddedPromptEnabled) {
+                    return;
+                }
+                MessageWindow dialog = new MessageWindow("LOC_DIALOG_RSGO_SYNC_POINTS_ADDED_TITLE", "LOC_DIALOG_RSGO_SYNC_POINTS_ADDED_DESC", null, null, "LOC_DIALOG_RSGO_SYNC_POINTS_ADDED_GOT_IT_BUTTON", true) {
+                    Owner = Window.GetWindow(this)
+                };
+                dialog.ShowDialog();
+                if (dialog.DoNotAskAgain) {
+                    settings.SyncPointAddedPromptEnabled = false;
+                }
+            };
             Scrubber.OnModeChanged += (ScrubberMode mode) => {
                 // Only entering or leaving the adjustment changes the action bar here; the
                 // cursor's actions set it otherwise.
