@@ -85,7 +85,6 @@ template <class... A> struct Signal {
         auto it = std::find(fns.begin(), fns.end(), f);
         if (it != fns.end()) fns.erase(it);
     }
-    void DisconnectAll() { std::lock_guard<std::mutex> l(m); fns.clear(); }
     void Emit(A... a) {
         std::vector<Fn> copy;
         { std::lock_guard<std::mutex> l(m); copy = fns; }
@@ -95,12 +94,9 @@ template <class... A> struct Signal {
 
 struct Keyframe;
 using SignalVoid = Signal<>;
-using SignalInt = Signal<int>;
 using SignalUInt = Signal<uint32_t>;
-using SignalULong = Signal<uint64_t>;
 using SignalULongULong = Signal<uint64_t, uint64_t>;
 using SignalBool = Signal<int>;
-using SignalFloat = Signal<float>;
 using SignalKeyFrame = Signal<Keyframe*>;
 using SignalReelSteadyStateChanged = Signal<int, int>;
 using SignalErrorCode = Signal<int>;
@@ -146,7 +142,6 @@ struct StreamFormat {
     Rational framerate{0, 1};
     uint8_t colorDepth = 8;
     int rotation = 0;
-    uint64_t duration = 0;
 };
 
 struct ProjectionDesc { int Format = Projection::UNKNOWN; };
@@ -182,12 +177,11 @@ static const uint8_t* SideData(AVStream* s, AVPacketSideDataType type) {
 }
 
 /// The visual stream's format: stills by codec, video by transfer function and bit depth.
-static int FormatOfVisual(const AVCodecParameters* par, bool still) {
+static int FormatOfVisual(const AVCodecParameters* par, bool still, uint8_t depth) {
     if (still) return par->codec_id == AV_CODEC_ID_MJPEG ? Format::IMAGE_JPEG : Format::IMAGE;
     if (par->color_trc == AVCOL_TRC_SMPTE2084) return Format::BT_2020_HDR_PERCEPTUALQUANTIZER;
     if (par->color_trc == AVCOL_TRC_ARIB_STD_B67) return Format::BT_2020_HDR_HYBRIDLOGGAMMA;
-    const AVPixFmtDescriptor* pix = av_pix_fmt_desc_get((AVPixelFormat)par->format);
-    return pix && pix->comp[0].depth > 8 ? Format::SDR_REC_709_PERCEPTUALQUANTIZER_10_BITS : Format::SDR_REC_709_PERCEPTUALQUANTIZER_8_BITS;
+    return depth > 8 ? Format::SDR_REC_709_PERCEPTUALQUANTIZER_10_BITS : Format::SDR_REC_709_PERCEPTUALQUANTIZER_8_BITS;
 }
 
 /// Reads what the Player shows from the file itself. Returns null and sets code when the file
@@ -211,7 +205,6 @@ static FileMetadata2* ReadMetadata(const std::string& path, int* code) {
         AVCodecParameters* par = s->codecpar;
         if (par->codec_type == AVMEDIA_TYPE_DATA && par->codec_tag == MKTAG('g', 'p', 'm', 'd')) md->gpmf = true;
         StreamFormat sf;
-        if (s->duration > 0) sf.duration = (uint64_t)av_rescale_q(s->duration, s->time_base, AV_TIME_BASE_Q);
         if (par->codec_type == AVMEDIA_TYPE_VIDEO && !(s->disposition & AV_DISPOSITION_ATTACHED_PIC)) {
             hasVideo = true;
             sf.resolution = {(uint32_t)par->width, (uint32_t)par->height};
@@ -224,7 +217,7 @@ static FileMetadata2* ReadMetadata(const std::string& path, int* code) {
                 int degrees = (int)(-av_display_rotation_get((const int32_t*)matrix) + 360.5) % 360;
                 sf.rotation = degrees / 90;
             }
-            sf.type = FormatOfVisual(par, still);
+            sf.type = FormatOfVisual(par, still, sf.colorDepth);
             if (const uint8_t* sph = SideData(s, AV_PKT_DATA_SPHERICAL)) {
                 auto* map = (const AVSphericalMapping*)sph;
                 md->projection.Format = map->projection == AV_SPHERICAL_CUBEMAP ? Projection::EAC_SINGLE : Projection::ERP;
@@ -478,9 +471,7 @@ struct Camera : ComponentT<Camera, 2> {
 
 struct AudioEmitter : ComponentT<AudioEmitter, 10> {
     Property<EntityRef> MediaEntity;
-    Property<uint32_t> StreamOffset;
     Property<float> Volume;
-    Property<int> AutoLoop;
     AudioEmitter() { Volume.value = 1; }
 };
 
@@ -495,19 +486,14 @@ struct EffectGrid : ComponentT<EffectGrid, 11> {};
 /// OnEnded at the end of the media or of MediaTimeRange.
 struct PlayerComponent : ComponentT<PlayerComponent, 3> {
     Property<EntityRef> CameraEntity, MediaEntity, ReframeEntity, ReelSteadyEntity;
-    Property<int> OutputColorFormat, OutputProjection, Quality, OutputRotation, Speed, SeekMode, Flags;
-    Property<SizeUInt> SphericalResolution, MaximumSphericalResolution, OutputSize;
-    Property<double> PreferredFps;
-    Property<int> VSync, OutputWindowHonorAspectRatio, Loop, PlayAudio;
+    Property<int> OutputColorFormat, OutputProjection, Quality, Speed, SeekMode, Flags, OutputWindowHonorAspectRatio, Loop;
+    Property<SizeUInt> SphericalResolution;
     Property<void*> OutputWindow;
     Property<TimeRange> MediaTimeRange, CacheTimeRange;
-    Property<std::string> CacheFile;
     Property<uint32_t> Threads;
-    Property<ColorProfile> SourceColorProfile, OverrideColorProfile;
-    SignalVoid OnStarted, OnEnded, OnResourceCreated, OnLoadStarted, OnLoadEnded;
+    Property<ColorProfile> OverrideColorProfile;
+    SignalVoid OnStarted, OnEnded, OnResourceCreated;
     SignalULongULong OnProgressed;
-    SignalFloat OnLoadProgressed;
-    SignalULong OnSurfacePushed;
     std::mutex m;
     bool playing = false, loaded = false;
     uint64_t time = 0, duration = 0;
@@ -581,7 +567,7 @@ struct Reframe : ComponentT<Reframe, 6> {
     Property<std::string> FilePath;
     Property<uint64_t> Duration;
     Property<SizeFloat> AspectRatio;
-    Property<int> Stabilization, CurrentEasing, CurrentMotionBlurEnabled;
+    Property<int> CurrentEasing, CurrentMotionBlurEnabled;
     Property<float> CurrentMotionBlur;
     SignalKeyFrame OnKeyAdded, OnKeyRemoved;
     std::mutex m;
@@ -632,11 +618,6 @@ struct Reframe : ComponentT<Reframe, 6> {
         }
         for (Keyframe* k : removed) OnKeyRemoved.Emit(k);
         return nullptr;
-    }
-    Keyframe* GetKeyByTime(uint64_t t) {
-        std::lock_guard<std::mutex> l(m);
-        auto it = keys.find(t);
-        return it == keys.end() ? nullptr : it->second;
     }
     Error* Serialize() {
         std::string path = FilePath.Get();
@@ -690,16 +671,14 @@ struct MediaTrim : ComponentT<MediaTrim, 8> {
 /// Pause holds the copy until Start resumes it; Stop ends it and drops the partial output.
 struct Exporter : ComponentT<Exporter, 7> {
     Property<EntityRef> CameraEntity, MediaEntity, ReframeEntity, ReelSteadyEntity;
-    Property<int> OutputProjection, VisualFormat, OutputBitrateType, AudioFormat, OutputContainerFormat, DecodeFlags, EncodeFlags;
+    Property<int> OutputProjection, VisualFormat, OutputBitrateType, AudioFormat, OutputContainerFormat, EncodeFlags, AudioDisable;
     Property<TimeRange> MediaTrimRange;
     Property<SizeUInt> VisualResolution;
     Property<Rational> VisualFramerate;
-    Property<uint32_t> VisualEncodingQuality, DecodeThreads, EncodeThreads;
-    Property<ColorProfile> VisualColorProfile, SceneColorProfile;
-    Property<int> VisualColorDepthLimited, AudioDisable, EnableTimecodeInjection, EnableBitstreamColorParameters, EnableContainerColorParameters;
+    Property<uint32_t> VisualEncodingQuality;
     Property<uint64_t> OutputBitrate;
     Property<std::string> OutputFilePath;
-    SignalVoid OnStarted, OnEndOfStreamTimeout;
+    SignalVoid OnStarted;
     SignalULongULong OnProgressed;
     SignalBool OnStopped;
     std::mutex m;
@@ -1134,15 +1113,10 @@ EXPORT uint64_t API(Keyframe_presentationTime_get)(Keyframe* k) { return k->pres
 #define SIGNAL_API(S) \
     EXPORT void API(S##_ConnectSignalInternal)(S* s, S::Fn f) { s->Connect(f); } \
     EXPORT void API(S##_DisconnectSignalInternal)(S* s, S::Fn f) { s->Disconnect(f); }
-EXPORT void API(SignalVoid_DisconnectAll)(SignalVoid* s) { s->DisconnectAll(); }
-EXPORT void API(SignalKeyFrame_DisconnectAll)(SignalKeyFrame* s) { s->DisconnectAll(); }
 SIGNAL_API(SignalVoid)
-SIGNAL_API(SignalInt)
 SIGNAL_API(SignalUInt)
-SIGNAL_API(SignalULong)
 SIGNAL_API(SignalULongULong)
 SIGNAL_API(SignalBool)
-SIGNAL_API(SignalFloat)
 SIGNAL_API(SignalKeyFrame)
 SIGNAL_API(SignalReelSteadyStateChanged)
 SIGNAL_API(SignalErrorCode)
@@ -1166,7 +1140,6 @@ PROPERTY_API(UInt, uint32_t, uint32_t)
 PROPERTY_API(ULong, uint64_t, uint64_t)
 PROPERTY_API(Time, uint64_t, uint64_t)
 PROPERTY_API(Float, float, float)
-PROPERTY_API(Double, double, double)
 PROPERTY_API(IntPtr, void*, void*)
 PROPERTY_API(BitstreamFormat, int, int)
 PROPERTY_API(BitrateType, int, int)
@@ -1174,7 +1147,6 @@ PROPERTY_API(CameraMode, int, int)
 PROPERTY_API(CodecFlag, int, int)
 PROPERTY_API(ContainerFormat, int, int)
 PROPERTY_API(Easing, int, int)
-PROPERTY_API(ImageRotation, int, int)
 PROPERTY_API(PlayerSeekMode, int, int)
 PROPERTY_API(ProjectionFormat, int, int)
 PROPERTY_API(Quality, int, int)
@@ -1197,13 +1169,10 @@ EXPORT void* API(PropertyEntity_OnChanged_get)(Property<EntityRef>* p) { return 
 // Components: members are handed out as pointers the wrapper does not own.
 #define COMPONENT_API(N, C) \
     EXPORT uint32_t API(N##_Id)() { return C::kId; } \
-    EXPORT void* API(N##_SWIGUpcast)(C* c) { return static_cast<Component*>(c); } \
-    EXPORT void* API(new_##N)() { auto* c = new C(); c->entity = nullptr; return c; } \
-    EXPORT void API(delete_##N)(C* c) { if (!c->entity) delete c; }
+    EXPORT void* API(N##_SWIGUpcast)(C* c) { return static_cast<Component*>(c); }
 #define MEMBER_API(N, C, M) EXPORT void* API(N##_##M##_get)(C* c) { return &c->M; }
 #define ERROR_METHOD_API(N, C, M) EXPORT Error* API(N##_##M)(C* c) { return c->M(); }
 EXPORT uint32_t API(Component_Id)() { return 0; }
-EXPORT void API(delete_Component)(Component* c) { if (!c->entity) delete c; }
 COMPONENT_API(Transform, Transform)
 COMPONENT_API(Camera, Camera)
 COMPONENT_API(Player, PlayerComponent)
@@ -1231,7 +1200,6 @@ EXPORT void API(Camera_Look)(Camera* c, int dx, int dy) { c->Look(dx, dy); }
 EXPORT void API(Camera_Roll)(Camera* c, int degrees) { c->Roll(degrees); }
 EXPORT void API(Camera_Zoom)(Camera* c, int delta) { c->Zoom(delta); }
 EXPORT void API(Camera_Reset__SWIG_0)(Camera* c, int filter) { c->Reset(filter); }
-EXPORT void API(Camera_Reset__SWIG_1)(Camera* c) { c->Reset(-1); }
 MEMBER_API(AudioEmitter, AudioEmitter, MediaEntity)
 MEMBER_API(AudioEmitter, AudioEmitter, Volume)
 MEMBER_API(MediaStabilization, MediaStabilization, Current)
@@ -1257,8 +1225,6 @@ REFRAME_MEMBER(OnKeyAdded) REFRAME_MEMBER(OnKeyRemoved)
 EXPORT Error* API(Reframe_AddKey)(Reframe* c, uint64_t t) { return c->AddKey(t); }
 EXPORT Error* API(Reframe_UpdateKey)(Reframe* c, uint64_t t, int orientation) { return c->UpdateKey(t, orientation != 0); }
 EXPORT Error* API(Reframe_RemoveKey)(Reframe* c, uint64_t t) { return c->RemoveKey(t); }
-EXPORT uint32_t API(Reframe_GetKeyCount)(Reframe* c) { std::lock_guard<std::mutex> l(c->m); return (uint32_t)c->keys.size(); }
-EXPORT Keyframe* API(Reframe_GetKeyByTime)(Reframe* c, uint64_t t) { return c->GetKeyByTime(t); }
 ERROR_METHOD_API(Reframe, Reframe, ClearAllKeys)
 ERROR_METHOD_API(Reframe, Reframe, Serialize)
 ERROR_METHOD_API(Reframe, Reframe, Deserialize)
@@ -1303,7 +1269,6 @@ EXPORT Error* API(ReelSteady_AdjustEditingSyncPointOffset)(ReelSteady* c, double
 EXPORT Error* API(ReelSteady_FinishEditingSyncPoint)(ReelSteady* c, uint64_t f, double a, int u) { return c->FinishEditingSyncPoint(f, a, u != 0); }
 EXPORT int API(ReelSteady_GetState)(ReelSteady* c) { std::lock_guard<std::mutex> l(c->m); return c->state; }
 EXPORT int API(ReelSteady_GetLastAction)(ReelSteady* c) { std::lock_guard<std::mutex> l(c->m); return c->lastAction; }
-EXPORT int API(ReelSteady_IsAdjusting)(ReelSteady* c) { std::lock_guard<std::mutex> l(c->m); return c->editing; }
 EXPORT void* API(ReelSteady_GetResolutionForAspectRatio)(ReelSteady* c, SizeUInt* r) { return new SizeUInt(c->GetResolutionForAspectRatio(r ? *r : SizeUInt{0, 0})); }
 
 // Metadata: owned by its MediaAsset.
@@ -1314,7 +1279,6 @@ EXPORT uint64_t API(FileMetadata2_GetDuration)(FileMetadata2* m) { return m->dur
 EXPORT int API(FileMetadata2_IsGpmfAvailable)(FileMetadata2* m) { return m->gpmf; }
 EXPORT ProjectionDesc* API(FileMetadata2_GetProjection__SWIG_0)(FileMetadata2* m) { return &m->projection; }
 EXPORT uint32_t API(FileMetadata2_GetStreamCount)(FileMetadata2* m) { return (uint32_t)m->streams.size(); }
-EXPORT uint64_t API(FileMetadata2_GetStreamDuration)(FileMetadata2* m, uint32_t i) { return i < m->streams.size() ? m->streams[i].duration : 0; }
 EXPORT StreamFormat* API(FileMetadata2_GetStreamFormat__SWIG_0)(FileMetadata2* m, uint32_t i) { return i < m->streams.size() ? &m->streams[i] : nullptr; }
 /// The offset-th stream whose format shares a bit with the asked one.
 EXPORT StreamFormat* API(FileMetadata2_GetStreamFormat__SWIG_1)(FileMetadata2* m, int type, uint32_t offset) {
@@ -1326,7 +1290,6 @@ EXPORT int API(ProjectionDesc_Format_get)(ProjectionDesc* p) { return p->Format;
 EXPORT int API(StreamFormat_GetType)(StreamFormat* s) { return s->type; }
 EXPORT void* API(StreamFormat_GetImageDisplayResolution)(StreamFormat* s) { return new SizeUInt(s->resolution); }
 EXPORT void* API(StreamFormat_GetVideoFramerate)(StreamFormat* s) { return new Rational(s->framerate); }
-EXPORT uint8_t API(StreamFormat_GetImageColorDepth__SWIG_0)(StreamFormat* s, int) { return s->colorDepth; }
 EXPORT uint8_t API(StreamFormat_GetImageColorDepth__SWIG_1)(StreamFormat* s) { return s->colorDepth; }
 EXPORT int API(StreamFormat_GetImageRotation)(StreamFormat* s) { return s->rotation; }
 
