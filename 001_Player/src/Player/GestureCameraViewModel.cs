@@ -31,13 +31,6 @@ namespace Player {
         }
 
         /// <summary>
-        /// The action the last drag performed.
-        /// </summary>
-        public CameraAction ActionDetected {
-            get { return mModel.ActionDetected; }
-        }
-
-        /// <summary>
         /// Size of the view in pixels, which scales the look sensitivity.
         /// </summary>
         public SizeFloat Pixels {
@@ -68,7 +61,6 @@ namespace Player {
         public float LensZoom {
             get { return mCamera.LensZoom.Data; }
             set {
-                mModel.LensZoom = value;
                 mScene.InjectScriptAsync((EntityHandle root) => {
                     mCamera.LensZoom.Data = value;
                     return null;
@@ -82,7 +74,6 @@ namespace Player {
         public Matrix44 Matrix {
             get { return mTransform.Matrix.Data; }
             set {
-                mModel.Matrix = value;
                 mScene.InjectScriptAsync((EntityHandle root) => {
                     mTransform.Matrix.Data = value;
                     return null;
@@ -95,9 +86,7 @@ namespace Player {
             mTransform = transform;
             mCamera = camera;
             mModel = new CameraModel {
-                Mode = camera.Mode.Data,
                 Action = CameraAction.AUTO,
-                ActionDetected = CameraAction.AUTO,
             };
         }
 
@@ -111,7 +100,6 @@ namespace Player {
             if (action == CameraAction.AUTO && mMiddleDown) {
                 action = mIndexDown ? CameraAction.ZOOM : CameraAction.ROTATE;
             }
-            mModel.ActionDetected = action;
             OnPreChanged?.Invoke();
             mScene.InjectScriptAsync((EntityHandle root) => {
                 switch (action) {

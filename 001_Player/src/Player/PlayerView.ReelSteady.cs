@@ -38,8 +38,8 @@ namespace Player {
                 // Sync points are edited on the timeline while ReelSteady offers them.
                 if (syncPointsSupported && Scrubber.Mode == ScrubberMode.PLAYBACK) {
                     Scrubber.Mode = ScrubberMode.SYNC_POINT_PLAYBACK;
-                    Scrubber.SyncPointStateChanged(state);
                 }
+                Scrubber.SyncPointStateChanged(state);
             };
             // An added sync point shows how sync points are used, until that prompt is turned off.
             Scrubber.OnAddSyncPointCompleted += () => {
@@ -70,6 +70,7 @@ namespace Player {
                 }
             };
             mViewModel.ResetSyncPointsRequested += () => {
+                Scrubber.ResetSyncPoints();
                 if (Scrubber.Mode == ScrubberMode.SYNC_POINT_PLAYBACK) {
                     Scrubber.Mode = ScrubberMode.PLAYBACK;
                 }

@@ -46,10 +46,6 @@ namespace Player {
             mViewModel.OnMediaOpened += ViewModel_OnMediaOpened;
             mViewModel.OnMediaLoaded += ViewModel_OnMediaLoaded;
             mViewModel.OnMediaProgressed += ViewModel_OnMediaProgressed;
-            mViewModel.ReelSteadyStateChanged += (state, syncPointsSupported, horizonLevelingSupported, errorCode) => {
-                Scrubber.SyncPointStateChanged(state);
-            };
-            mViewModel.ResetSyncPointsRequested += Scrubber.ResetSyncPoints;
             mReelSteady = new RSGOViewModel(App.Instance.AppStoreService);
             ConnectReelSteady();
             // MainWindow reads the view model from here right after its own InitializeComponent.

@@ -1313,11 +1313,10 @@ namespace Player {
                         featureSetting.ReelSteadyCached = targetFilepath;
                     }
                 }
-                // The stabilized output size, taken as frame extraction takes it, is the export's size
-                FeatureDescModel reelSteadyDesc = Media.CheckFeatureSupport(Feature.REEL_STEADY);
-                if (reelSteadyDesc.SupportStatus == ErrorCode.SUCCESS && reelSteadyModel.Enabled) {
-                    (uint width, uint height) = ((RSGODescModel)reelSteadyDesc.Desc).AspectRatioToResolution[featureSetting.ReelSteady.AspectRatio];
-                    file.SetAdjustedResolution(width, height);
+                // The stabilized output size, as frame extraction takes it, is the export's size
+                (uint width, uint height)? stabilized = GetReelSteadyResolution();
+                if (stabilized != null) {
+                    file.SetAdjustedResolution(stabilized.Value.width, stabilized.Value.height);
                     file.Settings.CustomResolutionWidth = file.Width;
                     file.Settings.CustomResolutionHeight = file.Height;
                 }
@@ -1367,12 +1366,9 @@ namespace Player {
                     if (IsMediaSpherical) {
                         ExtractFrameInternal(filepath, 5376, 2688, ProjectionFormat.EQUIRECTANGULAR, onStarted, onProgressed, onFinished);
                     } else {
-                        FeatureModel reelSteadyModel = mFeatures[(int)Feature.REEL_STEADY];
-                        FeatureDescModel reelSteadyDesc = Media.CheckFeatureSupport(Feature.REEL_STEADY);
-                        if (reelSteadyDesc.SupportStatus == ErrorCode.SUCCESS && reelSteadyModel != null && reelSteadyModel.Enabled) {
-                            RSGOModel data = (RSGOModel)reelSteadyModel.Data;
-                            (uint width, uint height) = ((RSGODescModel)reelSteadyDesc.Desc).AspectRatioToResolution[data.AspectRatio];
-                            Media.SetAdjustedResolution(width, height);
+                        (uint width, uint height)? stabilized = GetReelSteadyResolution();
+                        if (stabilized != null) {
+                            Media.SetAdjustedResolution(stabilized.Value.width, stabilized.Value.height);
                         }
                         ExtractFrameInternal(filepath, Media.AdjustedWidth, Media.AdjustedHeight, ProjectionFormat.FLAT, onStarted, onProgressed, onFinished);
                     }
@@ -1384,6 +1380,19 @@ namespace Player {
                     ExtractFrameInternal(filepath, reframeWidth, reframeHeight, ProjectionFormat.REFRAME, onStarted, onProgressed, onFinished);
                     break;
             }
+        }
+
+        /// <summary>
+        /// The stabilized output size for the chosen aspect ratio while ReelSteady is on and
+        /// supported, else null.
+        /// </summary>
+        private (uint width, uint height)? GetReelSteadyResolution() {
+            FeatureModel reelSteadyModel = mFeatures[(int)Feature.REEL_STEADY];
+            FeatureDescModel reelSteadyDesc = Media.CheckFeatureSupport(Feature.REEL_STEADY);
+            if (reelSteadyDesc.SupportStatus != ErrorCode.SUCCESS || reelSteadyModel == null || !reelSteadyModel.Enabled) {
+                return null;
+            }
+            return ((RSGODescModel)reelSteadyDesc.Desc).AspectRatioToResolution[((RSGOModel)reelSteadyModel.Data).AspectRatio];
         }
 
         private void ExtractFrameInternal(string filepath, uint width, uint height, ProjectionFormat projection, Action onStarted, Action<uint> onProgressed, Action<Utils.Error> onFinished) {
@@ -1741,11 +1750,7 @@ namespace Player {
                 if (reelSteady == null) {
                     return null;
                 }
-                Error error = reelSteady.UpdateSyncPoint(syncpoint.FrameIndex, syncpoint.Offset);
-                if (error != null) {
-                    return error;
-                }
-                return null;
+                return reelSteady.UpdateSyncPoint(syncpoint.FrameIndex, syncpoint.Offset);
             });
         }
 
