@@ -323,11 +323,7 @@ namespace Player
 
         public static Task OpenNoUserDialog(Window owner)
         {
-            MessageWindow dialog = new MessageWindow("LOC_ERROR_STORE_TITLE", "LOC_ERROR_STORE_NO_USER", null, null, "LOC_MESSAGE_BUTTON_OK")
-            {
-                Owner = owner
-            };
-            dialog.ShowDialog();
+            ErrorHelper.DisplayMessageOk(owner, "LOC_ERROR_STORE_TITLE", "LOC_ERROR_STORE_NO_USER");
             return Task.CompletedTask;
         }
 

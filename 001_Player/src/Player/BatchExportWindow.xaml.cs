@@ -95,10 +95,7 @@ namespace Player
             m_ExportModel = exporterModel;
             // The queue writes to the folder kept in the settings, which UpdateOutputDirectory changes
             m_ExportModel.OutputDirectory = (App.Instance as App).Settings.DestinationVideoBatchFolder;
-            m_ExportModel.FileToProcessChanged += () =>
-            {
-                RefreshProgressText();
-            };
+            m_ExportModel.FileToProcessChanged += RefreshProgressText;
             DataContext = m_ExportModel;
 
             // While an export is already running, the status text is filled in at once instead of
@@ -140,6 +137,8 @@ namespace Player
         private void BatchExportWindow_Closed(object sender, EventArgs e)
         {
             (App.Instance as App).UnregisterWindow(this);
+            // The queue outlives the window, so its handler must not keep this window
+            m_ExportModel.FileToProcessChanged -= RefreshProgressText;
 
             // The files not exported yet are kept for the next session
             Utils.BatchExportSettings settings = new Utils.BatchExportSettings();

@@ -131,7 +131,7 @@ namespace Player.Utils
 			return Create(code);
 		}
 
-		private static MessageWindow DisplayMessageOk(Window owner, string header, string message)
+		internal static MessageWindow DisplayMessageOk(Window owner, string header, string message)
 		{
 			// Header and message are passed as localization keys or literal text; the
 			// MessageWindow resolves them, which lets DisplayDefaultMessage pass a preformatted
