@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using Player.Tests;
 using Xunit;
 
 namespace JalteTor.Harmony.Tests {
@@ -24,10 +25,6 @@ namespace JalteTor.Harmony.Tests {
             }
         }
 
-        private static string DataFile(string name) {
-            return Path.Combine(AppContext.BaseDirectory, "Data", name);
-        }
-
         private string TempFile(string extension) {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
             mTempFiles.Add(file);
@@ -38,16 +35,7 @@ namespace JalteTor.Harmony.Tests {
         /// Sets the media asset's path in a script, as Open does, and hands back the asset.
         /// </summary>
         private MediaAsset OpenMedia(string path, out EntityHandle media) {
-            MediaAsset asset = null;
-            EntityHandle entity = null;
-            mScene.InjectScriptSync((EntityHandle root) => {
-                entity = root.AddChild("Media0");
-                asset = entity.AddComponent<MediaAsset>();
-                asset.FilePath.Data = path;
-                return null;
-            }, false);
-            media = entity;
-            return asset;
+            return TestMedia.OpenMedia(mScene, path, out media);
         }
 
         [Fact]
@@ -111,7 +99,7 @@ namespace JalteTor.Harmony.Tests {
 
         [Fact]
         public void OpenedMediaGivesItsMetadataAndCreatesItsResource() {
-            string path = DataFile("clip.mp4");
+            string path = TestMedia.ClipPath;
             MediaAsset asset = OpenMedia(path, out EntityHandle media);
             AudioEmitter emitter = null;
             mScene.InjectScriptSync((EntityHandle root) => {
@@ -140,7 +128,7 @@ namespace JalteTor.Harmony.Tests {
 
         [Fact]
         public void PlaybackReportsItsProgressAndEndsAtTheDuration() {
-            OpenMedia(DataFile("clip.mp4"), out EntityHandle media);
+            OpenMedia(TestMedia.ClipPath, out EntityHandle media);
             var progress = new BlockingCollection<ulong>();
             var ended = new ManualResetEventSlim();
             Player player = null;
@@ -222,7 +210,7 @@ namespace JalteTor.Harmony.Tests {
             Error error = null, badRange = null;
             mScene.InjectScriptSync((EntityHandle root) => {
                 MediaTrim mediaTrim = root.AddComponent<MediaTrim>();
-                mediaTrim.InputFilePath.Data = DataFile("clip.mp4");
+                mediaTrim.InputFilePath.Data = TestMedia.ClipPath;
                 mediaTrim.OutputFilePath.Data = output;
                 mediaTrim.StartTime.Data = 500_000;
                 mediaTrim.EndTime.Data = 1_500_000;
@@ -252,7 +240,7 @@ namespace JalteTor.Harmony.Tests {
 
             mScene.InjectScriptAsync((EntityHandle root) => {
                 EntityHandle resource = root.AddChild("Resource");
-                resource.AddComponent<MediaAsset>().FilePath.Data = DataFile("clip.mp4");
+                resource.AddComponent<MediaAsset>().FilePath.Data = TestMedia.ClipPath;
                 Exporter exporter = root.AddChild("Exporter").AddComponent<Exporter>();
                 exporter.CameraEntity.Data = resource;
                 exporter.MediaEntity.Data = resource;
@@ -281,7 +269,7 @@ namespace JalteTor.Harmony.Tests {
 
         [Fact]
         public void PlaybackStaysInsideItsTimeRangeAndLoopsIt() {
-            OpenMedia(DataFile("clip.mp4"), out EntityHandle media);
+            OpenMedia(TestMedia.ClipPath, out EntityHandle media);
             var progress = new ConcurrentQueue<ulong>();
             var ended = new SemaphoreSlim(0);
             mScene.InjectScriptSync((EntityHandle root) => {
@@ -304,7 +292,7 @@ namespace JalteTor.Harmony.Tests {
 
         [Fact]
         public void NegativeSpeedPlaysBackToTheStart() {
-            OpenMedia(DataFile("clip.mp4"), out EntityHandle media);
+            OpenMedia(TestMedia.ClipPath, out EntityHandle media);
             var progress = new BlockingCollection<ulong>();
             mScene.InjectScriptSync((EntityHandle root) => {
                 Player player = root.AddChild("Playback").AddComponent<Player>();

@@ -42,7 +42,7 @@ namespace Player.Tests
         private ExporterFileModel Queue(string name)
         {
             string path = Path.Combine(mFolder, name);
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4"), path);
+            File.Copy(TestMedia.ClipPath, path);
             ExporterFileModel file = mModel.CreateFile(path);
             Assert.True(file.IsValid);
             Assert.True(mModel.AddFile(file));

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using JalteTor.Harmony;
 using Player.Utils;
 using Xunit;
+using static Player.Tests.TestMedia;
 using AppError = Player.Utils.Error;
 using AppErrorCode = Player.Utils.ErrorCode;
 using EngineError = JalteTor.Harmony.Error;
@@ -30,24 +31,12 @@ namespace Player.Tests
             mEngine.DestroyScene(mScene);
         }
 
-        private static string ClipPath
-        {
-            get { return Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4"); }
-        }
-
         /// <summary>
         /// Opens the file in a script, as PlayerViewModel.Open does.
         /// </summary>
         private MediaAsset OpenAsset(string path)
         {
-            MediaAsset asset = null;
-            mScene.InjectScriptSync((EntityHandle root) =>
-            {
-                asset = root.AddChild("Media0").AddComponent<MediaAsset>();
-                asset.FilePath.Data = path;
-                return null;
-            }, false);
-            return asset;
+            return TestMedia.OpenMedia(mScene, path, out _);
         }
 
         private MediaModel OpenMedia(string path)

@@ -18,13 +18,7 @@ public class ReelSteadyTests : IDisposable {
     public ReelSteadyTests() {
         mScene = mEngine.CreateScene().Value;
         mScene.Start();
-        EntityHandle media = null;
-        mScene.InjectScriptSync((EntityHandle root) => {
-            media = root.AddChild("Media0");
-            media.AddComponent<MediaAsset>().FilePath.Data = Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4");
-            return null;
-        }, false);
-        mMedia = media;
+        TestMedia.OpenMedia(mScene, TestMedia.ClipPath, out mMedia);
     }
 
     public void Dispose() {
@@ -117,7 +111,7 @@ public class ReelSteadyTests : IDisposable {
         Assert.Equal(ErrorCode.SUCCESS, enabled);
         Assert.Equal(ErrorCode.SUCCESS, updated);
         Assert.NotNull(reelSteady);
-        Assert.Equal(FeatureModel.GetCachedFilePath(Feature.REEL_STEADY, Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4")), reelSteady.CacheFilePath.Data);
+        Assert.Equal(FeatureModel.GetCachedFilePath(Feature.REEL_STEADY, TestMedia.ClipPath), reelSteady.CacheFilePath.Data);
         Assert.Equal(new[] { ReelSteadyState.STABILIZE, ReelSteadyState.READY }, states);
         // The run gives the media its adjusted resolution and opens sync-point editing.
         Assert.True(reelSteady.OutputSize.Data.width > 0 && reelSteady.OutputSize.Data.height > 0);
@@ -134,13 +128,8 @@ public class ReelSteadyTests : IDisposable {
     public void EnablingAgainLoadsTheCachedRunWithItsSettings() {
         // A copy of its own, so its cache file is no other test's.
         string clip = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mp4");
-        File.Copy(Path.Combine(AppContext.BaseDirectory, "Data", "clip.mp4"), clip);
-        EntityHandle media = null;
-        mScene.InjectScriptSync((EntityHandle root) => {
-            media = root.AddChild("Media1");
-            media.AddComponent<MediaAsset>().FilePath.Data = clip;
-            return null;
-        }, false);
+        File.Copy(TestMedia.ClipPath, clip);
+        TestMedia.OpenMedia(mScene, clip, out EntityHandle media, "Media1");
         RSGOModel model = new RSGOModel() { Smoothness = 20, CroppingSpeed = 70, SmoothnessAndCroppingSpeedLinked = false, IsHorizonLevelEnabled = true, LensCorrection = 40, AspectRatio = AspectRatio.ASPECT_RATIO_1_1 };
         SceneHelper.SetEnableFeature(mScene, media, Feature.REEL_STEADY, true, null).Wait();
         SceneHelper.UpdateFeature(mScene, media, Feature.REEL_STEADY, model, false).Wait();
