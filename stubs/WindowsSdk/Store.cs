@@ -34,11 +34,6 @@ namespace Windows.Services.Store {
         internal StoreAppLicense AppLicense { get; set; } = new StoreAppLicense();
 
         /// <summary>
-        /// The window that owns the store dialogs, set through InitializeWithWindow.
-        /// </summary>
-        internal IntPtr OwnerWindow { get; set; }
-
-        /// <summary>
         /// The account signed in to the store; the user of this machine.
         /// </summary>
         public Windows.System.User User { get; internal set; } = new Windows.System.User();

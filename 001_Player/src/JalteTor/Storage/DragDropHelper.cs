@@ -18,7 +18,12 @@ namespace JalteTor.Storage
         public static string[] GetValidFiles(DragEventArgs e)
         {
             string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
-            return files?.Where(file => mMediaExtensions.Contains(Path.GetExtension(file), StringComparer.OrdinalIgnoreCase)).ToArray();
+            return files?.Where(IsMediaFile).ToArray();
+        }
+
+        private static bool IsMediaFile(string file)
+        {
+            return mMediaExtensions.Contains(Path.GetExtension(file), StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -28,8 +33,7 @@ namespace JalteTor.Storage
         public static void ValidateDraggedFiles(DragEventArgs e, bool singleFile)
         {
             string[] dragged = e.Data.GetData(DataFormats.FileDrop) as string[];
-            string[] valid = GetValidFiles(e);
-            bool accepted = valid != null && valid.Length > 0 && (!singleFile || dragged.Length == 1);
+            bool accepted = dragged != null && dragged.Any(IsMediaFile) && (!singleFile || dragged.Length == 1);
             e.Effects = accepted ? DragDropEffects.Copy : DragDropEffects.None;
             e.Handled = true;
         }
