@@ -45,6 +45,28 @@ namespace Player.Tests
         }
 
         [Fact]
+        public void UsageEventsGoOutOnlyWhileTheSettingAllowsIt()
+        {
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AppCenter", "appcenter.log");
+            var settings = new AppSettings();
+            AnalyticsInstance.Service.Settings = settings;
+            try
+            {
+                settings.Analytics = false;
+                AnalyticsInstance.Service.SendEvent("declined-event");
+                settings.Analytics = true;
+                AnalyticsInstance.Service.SendEvent("allowed-event");
+            }
+            finally
+            {
+                AnalyticsInstance.Service.Settings = null;
+            }
+            string text = File.ReadAllText(log);
+            Assert.DoesNotContain("declined-event", text);
+            Assert.Contains("allowed-event", text);
+        }
+
+        [Fact]
         public void LocalizedTextIsFoundAndAMissingKeyComesBackAsItself()
         {
             Assert.Equal("OK", LocalizationService.Instance["LOC_MESSAGE_BUTTON_OK"]);

@@ -118,6 +118,7 @@ namespace Player
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             Settings = new AppSettings();
+            JalteTor.Instance.AnalyticsInstance.Service.Settings = Settings;
             ExportSettings = new ExportSettings();
 
             Engine = new Engine();
@@ -145,7 +146,7 @@ namespace Player
             window.Show();
             if (e.Args.Length > 0)
             {
-                window.PlayerView.Open(e.Args[0]);
+                window.PlayerView.Open(Path.GetFullPath(e.Args[0]));
             }
 
             SendCrashReport(window);

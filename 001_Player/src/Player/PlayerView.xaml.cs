@@ -67,6 +67,7 @@ namespace Player {
             Scrubber.OnUpdateKeyFrameEasingRequested += ShowKeyFrameOptions;
             Scrubber.OnKeyframeTransitionSelectionChanged += (KeyFrameModel keyFrame) => { HideKeyFrameOptions(); };
             Scrubber.OnTrimDefined += Scrubber_OnTrimDefined;
+            Scrubber.OnDragEnded += Scrubber_OnDragEnded;
             Scrubber.OnTrimRequested += Scrubber_OnTrimRequested;
             Scrubber.OnAddSyncPointRequested += mViewModel.AddSyncPoint;
             Scrubber.OnEnterAdjustSyncPointRequested += Scrubber_OnEnterAdjustSyncPointRequested;
@@ -359,6 +360,15 @@ namespace Player {
         /// </summary>
         private void Scrubber_OnTrimDefined(ulong startUs, ulong endUs) {
             mViewModel.MediaTimeRange = (startUs, endUs);
+        }
+
+        /// <summary>
+        /// A handle dragged after the trim is defined moves the playback range with it.
+        /// </summary>
+        private void Scrubber_OnDragEnded() {
+            if (Scrubber.Action == ScrubberAction.UPDATE_TRIM) {
+                Scrubber_OnTrimDefined(Scrubber.TrimStartUs, Scrubber.TrimEndUs);
+            }
         }
 
         /// <summary>

@@ -302,7 +302,7 @@ namespace Player {
             }
             set {
                 // Ignored before playback exists or when the value is unchanged. The speed index
-                // is reset to 1x when playing and to paused when pausing.
+                // is reset to paused when pausing, and to 1x when playing from that index.
                 if (Model.Status == value || mPlayback == null) {
                     return;
                 }
@@ -320,7 +320,9 @@ namespace Player {
                                 mReframe.Mode.Data = Reframe.ModeType.RESUME;
                             }
                             mPlayback.Start();
-                            mCurrentPlaybackSpeedIndex = mPlaybackSpeedPaused + 1;
+                            if (mCurrentPlaybackSpeedIndex == mPlaybackSpeedPaused) {
+                                mCurrentPlaybackSpeedIndex = mPlaybackSpeedPaused + 1;
+                            }
                             mPlayback.Speed.Data = mPlaybackSpeeds[mCurrentPlaybackSpeedIndex];
                             break;
                     }
@@ -869,6 +871,7 @@ namespace Player {
                 // Spherical media fill the window, and flat media keep their aspect ratio.
                 mPlayback.OutputWindowHonorAspectRatio.Data = !mMedia.IsSpherical;
                 mPlayback.Quality.Data = mQuality;
+                mPlayback.OutputProjection.Data = mProjection;
                 return null;
             });
             return true;
@@ -929,6 +932,7 @@ namespace Player {
             }
             mFeatures = null;
             Model.Status = PlayerStatus.PAUSED;
+            mCurrentPlaybackSpeedIndex = mPlaybackSpeedPaused;
             OnPropertyChanged(nameof(Status));
             mMedia = new MediaModel();
             Model.MediaTimeUs = 0;
@@ -1612,6 +1616,12 @@ namespace Player {
         /// </summary>
         private void SendPlaybackSpeed() {
             int speed = mPlaybackSpeeds[mCurrentPlaybackSpeedIndex];
+            // Speed 0 is paused, and any other speed plays, from pause too.
+            PlayerStatus status = speed == 0 ? PlayerStatus.PAUSED : PlayerStatus.PLAYING;
+            if (Status != status) {
+                Status = status;
+                return;
+            }
             mScene.InjectScriptAsync((EntityHandle root) => {
                 mPlayback.Speed.Data = speed;
                 return null;

@@ -11,8 +11,17 @@ namespace JalteTor.Instance
     {
         public static AnalyticsInstance Service { get; } = new AnalyticsInstance();
 
+        /// <summary>
+        /// The settings that hold the user's choice to share anonymous usage data; App hands them in.
+        /// </summary>
+        public Player.Utils.AppSettings Settings { get; set; }
+
         public void SendEvent(string eventName, IDictionary<string, object> properties = null)
         {
+            if (Settings != null && !Settings.Analytics)
+            {
+                return;
+            }
             Analytics.TrackEvent(eventName, properties?.ToDictionary(property => property.Key, property => property.Value?.ToString()));
         }
     }
