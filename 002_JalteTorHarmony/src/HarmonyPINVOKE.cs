@@ -3405,6 +3405,15 @@ class HarmonyPINVOKE {
   [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_Keyframe_presentationTime_get")]
   public static extern ulong Keyframe_presentationTime_get(global::System.Runtime.InteropServices.HandleRef jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_Keyframe_easing_get")]
+  public static extern int Keyframe_easing_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_Keyframe_motionBlurEnabled_get")]
+  public static extern bool Keyframe_motionBlurEnabled_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_Keyframe_motionBlur_get")]
+  public static extern float Keyframe_motionBlur_get(global::System.Runtime.InteropServices.HandleRef jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_delete_GraphicsDeviceInfoList")]
   public static extern void delete_GraphicsDeviceInfoList(global::System.Runtime.InteropServices.HandleRef jarg1);
 

@@ -56,6 +56,27 @@ public class Keyframe : IDisposable {
     } 
   }
 
+  public KeyframeEasing easing {
+    get {
+      KeyframeEasing ret = (KeyframeEasing)HarmonyPINVOKE.Keyframe_easing_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public bool motionBlurEnabled {
+    get {
+      bool ret = HarmonyPINVOKE.Keyframe_motionBlurEnabled_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public float motionBlur {
+    get {
+      float ret = HarmonyPINVOKE.Keyframe_motionBlur_get(swigCPtr);
+      return ret;
+    } 
+  }
+
 }
 
 }

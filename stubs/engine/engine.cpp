@@ -675,7 +675,8 @@ struct Exporter : ComponentT<Exporter, 7> {
     Property<TimeRange> MediaTrimRange;
     Property<SizeUInt> VisualResolution;
     Property<Rational> VisualFramerate;
-    Property<uint32_t> VisualEncodingQuality;
+    Property<uint32_t> VisualEncodingQuality, EncodeThreads, DecodeThreads;
+    Property<ColorProfile> VisualColorProfile;
     Property<uint64_t> OutputBitrate;
     Property<std::string> OutputFilePath;
     SignalVoid OnStarted;
@@ -1108,6 +1109,9 @@ EXPORT uint32_t API(Error_Line_get)(Error* e) { return e->Line; }
 EXPORT char* API(Error_Message_get)(Error* e) { return strdup(e->Message.c_str()); }
 DELETE_API(Error)
 EXPORT uint64_t API(Keyframe_presentationTime_get)(Keyframe* k) { return k->presentationTime; }
+EXPORT int API(Keyframe_easing_get)(Keyframe* k) { return k->easing; }
+EXPORT int API(Keyframe_motionBlurEnabled_get)(Keyframe* k) { return k->motionBlurEnabled; }
+EXPORT float API(Keyframe_motionBlur_get)(Keyframe* k) { return k->motionBlur; }
 
 // Signals
 #define SIGNAL_API(S) \
@@ -1243,6 +1247,7 @@ EXPORTER_MEMBER(CameraEntity) EXPORTER_MEMBER(MediaEntity) EXPORTER_MEMBER(Refra
 EXPORTER_MEMBER(OutputProjection) EXPORTER_MEMBER(MediaTrimRange) EXPORTER_MEMBER(VisualFormat) EXPORTER_MEMBER(VisualResolution)
 EXPORTER_MEMBER(VisualFramerate) EXPORTER_MEMBER(VisualEncodingQuality) EXPORTER_MEMBER(OutputBitrate) EXPORTER_MEMBER(OutputBitrateType) EXPORTER_MEMBER(AudioDisable)
 EXPORTER_MEMBER(AudioFormat) EXPORTER_MEMBER(OutputFilePath) EXPORTER_MEMBER(OutputContainerFormat) EXPORTER_MEMBER(EncodeFlags)
+EXPORTER_MEMBER(EncodeThreads) EXPORTER_MEMBER(DecodeThreads) EXPORTER_MEMBER(VisualColorProfile)
 EXPORTER_MEMBER(OnStarted) EXPORTER_MEMBER(OnProgressed) EXPORTER_MEMBER(OnStopped)
 ERROR_METHOD_API(Exporter, Exporter, Start)
 ERROR_METHOD_API(Exporter, Exporter, Pause)

@@ -1,3 +1,4 @@
+using System.Reflection;
 using JalteTor.Harmony;
 using Xunit;
 
@@ -10,6 +11,8 @@ namespace Player.Tests
     {
         private readonly Engine mEngine = new Engine();
         private readonly ExporterModel mModel;
+        private readonly Player.Utils.AppSettings mSettings = new Player.Utils.AppSettings();
+        private readonly Player.Utils.ExportSettings mExportSettings = new Player.Utils.ExportSettings();
         private readonly string mFolder = Directory.CreateTempSubdirectory("export-tests-").FullName;
         private readonly string mOutputFolder;
         private readonly List<string> mStatusChanges = new List<string>();
@@ -19,7 +22,7 @@ namespace Player.Tests
 
         public ExportTests()
         {
-            mModel = new ExporterModel(mEngine);
+            mModel = new ExporterModel(mEngine, mSettings, mExportSettings);
             mOutputFolder = Directory.CreateDirectory(Path.Combine(mFolder, "out")).FullName;
             mModel.Finished += () => mFinished.Set();
             mModel.FileToProcessChanged += () =>
@@ -138,6 +141,32 @@ namespace Player.Tests
             Assert.Empty(errors);
             Assert.Equal(ExporterFileStatus.FINISHED, file.Status);
             Assert.True(File.Exists(file.OutputFilePath));
+        }
+
+        [Fact]
+        public void ExportTakesItsThreadsAndColourProfileFromTheSettings()
+        {
+            ExporterFileModel file = Queue("colour.mp4");
+            // Export threads unset: every core. Colour values as a settings file may hold them,
+            // past the names the wrapper's enums give.
+            mSettings.DecodeThreads = 1;
+            mSettings.ExportColorPrimaries = (ColorPrimaries)9;
+            mSettings.ExportColorNominalRange = (ColorNominalRange)1;
+            (uint, uint, ColorPrimaries, ColorRGBTransferFunction, ColorNominalRange)? seen = null;
+            // Read from the running exporter, which the model keeps to itself.
+            file.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(ExporterFileModel.Progress) && seen == null)
+                {
+                    var exporter = (Exporter)typeof(ExporterModel).GetField("mCurrentExporter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mModel);
+                    ColorProfile profile = exporter.VisualColorProfile.Data;
+                    seen = (exporter.EncodeThreads.Data, exporter.DecodeThreads.Data, profile.primaries, profile.rgbTransferFunction, profile.nominalRange);
+                }
+            };
+
+            Export();
+
+            Assert.Equal(((uint)Environment.ProcessorCount, 1u, (ColorPrimaries)9, ColorRGBTransferFunction.UNSPECIFIED, (ColorNominalRange)1), seen);
         }
 
         [Fact]

@@ -167,6 +167,51 @@ namespace Player.Tests
         }
 
         [Fact]
+        public void CameraMoveWithNoKeyUnderTheCursorLeavesAddingInPlace()
+        {
+            var scrubber = new ScrubberModel() { KeyFrames = new ObservableCollection<KeyFrameModel>(), Mode = ScrubberMode.REFRAME };
+            int added = 0;
+            scrubber.OnAddKeyFrameRequested += () => added++;
+
+            // Framing the view before the first key, then confirming and clicking the cursor.
+            scrubber.OnTransformChanged();
+            Assert.Equal(ScrubberAction.ADD_KEYFRAME, scrubber.Action);
+            scrubber.ExecuteAction(true);
+            scrubber.ExecuteCursorAction(true);
+            Assert.Equal(2, added);
+        }
+
+        [Fact]
+        public void KeyValuesSavedToTheReframeFileComeBackWithTheKey()
+        {
+            string reframeFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".reframe");
+            var loaded = new List<KeyFrameModel>();
+            mScene.InjectScriptSync((EntityHandle root) =>
+            {
+                EntityHandle playback = root.AddChild("Playback");
+                playback.AddComponent<JalteTor.Harmony.Player>();
+                Reframe reframe = playback.InsertComponent<JalteTor.Harmony.Player, Reframe>();
+                reframe.FilePath.Data = reframeFile;
+                reframe.AddKey(100_000);
+                // Sent and saved as PlayerViewModel.UpdateKeyFrame does.
+                reframe.CurrentEasing.Data = KeyframeEasing.KeyframeEaseInOutCubic;
+                reframe.CurrentMotionBlurEnabled.Data = true;
+                reframe.CurrentMotionBlur.Data = 0.5f;
+                reframe.UpdateKey(100_000, false);
+                reframe.Serialize();
+                // Reframe mode reopened: the file's keys become the timeline's models.
+                playback.RemoveComponent<Reframe>();
+                Reframe reopened = playback.InsertComponent<JalteTor.Harmony.Player, Reframe>();
+                reopened.OnKeyAdded.Connect((Keyframe key) => loaded.Add(new KeyFrameModel(key)));
+                reopened.FilePath.Data = reframeFile;
+                return null;
+            }, false);
+
+            KeyFrameModel key = Assert.Single(loaded);
+            Assert.Equal((100_000ul, KeyframeEasing.KeyframeEaseInOutCubic, true, 0.5f), (key.TimeUs, key.Easing, key.MotionBlurEnabled, key.MotionBlur));
+        }
+
+        [Fact]
         public void ExportFileNamesItsOutputAndTakesItsDurationFromTheTrim()
         {
             var file = new ExporterFileModel(OpenMedia(ClipPath)) { Settings = new ExporterSetting() };

@@ -133,7 +133,7 @@ namespace Player
             // Each store dialog is given its owner window when it opens, so the store starts
             // before the first window, whose showing already checks for an update.
             AppStoreService.Initialize();
-            BatchExporter = new ExporterModel(Engine);
+            BatchExporter = new ExporterModel(Engine, Settings, ExportSettings);
             Review = new Review(Settings);
 
             // Must be answered before any media opens, or every codec check stays null.

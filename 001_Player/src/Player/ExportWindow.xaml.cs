@@ -67,7 +67,7 @@ namespace Player
 
 			{
 				ExporterFileModel fileModel = playerViewModel.PrepareExport(scrubberModel, false);
-				m_ExportModel = new ExporterModel(App.Instance.Engine);
+				m_ExportModel = new ExporterModel(App.Instance.Engine, App.Instance.Settings, App.Instance.ExportSettings);
 				m_ExportModel.AddFile(fileModel, null, true);
 
 				// Horizon level and world lock can be enabled only in PLAYER mode, and only when

@@ -170,8 +170,14 @@ namespace Player {
 
         #region Methods
 
-        public ExporterModel(Engine engine) {
+        /// <summary>
+        /// Each export takes its threads from the export settings and the decode threads and
+        /// colour profile from the program's settings, as they stand when it starts.
+        /// </summary>
+        public ExporterModel(Engine engine, Utils.AppSettings settings, Utils.ExportSettings exportSettings) {
             mEngine = engine;
+            mSettings = settings;
+            mExportSettings = exportSettings;
             mContext = SynchronizationContext.Current;
             mFiles = new ObservableCollection<ExporterFileModel>();
             mSelectedFiles = new ObservableCollection<ExporterFileModel>();
@@ -581,6 +587,14 @@ namespace Player {
                 exporter.OutputBitrate.Data = settings.OutputBitrate;
                 exporter.OutputBitrateType.Data = settings.OutputBitrateType;
                 exporter.EncodeFlags.Data = CodecFlagExtensions.Generate(settings.HardwareEncode ?? false, false);
+                exporter.EncodeThreads.Data = mExportSettings.Threads;
+                exporter.DecodeThreads.Data = mSettings.DecodeThreads;
+                ColorProfile colorProfile = exporter.VisualColorProfile.Data;
+                colorProfile.primaries = mSettings.ExportColorPrimaries ?? ColorPrimaries.UNSPECIFIED;
+                colorProfile.rgbTransferFunction = mSettings.ExportColorRGBTransferFunction ?? ColorRGBTransferFunction.UNSPECIFIED;
+                colorProfile.yuvTransferMatrix = mSettings.ExportColorYUVTransferMatrix ?? ColorYUVTransferMatrix.UNSPECIFIED;
+                colorProfile.nominalRange = mSettings.ExportColorNominalRange ?? ColorNominalRange.UNSPECIFIED;
+                exporter.VisualColorProfile.Data = colorProfile;
                 exporter.OutputFilePath.Data = outputFilePath;
                 exporter.OutputContainerFormat.Data = settings.VideoCodec.GetConainerFormat();
                 exporter.OnProgressed.Connect((ulong done, ulong total) => {
@@ -645,6 +659,8 @@ namespace Player {
         #endregion
 
         readonly Engine mEngine;
+        readonly Utils.AppSettings mSettings;
+        readonly Utils.ExportSettings mExportSettings;
         readonly SynchronizationContext mContext;
         readonly object mSceneLock = new object();
         ObservableCollection<ExporterFileModel> mFiles;

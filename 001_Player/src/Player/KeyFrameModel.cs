@@ -2,8 +2,9 @@ using JalteTor.Harmony;
 
 namespace Player {
     /// <summary>
-    /// One reframe keyframe as the timeline shows it. The engine's key hands over only its time;
-    /// the edit values start at their defaults and are sent with the key on every update.
+    /// One reframe keyframe as the timeline shows it, with the time, easing and motion blur its
+    /// engine key holds. The key keeps no lens correction, so that starts at its default; all the
+    /// edit values are sent with the key on every update.
     /// </summary>
     public class KeyFrameModel : ViewModelBase {
         public ulong TimeUs { get; set; }
@@ -24,6 +25,9 @@ namespace Player {
 
         public KeyFrameModel(Keyframe keyframe) {
             TimeUs = keyframe.presentationTime;
+            Easing = keyframe.easing;
+            MotionBlurEnabled = keyframe.motionBlurEnabled;
+            MotionBlur = keyframe.motionBlur;
         }
 
         bool mMotionBlurEnabled;

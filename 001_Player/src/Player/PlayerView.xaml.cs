@@ -65,7 +65,13 @@ namespace Player {
             Scrubber.OnCancelKeyFrameRequested += mViewModel.RestoreTransform;
             Scrubber.OnRemoveKeyFrameRequested += Scrubber_OnRemoveKeyFrameRequested;
             Scrubber.OnUpdateKeyFrameEasingRequested += ShowKeyFrameOptions;
-            Scrubber.OnKeyframeTransitionSelectionChanged += (KeyFrameModel keyFrame) => { HideKeyFrameOptions(); };
+            Scrubber.OnKeyframeTransitionSelectionChanged += (KeyFrameModel keyFrame) => {
+                // The snap onto a key being edited can cross into another transition; that key's
+                // options stay open.
+                if ((Scrubber.DataContext as ScrubberModel).CursorAction != ScrubberAction.UPDATE_KEYFRAME_REMOVE) {
+                    HideKeyFrameOptions();
+                }
+            };
             Scrubber.OnTrimDefined += Scrubber_OnTrimDefined;
             Scrubber.OnTrimRequested += Scrubber_OnTrimRequested;
             Scrubber.OnAddSyncPointRequested += mViewModel.AddSyncPoint;
@@ -290,7 +296,8 @@ namespace Player {
         }
 
         /// <summary>
-        /// A camera move in reframe mode turns the cursor's add or edit into an update of the key.
+        /// A camera move in reframe mode turns the cursor's action into an update of the key under
+        /// it; with no key there, adding stays.
         /// </summary>
         private void Camera_OnPreChanged() {
             if (mViewModel.Mode == PlayerMode.REFRAME) {

@@ -133,6 +133,7 @@ namespace Player {
                 OnPropertyChanged(nameof(CanExport));
                 OnPropertyChanged(nameof(CanEnterTrimMode));
                 OnPropertyChanged(nameof(Resolutions));
+                OnPropertyChanged(nameof(AspectRatios));
 
                 switch (Model.Mode) {
                     case PlayerMode.PLAYER:
@@ -572,14 +573,28 @@ namespace Player {
             }
         }
 
+        /// <summary>
+        /// The ratios a reframe is shown and exported at: AUTO and those AspectRatioExtensions
+        /// gives a size for, as ReelSteady offers them. None in player mode.
+        /// </summary>
+        public IEnumerable<AspectRatio> AspectRatios {
+            get {
+                return Mode == PlayerMode.REFRAME ? RSGOModel.AspectRatiosSupported : Enumerable.Empty<AspectRatio>();
+            }
+        }
+
         public bool IsKeyFrameEnabled { get { return Mode == PlayerMode.REFRAME && Media.Type == PlayerMedia.SPHERICAL_VIDEO; } }
 
+        /// <summary>
+        /// Export and frame extraction read the feature table, which a file that failed to open
+        /// leaves null.
+        /// </summary>
         public bool CanExport {
             get {
                 if (mReelSteadyState != ReelSteadyState.READY) {
                     return false;
                 }
-                return IsMediaVideo;
+                return IsMediaVideo && mFeatures != null;
             }
         }
 
@@ -597,7 +612,7 @@ namespace Player {
                 if (mReelSteadyState != ReelSteadyState.READY) {
                     return false;
                 }
-                return IsMediaVideo || IsMediaSpherical;
+                return (IsMediaVideo || IsMediaSpherical) && mFeatures != null;
             }
         }
 
@@ -840,6 +855,8 @@ namespace Player {
             // One slot for each Feature value, indexed by its int value, which assumes the values
             // run from 0 without gaps.
             mFeatures = new FeatureModel[Enum.GetValues(typeof(Feature)).Length];
+            OnPropertyChanged(nameof(CanExport));
+            OnPropertyChanged(nameof(CanExtractFrame));
 
             if (OnMediaOpened != null) {
                 OnMediaOpened.Invoke();

@@ -883,7 +883,8 @@ namespace Player
 
     /// <summary>
     /// A transform change while adding or editing turns the cursor action into a pending update,
-    /// which is later confirmed or cancelled through ExecuteAction.
+    /// which is later confirmed or cancelled through ExecuteAction. With no keyframe under the
+    /// cursor there is nothing to update, so adding stays offered.
     /// </summary>
     public void OnTransformChanged()
     {
@@ -891,7 +892,10 @@ namespace Player
       {
         case ScrubberAction.ADD_KEYFRAME:
         case ScrubberAction.EDIT_KEYFRAME:
-          CursorAction = ScrubberAction.UPDATE_KEYFRAME;
+          if (KeyFrameIndex >= 0)
+          {
+            CursorAction = ScrubberAction.UPDATE_KEYFRAME;
+          }
           break;
       }
     }
