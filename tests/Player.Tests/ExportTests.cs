@@ -7,6 +7,8 @@ namespace Player.Tests
     /// <summary>
     /// The export queue over the engine stand-in, which writes each output from its source.
     /// </summary>
+    // FrameworkTests writes the settings files that ExportTests reads, so the two run one at a time.
+    [Collection("Settings files")]
     public class ExportTests : IDisposable
     {
         private readonly Engine mEngine = new Engine();

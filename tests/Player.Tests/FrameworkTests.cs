@@ -21,6 +21,8 @@ namespace Player.Tests
         }
     }
 
+    // FrameworkTests writes the settings files that ExportTests reads, so the two run one at a time.
+    [Collection("Settings files")]
     public class FrameworkTests
     {
         [Fact]

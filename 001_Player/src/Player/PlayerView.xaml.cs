@@ -66,9 +66,10 @@ namespace Player {
             Scrubber.OnRemoveKeyFrameRequested += Scrubber_OnRemoveKeyFrameRequested;
             Scrubber.OnUpdateKeyFrameEasingRequested += ShowKeyFrameOptions;
             Scrubber.OnKeyframeTransitionSelectionChanged += (KeyFrameModel keyFrame) => {
-                // The snap onto a key being edited can cross into another transition; that key's
-                // options stay open.
-                if ((Scrubber.DataContext as ScrubberModel).CursorAction != ScrubberAction.UPDATE_KEYFRAME_REMOVE) {
+                // The snap onto the key being edited enters the transition that key starts, or
+                // none for the last key; its options stay open.
+                bool editing = (Scrubber.DataContext as ScrubberModel).CursorAction == ScrubberAction.UPDATE_KEYFRAME_REMOVE;
+                if (keyFrame != mOptionsKeyFrame && !(editing && keyFrame == null)) {
                     HideKeyFrameOptions();
                 }
             };
