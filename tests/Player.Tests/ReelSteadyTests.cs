@@ -45,6 +45,21 @@ public class ReelSteadyTests : IDisposable {
     }
 
     [Fact]
+    public void AnAspectRatioChangeIsPendingUntilApplied() {
+        RSGOViewModel viewModel = new RSGOViewModel(new AppStore.Service());
+        AspectRatio applied = AspectRatio.AUTO;
+        viewModel.ApplyRequested += () => { applied = viewModel.Model.AspectRatio; };
+
+        viewModel.AspectRatio = AspectRatio.ASPECT_RATIO_4_3;
+
+        // Pending, Apply is offered and closing the panel prompts; applying sends it on.
+        Assert.True(viewModel.HasUnappliedSettings);
+        viewModel.Apply();
+        Assert.False(viewModel.HasUnappliedSettings);
+        Assert.Equal(AspectRatio.ASPECT_RATIO_4_3, applied);
+    }
+
+    [Fact]
     public void ResettingShowsTheDefaultsAgain() {
         RSGOViewModel viewModel = new RSGOViewModel(new AppStore.Service());
         viewModel.Smoothness = 30;

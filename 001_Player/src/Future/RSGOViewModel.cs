@@ -258,6 +258,11 @@ namespace Future
             }
             set
             {
+                if(!mModel.HasSnapshots())
+                {
+                    mModel.PushSnapshot();
+                }
+
                 Model.AspectRatio = value;
                 OnPropertyChanged("AspectRatio");
             }
@@ -588,6 +593,7 @@ namespace Future
                                                 OnPropertyChanged("Smoothness");
                                                 OnPropertyChanged("CroppingSpeed");
                                                 OnPropertyChanged("LensCorrection");
+                                                OnPropertyChanged("AspectRatio");
                                                 OnPropertyChanged("HasUnappliedSettings");
                                                 OnPropertyChanged("CanResetSettings");
                                                 OnPropertyChanged("IsInteractionEnabled");
@@ -695,6 +701,12 @@ namespace Future
                         // Restores the pre-edit values and empties the snapshot stack, so
                         // HasUnappliedSettings becomes false.
                         mModel.RestoreBottomSnapshot();
+                        // A lens-correction preview put the ignored values in the component, so
+                        // the restored ones are previewed in their place.
+                        if(LensCorrectionChanged != null)
+                        {
+                            LensCorrectionChanged();
+                        }
                         break;
                 }
 
