@@ -353,6 +353,15 @@ namespace Future
             }
         }
 
+        /// <summary>
+        /// The model's values were copied in from elsewhere (a loaded run, the last settings), so
+        /// every binding reads them again.
+        /// </summary>
+        public void RefreshSettings()
+        {
+            OnPropertyChanged("");
+        }
+
         public RSGOState State
         {
             get

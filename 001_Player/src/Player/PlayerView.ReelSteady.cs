@@ -27,6 +27,10 @@ namespace Player {
             mViewModel.FeatureEnableChanged += (Feature feature, bool enabled, ErrorCode errorCode) => {
                 if (feature == Feature.REEL_STEADY && errorCode != ErrorCode.SUCCESS) {
                     mReelSteady.UpdateState(ReelSteadyState.FAILED, errorCode);
+                } else if (feature == Feature.REEL_STEADY && enabled) {
+                    // The enable copied the values in force, a cached run's or the last settings,
+                    // into the model.
+                    mReelSteady.RefreshSettings();
                 }
             };
             mViewModel.FirstTimeFeatureApplied += (Feature feature) => {
