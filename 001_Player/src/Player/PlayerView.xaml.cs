@@ -31,6 +31,12 @@ namespace Player {
         /// </summary>
         private RSGOSyncPointModel mAdjustingSyncPoint;
 
+        /// <summary>
+        /// The playback range and loop from before a sync point adjustment, null while not
+        /// adjusting.
+        /// </summary>
+        private ((ulong startUs, ulong endUs)? range, bool loop)? mPlaybackBeforeAdjust;
+
         public PlayerViewModel ViewModel { get { return mViewModel; } }
 
         public RSGOViewModel ReelSteady { get { return mReelSteady; } }
@@ -308,9 +314,23 @@ namespace Player {
         }
 
         /// <summary>
-        /// Leaving the trim modes drops the playback range a defined trim set.
+        /// Leaving the trim modes drops the playback range a defined trim set. Adjusting a sync
+        /// point loops the range the scrubber keeps around it; leaving gives back the range and
+        /// loop from before and pauses.
         /// </summary>
         private void Scrubber_OnModeChanged(ScrubberMode mode) {
+            if (mode == ScrubberMode.SYNC_POINT_ADJUST) {
+                mPlaybackBeforeAdjust = (mViewModel.MediaTimeRange, mViewModel.Loop);
+                mViewModel.MediaTimeRange = (Scrubber.TrimStartUs, Scrubber.TrimEndUs);
+                mViewModel.Loop = true;
+                mViewModel.Status = PlayerStatus.PLAYING;
+                return;
+            }
+            if (mPlaybackBeforeAdjust != null) {
+                (mViewModel.MediaTimeRange, mViewModel.Loop) = mPlaybackBeforeAdjust.Value;
+                mPlaybackBeforeAdjust = null;
+                mViewModel.PausePlayback();
+            }
             if (!Scrubber.Trim && mViewModel.MediaTimeRange != null) {
                 mViewModel.MediaTimeRange = null;
             }
