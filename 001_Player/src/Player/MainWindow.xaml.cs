@@ -1161,6 +1161,16 @@ namespace Player
 							}
 							break;
 						}
+						case KEY.DELETE:
+						{
+							// The sync point under the cursor is removed, as the cursor action's failure path
+							// does; clicking it adjusts it.
+							if (PlayerView.Scrubber.Mode == ScrubberMode.SYNC_POINT_PLAYBACK && PlayerView.Scrubber.Action == ScrubberAction.EDIT_SYNC_POINT)
+							{
+								PlayerView.Scrubber.ExecuteCursorAction(false);
+							}
+							break;
+						}
 						case KEY.B:
 						{
 							App.Instance.ShowBatchExporterWindow();

@@ -861,6 +861,8 @@ namespace Player
             {
               OnRemoveSyncPointRequested(CurrentSyncPoint);
             }
+            // The removed point leaves the list, so the cursor is on none when it shows again.
+            m_Data.SyncPointIndex = -1;
           }
           break;
       }
