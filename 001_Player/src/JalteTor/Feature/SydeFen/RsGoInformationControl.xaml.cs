@@ -77,7 +77,30 @@ namespace JalteTor.Feature.SydeFen
 			set
 			{
 				mError = value;
+				OnPropertyChanged("ErrorText");
 				OnPropertyChanged("Error");
+			}
+		}
+
+		/// <summary>
+		/// Shown under the fields. Empty for NONE, and for WRONG_MACHINE and UNKNOWN, which have
+		/// no text; MainWindow answers WRONG_MACHINE with a message.
+		/// </summary>
+		public String ErrorText
+		{
+			get
+			{
+				switch (mError)
+				{
+					case RedeemErrorCode.NOT_VALID:
+						return JalteTor.Instance.LocalizationService.Instance["LOC_DIALOG_RSGO_REDEEM_ERROR_NOT_VALID"];
+					case RedeemErrorCode.NO_INTERNET:
+						return JalteTor.Instance.LocalizationService.Instance["LOC_DIALOG_RSGO_REDEEM_ERROR_NO_INTERNET"];
+					case RedeemErrorCode.ALREADY_REDEEMED:
+						return JalteTor.Instance.LocalizationService.Instance["LOC_DIALOG_RSGO_REDEEM_ERROR_ALREADY_REDEEMED"];
+					default:
+						return "";
+				}
 			}
 		}
 
