@@ -139,6 +139,8 @@ namespace Player
             (App.Instance as App).UnregisterWindow(this);
             // The queue outlives the window, so its handler must not keep this window
             m_ExportModel.FileToProcessChanged -= RefreshProgressText;
+            // The drive-wide watcher would otherwise keep running and keep this window
+            m_outputFolderFileSystemWatcher?.Dispose();
 
             // The files not exported yet are kept for the next session
             Utils.BatchExportSettings settings = new Utils.BatchExportSettings();
@@ -350,11 +352,13 @@ namespace Player
                     // Define progress
                     if (onProgress != null)
                     {
+                        // The callback runs later on the dispatcher, so it gets this pass's index
+                        int index = i;
                         Application.Current.Dispatcher.InvokeAsync(delegate
                         {
                             // Progress is the share of files already handled, so it never reaches
                             // 100 inside the loop. For example, 3 of 4 files gives 75.
-                            uint progress = (uint)(((double)i / (double)totalFiles) * 100);
+                            uint progress = (uint)(((double)index / (double)totalFiles) * 100);
                             onProgress(progress);
                         });
                     }
@@ -926,7 +930,8 @@ namespace Player
                 // Retrieve file from listview item
                 ExporterFileModel file = (ExporterFileModel)listViewItem.DataContext;
 
-                // Compute position in grid view
+                // Compute position in grid view, relative to the clicked row
+                m_TargetItem = listViewItem;
                 Point position = e.GetPosition(m_TargetItem);
                 GridView gridView = FileListView.View as GridView;
                 int columnsCount = gridView.Columns.Count;
@@ -1137,7 +1142,8 @@ namespace Player
                 // Handle rename or delete of root directory
                 if (!Directory.Exists(m_ExportModel.OutputDirectory))
                 {
-                    UpdateOutputDirectory(ExporterSetting.DefaultOutputDirectory);
+                    // Watcher events come on a background thread; the model, settings and watcher belong to the UI thread
+                    Application.Current.Dispatcher.InvokeAsync(() => UpdateOutputDirectory(ExporterSetting.DefaultOutputDirectory));
                 }
             };
 
@@ -1154,7 +1160,7 @@ namespace Player
                 // Handle rename or delete of sub directory
                 if (parentDirectory.StartsWith(childDirectory))
                 {
-                    UpdateOutputDirectory(ExporterSetting.DefaultOutputDirectory);
+                    Application.Current.Dispatcher.InvokeAsync(() => UpdateOutputDirectory(ExporterSetting.DefaultOutputDirectory));
                 }
             };
 
@@ -1171,7 +1177,7 @@ namespace Player
                     // Must be done without placing / or \\ to allow replacing if it occurs at the start or end of the string
                     string newDirectory = m_ExportModel.OutputDirectory.Replace(args.OldFullPath, args.FullPath);
                         
-                        UpdateOutputDirectory(newDirectory);
+                        Application.Current.Dispatcher.InvokeAsync(() => UpdateOutputDirectory(newDirectory));
                 }
             };
 
@@ -1206,11 +1212,19 @@ namespace Player
                 switch (key)
                 {
                     case KEY.DELETE:
-                        RemoveSelectedFiles();
+                        // Files being processed or paused stay, as with the Remove button
+                        if (AllowModifications)
+                        {
+                            RemoveSelectedFiles();
+                        }
                         break;
 
                     case KEY.A:
-                        FileListView.SelectAll();
+                        // Ctrl+A selects all; a plain A does nothing
+                        if (EngineImage.IsKeyPressed(ref keyState, KEY.CONTROL))
+                        {
+                            FileListView.SelectAll();
+                        }
                         break;
                 }
             }

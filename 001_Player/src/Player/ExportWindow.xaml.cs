@@ -134,7 +134,8 @@ namespace Player
 				{
 					// With no stored codec, the model's current codec is checked instead.
 					var outCodec = settings.VideoCodec ?? m_ExportModel.VideoCodec.Value;
-					var maxResolution = m_ExportModel.Resolution.Value;
+					// A stored resolution is restored when the model currently offers it, as for reframe clips.
+					var maxResolution = settings.Resolution != null && m_ExportModel.Resolutions.Contains(settings.Resolution.Value) ? settings.Resolution.Value : m_ExportModel.Resolution.Value;
 
 					var media = fileModel.SourceMedia;
 
@@ -142,8 +143,8 @@ namespace Player
 					var caps = Utils.CodecSupport.Check(media.SuggestedDecodeFormat, outCodec,
 						(media.FramerateNumerator, media.FramerateDenominator));
 
-					// The stored codec is applied only when the source can be exported with it and
-					// both stored custom dimensions fit the recommended maximum.
+					// The stored codec and resolution are applied only when the source can be exported
+					// with it and both stored custom dimensions fit the recommended maximum.
 					if (caps.Mode != CodecMode.None)
 					{
 						var cap = caps.Recommended;
@@ -294,8 +295,10 @@ namespace Player
 					}
 				});
 
+				bool failed = false;
 				m_ExportModel.OnError += new ExporterModel.ErrorDelegate((Error error) =>
 				{
+					failed = true;
 					progressWindow.Close();
 					m_ExportModel.Dispose();
 
@@ -319,7 +322,11 @@ namespace Player
 					return;
 				}
 
-				FileHelper.OpenFolderAndSelectFile(destinationFilepath);
+				// After an error no file was written, so there is no folder to show
+				if (!failed)
+				{
+					FileHelper.OpenFolderAndSelectFile(destinationFilepath);
+				}
 
 				Close();
 			}

@@ -850,7 +850,7 @@ namespace Player.Controls
 				var right = left;
 				if (TrimmerEnd.Margin.Left > 0)
 				{
-					right = Math.Min(right + TrimmerEnd.Margin.Left + half, Slider.ActualWidth);
+					right = Math.Min(right + TrimmerEnd.Margin.Left, Slider.ActualWidth);
 					right = Math.Max(left, right);
 				}
 
