@@ -440,9 +440,9 @@ namespace JalteTor.Feature.SydeFen
 			//try to get a token from provided email/activation key pair on backend
 			try
 			{
-				// GetResponse throws WebException on any error status, so this path only handles a
+				// GetResponseAsync throws WebException on any error status, so this path only handles a
 				// successful reply.
-				String jsonResponse = new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd();
+				String jsonResponse = await new StreamReader((await request.GetResponseAsync()).GetResponseStream()).ReadToEndAsync();
 				// The JSON body's Token field is mapped onto ResponseToken.Token. Newtonsoft
 				// matches property names case-insensitively.
 				responsetoken = JsonConvert.DeserializeObject<ResponseToken>(jsonResponse);
@@ -474,7 +474,7 @@ namespace JalteTor.Feature.SydeFen
 			{
 				// Error statuses throw into the catch below. A success status other than 200 still
 				// counts as UNKNOWN.
-				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+				using HttpWebResponse response = (HttpWebResponse)await request.GetResponseAsync();
 				if (response.StatusCode != HttpStatusCode.OK)
 					return RedeemErrorCode.UNKNOWN;
 			}
@@ -486,6 +486,7 @@ namespace JalteTor.Feature.SydeFen
 					return RedeemErrorCode.NO_INTERNET;
 				}
 
+				using WebResponse errorResponse = e.Response;
 				// The GET stage maps 486 and 481 to specific codes, so these states are reported
 				// before the POST is attempted.
 				switch (((HttpWebResponse)e.Response).StatusCode)
@@ -507,7 +508,7 @@ namespace JalteTor.Feature.SydeFen
 			request = CreateSydeFenWebRequest("api/v1.0/redeem", "POST", GetAuthStringForActivation(responsetoken.Token, ""));
 			try
 			{
-				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+				using HttpWebResponse response = (HttpWebResponse)await request.GetResponseAsync();
 				if (response.StatusCode != HttpStatusCode.OK)
 					return RedeemErrorCode.UNKNOWN;
 			}
@@ -518,6 +519,7 @@ namespace JalteTor.Feature.SydeFen
 					return RedeemErrorCode.NO_INTERNET;
 				}
 
+				using WebResponse errorResponse = e.Response;
 				switch (((HttpWebResponse)e.Response).StatusCode)
 				{
 					case HttpStatusCode.BadRequest:
