@@ -39,7 +39,7 @@ namespace Future
         }
 
         public static readonly DependencyProperty SettingProperty =
-            DependencyProperty.Register("MyProperty", typeof(RSGOInformationSetting), typeof(RSGOInformationControl));
+            DependencyProperty.Register("Setting", typeof(RSGOInformationSetting), typeof(RSGOInformationControl));
 
         #endregion DependencyProperties
 
@@ -352,8 +352,8 @@ namespace Future
             try
             {
                 // Request the JWT
-                StreamReader reader = new StreamReader(req.GetResponse().GetResponseStream());
-                responseToken = Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseToken>(reader.ReadToEnd());
+                StreamReader reader = new StreamReader((await req.GetResponseAsync()).GetResponseStream());
+                responseToken = Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseToken>(await reader.ReadToEndAsync());
             }
             catch (WebException webex)
             {
@@ -378,7 +378,7 @@ namespace Future
 
             try
             {
-                var resp = (HttpWebResponse)req.GetResponse();
+                using var resp = (HttpWebResponse)await req.GetResponseAsync();
 
                 // Potentially some server error
                 if (resp.StatusCode != System.Net.HttpStatusCode.OK)
@@ -393,6 +393,7 @@ namespace Future
                     return RedeemErrorCode.NO_INTERNET;
                 }
 
+                using WebResponse errorResponse = webex.Response;
                 // If the JWT is invalid
                 switch (((HttpWebResponse)webex.Response).StatusCode)
                 {
