@@ -237,6 +237,7 @@ namespace Future
                     {
                         EnableChanged(value);
                     }
+                    OnPropertyChanged("IsControlAvailable");
                     OnPropertyChanged("IsEnabled");
                 }
             }
