@@ -157,22 +157,22 @@ namespace Player.Utils
 		}
 
 		/// <summary>
-		/// Returns true without asking only when AutoRepair is stored as true; null or false always
-		/// shows the prompt, so a stored "no" still asks each time.
+		/// Asks only while AutoRepair is unset; a stored "do not ask again" answer, yes or no, is
+		/// returned without asking.
 		/// </summary>
 		public static bool DisplayRepairToolMessage(Window owner, string filepath)
 		{
 			bool wantsRepair = App.Instance.Settings.AutoRepair == true;
 
-			if (!App.Instance.Settings.AutoRepair.HasValue || App.Instance.Settings.AutoRepair != true)
+			if (!App.Instance.Settings.AutoRepair.HasValue)
 			{
 				var mw = DisplayMessageYesNo(
 					owner,
 					"LOC_MESSAGE_WINDOW_FILE_REPAIR_TITLE",
 					"LOC_MESSAGE_WINDOW_FILE_REPAIR_DESC");
 
-				// Only a "do not ask again" answer is persisted, and a stored "no" becomes false,
-				// which the check above still prompts on.
+				// Only a "do not ask again" answer is persisted; a stored "no" becomes false, which
+				// the check above then answers without asking.
 				if (mw.DoNotAskAgain)
 				{
 					App.Instance.Settings.AutoRepair = mw.Selection == MessageWindow.Choice.YES;
