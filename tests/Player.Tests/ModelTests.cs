@@ -116,6 +116,34 @@ namespace Player.Tests
         }
 
         [Fact]
+        public void ScrubberTrimLastsNothingUntilItsEndIsSelected()
+        {
+            var scrubber = new ScrubberModel() { DurationUs = 3_000_000 };
+
+            scrubber.Trim = true;
+            scrubber.TimeUs = 2_000_000;
+            scrubber.ExecuteAction(true);
+
+            Assert.Equal(0ul, scrubber.TrimDurationUs);
+        }
+
+        [Fact]
+        public void ScrubberResetWhileTheCursorActionIsHiddenLeavesTheCursorOnNoSyncPoint()
+        {
+            var scrubber = new ScrubberModel() { SyncPoints = new ObservableCollection<JalteTor.Feature.ReelSteady.RSGOSyncPointModel> { new JalteTor.Feature.ReelSteady.RSGOSyncPointModel(30, 1_000_000, 0) } };
+            scrubber.CursorActionVisible = true;
+            scrubber.SyncPointIndex = 0;
+            // Hidden while ReelSteady works, as after adding a sync point
+            scrubber.CursorActionVisible = false;
+
+            scrubber.ResetSyncPoints();
+            scrubber.Mode = ScrubberMode.SYNC_POINT_PLAYBACK;
+
+            Assert.Equal(-1, scrubber.SyncPointIndex);
+            Assert.Equal(ScrubberAction.ADD_SYNC_POINT, scrubber.CursorAction);
+        }
+
+        [Fact]
         public void ScrubberAddsKeyframesAndEditsTheOneUnderTheCursor()
         {
             // The keyframe models come from the Reframe component's keys, as the view model
@@ -286,6 +314,23 @@ namespace Player.Tests
 
             file.Status = ExporterFileStatus.READY;
             Assert.Equal(0, file.ProcessingDurationMS);
+        }
+
+        [Fact]
+        public void ExportFileCountsNoTimeThatWasNotSpentProcessing()
+        {
+            var failed = new ExporterFileModel(OpenMedia(ClipPath)) { Settings = new ExporterSetting() };
+            // Refused before it started
+            failed.Status = ExporterFileStatus.FAILED;
+            Assert.Equal(0, failed.ProcessingDurationMS);
+
+            var paused = new ExporterFileModel(OpenMedia(ClipPath)) { Settings = new ExporterSetting() };
+            paused.Status = ExporterFileStatus.PROCESSING;
+            Thread.Sleep(30);
+            paused.Status = ExporterFileStatus.PAUSED;
+            double run = paused.ProcessingDurationMS;
+            paused.Status = ExporterFileStatus.FINISHED;
+            Assert.Equal(run, paused.ProcessingDurationMS);
         }
 
         [Fact]

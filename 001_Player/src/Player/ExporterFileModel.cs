@@ -423,8 +423,12 @@ namespace Player {
                 case ExporterFileStatus.PAUSED:
                 case ExporterFileStatus.FAILED:
                 case ExporterFileStatus.FINISHED:
-                    DateTime now = DateTime.UtcNow;
-                    m_Data.ProcessingDurationMS += (now - mProcessingStartTime).TotalMilliseconds;
+                    // Only a run that is processing has time to add: from READY it never
+                    // started, and from PAUSED its time was added at the pause.
+                    if (m_Data.Status == ExporterFileStatus.PROCESSING) {
+                        DateTime now = DateTime.UtcNow;
+                        m_Data.ProcessingDurationMS += (now - mProcessingStartTime).TotalMilliseconds;
+                    }
                     break;
             }
         }

@@ -332,7 +332,8 @@ namespace Player
     {
       get
       {
-        return Math.Max(0, Math.Min(TrimEndUs - TrimStartUs, DurationUs));
+        // Signed, so an end still before the start (or unset) gives 0 instead of wrapping
+        return (ulong)Math.Max(0, Math.Min((long)TrimEndUs - (long)TrimStartUs, (long)DurationUs));
       }
     }
     /// <summary>
@@ -583,6 +584,8 @@ namespace Player
     public void ResetSyncPoints()
     {
       SyncPointIndex = -1;
+      // The setter ignores the change while the cursor action is hidden; the list is emptied anyway
+      m_Data.SyncPointIndex = -1;
       SyncPoints.Clear();
     }
 
