@@ -405,6 +405,9 @@ namespace Player
 							// Close bfore copying the file
 							Player.Close();
 
+							// The temporary file's own path keeps the file where it is
+							if (destinationFilePath == gumFilePath) { break; }
+
 							// Remove previous file
 							FileHelper.EnsureFolderWritePermission(destinationFilePath);
 							if (FileHelper.FileExists(destinationFilePath))

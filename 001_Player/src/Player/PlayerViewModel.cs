@@ -57,6 +57,8 @@ namespace Player {
         private ReelSteadyAction mLastReelSteadyAction;
         private bool mShowSyncPointsControls;
         private bool mAccessingStore;
+        private AppStore.Service mStoreService;
+        private Action<bool> mOnSearchingForStoreProducts;
 
         public PlayerModel Model;
         private EngineImage mEngineImage;
@@ -753,7 +755,9 @@ namespace Player {
 
             App.Instance.Watcher.FileMoved += OnMediaMovedInternal;
             App.Instance.Watcher.FileDeleted += OnMediaDeletedInternal;
-            service.SearchingForStoreProducts += (bool searching) => { AccessingStore = searching; };
+            mStoreService = service;
+            mOnSearchingForStoreProducts = (bool searching) => { AccessingStore = searching; };
+            service.SearchingForStoreProducts += mOnSearchingForStoreProducts;
         }
 
         /// <summary>
@@ -967,6 +971,11 @@ namespace Player {
         /// </summary>
         public void Release() {
             Close();
+            App.Instance.Watcher.FileMoved -= OnMediaMovedInternal;
+            App.Instance.Watcher.FileDeleted -= OnMediaDeletedInternal;
+            if (mStoreService != null) {
+                mStoreService.SearchingForStoreProducts -= mOnSearchingForStoreProducts;
+            }
             mCameraViewModel = null;
             mTransform = null;
             mCamera = null;
@@ -1195,9 +1204,7 @@ namespace Player {
                 return;
             }
             ulong keyframeTimeUs = Model.MediaTimeUs;
-            // The comparison casts the time to uint, so a position beyond uint.MaxValue
-            // microseconds (about 71.6 minutes) wraps around before it is compared.
-            if (mKeyFrames.Any(keyframe => keyframe.TimeUs == (uint)keyframeTimeUs)) {
+            if (mKeyFrames.Any(keyframe => keyframe.TimeUs == keyframeTimeUs)) {
                 return;
             }
             mScene.InjectScriptAsync((EntityHandle root) => {
@@ -1436,18 +1443,20 @@ namespace Player {
                 // graphics device changes turned off.
                 scene.SetGraphicsDeviceChange(false);
                 scene.Start();
-                // On an engine error onFinished is invoked without a null check, and the timer is
-                // not stopped here.
+                Timer extractTimer = new Timer(16);
+                // On an engine error, a failed exporter start among them, onFinished is invoked
+                // without a null check. Stopping the timer ends the polling below, which then
+                // destroys the scene as on success.
                 scene.OnError.Connect((Error error) => {
                     Utils.Error appError = ErrorHelper.Create(error);
                     Application.Current.Dispatcher.Invoke(() => {
+                        extractTimer.Stop();
                         onFinished.Invoke(appError);
                         OnError.Invoke(appError);
                     });
                 });
 
                 // Progress don't have support from script yet, mildly fake the progress percentage
-                Timer extractTimer = new Timer(16);
                 if (onProgressed != null) {
                     Application.Current.Dispatcher.InvokeAsync(() => { onProgressed.Invoke(0); });
                     long extractTimerStart = DateTime.Now.Ticks;

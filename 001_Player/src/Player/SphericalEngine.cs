@@ -384,12 +384,13 @@ namespace Player
 			}
 			set
 			{
-				// The handler is detached from the previous image first. Otherwise its size
-				// changes would keep resizing this engine's output, and the old image would stay
-				// referenced.
+				// The handlers are detached from the previous image first. Otherwise its size
+				// changes would keep resizing this engine's output, its rendering would keep
+				// driving transforms, and the old image would stay referenced.
 				if (m_SessionSettings.OutputImage != null)
 				{
 					m_SessionSettings.OutputImage.SizeChanged -= OnImageSizeChanged;
+					DisableTransform();
 				}
 
 				m_SessionSettings.OutputImage = value;
@@ -750,14 +751,14 @@ namespace Player
 
 		public virtual void Release()
 		{
-			// Setting OutputImage to null detaches the SizeChanged handler before the native
-			// engine goes away.
+			// Setting OutputImage to null detaches the SizeChanged handler and the render hook
+			// before the native engine goes away.
 			OutputImage = null;
 
 			if (m_Handle != IntPtr.Zero)
 			{
-				// The engine is stopped, and the render hook removed, before the handle is
-				// destroyed. Zeroing the handle makes a second Release do nothing native.
+				// The engine is stopped before the handle is destroyed. Zeroing the handle makes
+				// a second Release do nothing native.
 				Stop();
 
 				ssdk_engine_destroy(m_Handle);
