@@ -85,8 +85,8 @@ public class PropertyString : IDisposable {
   }
 
   internal void SetDataInternal(string value) {
-    // This method does no pending-exception check of its own.
     HarmonyPINVOKE.PropertyString_SetDataInternal(swigCPtr, value);
+    if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }
