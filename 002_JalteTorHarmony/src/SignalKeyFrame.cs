@@ -10,6 +10,11 @@ namespace JalteTor.Harmony {
     /// Holding the wrapper here keeps it from being collected while native code can call it.
     /// </summary>
     private static System.Collections.Generic.Dictionary<IntPtr, ChangedDelegateInternal> mDelegates;
+    /// <summary>
+    /// One entry per native connection, so a wrapper shared by several connections stays mapped
+    /// until the last of them is disconnected.
+    /// </summary>
+    private static System.Collections.Generic.List<ChangedDelegateInternal> mConnected;
     // This method is a hack to workaround a .NET nuance.  
     // http://stackoverflow.com/questions/15740315/how-do-i-marshal-a-c-struct-that-contains-a-delegate-properly
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
@@ -50,12 +55,18 @@ namespace JalteTor.Harmony {
     public void Connect (ChangedDelegate callback) {
       if (mDelegates == null)
         mDelegates = new System.Collections.Generic.Dictionary<IntPtr, ChangedDelegateInternal>();
+      if (mConnected == null)
+        mConnected = new System.Collections.Generic.List<ChangedDelegateInternal>();
       IntPtr lKey = Marshal.GetFunctionPointerForDelegate(callback);
-      // Native code passes a raw pointer. The Keyframe built with false does not own it, so
-      // disposing it leaves the native data alone.
-      ChangedDelegateInternal lValue = cPtr => callback(new Keyframe (cPtr, false));
-      // Add throws if this key is already present.
-      mDelegates.Add(lKey, lValue);
+      ChangedDelegateInternal lValue;
+      // A callback connected before, here or to another signal, reuses its wrapper.
+      if (!mDelegates.TryGetValue(lKey, out lValue)) {
+        // Native code passes a raw pointer. The Keyframe built with false does not own it, so
+        // disposing it leaves the native data alone.
+        lValue = cPtr => callback(new Keyframe (cPtr, false));
+        mDelegates.Add(lKey, lValue);
+      }
+      mConnected.Add(lValue);
 
 	  ConnectSignalInternal(lValue);
 	}
@@ -71,7 +82,9 @@ namespace JalteTor.Harmony {
 		// Disconnect natively before dropping the entry, so the wrapper stays rooted while native
 		// code still holds it.
 		DisconnectSignalInternal(lRemoved);
-		mDelegates.Remove(lKey);
+		mConnected.Remove(lRemoved);
+		if (!mConnected.Contains(lRemoved))
+		  mDelegates.Remove(lKey);
 	  }
 	}
 
