@@ -43,14 +43,15 @@ public class AudioEmitter : Component {
   }
 
   /// <summary>
-  /// Hands out the native pointer and zeroes this wrapper's handle, so this class's Dispose then
-  /// skips its delete.
+  /// Hands out the native pointer and takes cPtr in its place, the base its upcast, so Dispose
+  /// never deletes the object handed out.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.AudioEmitter_SWIGUpcast(cPtr));
     }
     return ret;
   }

@@ -38,7 +38,8 @@ public class Camera : Component {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.Camera_SWIGUpcast(cPtr));
     }
     return ret;
   }

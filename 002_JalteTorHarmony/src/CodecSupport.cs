@@ -39,7 +39,8 @@ public class CodecSupport : Component {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.CodecSupport_SWIGUpcast(cPtr));
     }
     return ret;
   }

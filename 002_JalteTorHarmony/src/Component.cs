@@ -45,7 +45,7 @@ public class Component : IDisposable {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ret;
   }

@@ -34,7 +34,8 @@ public class EffectGrid : Component {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.EffectGrid_SWIGUpcast(cPtr));
     }
     return ret;
   }

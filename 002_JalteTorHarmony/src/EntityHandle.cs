@@ -46,7 +46,7 @@ public class EntityHandle : IDisposable {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ret;
   }

@@ -45,15 +45,16 @@ public class Exporter : Component {
   }
 
   /// <summary>
-  /// Gives the current handle to the caller and zeroes it here without deleting, so a later Dispose
-  /// skips the native delete. Only this class's handle is cleared; the base keeps its own pointer
-  /// and ownership flag.
+  /// Gives the current handle to the caller and takes cPtr in its place without deleting, so a
+  /// later Dispose never deletes the handed-out object. The base's handle follows, upcast from
+  /// cPtr.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.Exporter_SWIGUpcast(cPtr));
     }
     return ret;
   }

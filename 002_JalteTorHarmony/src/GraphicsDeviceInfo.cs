@@ -53,7 +53,7 @@ public class GraphicsDeviceInfo : global::System.IDisposable {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ret;
   }

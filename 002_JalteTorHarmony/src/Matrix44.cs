@@ -51,14 +51,14 @@ public class Matrix44 : System.IDisposable {
   }
 
   /// <summary>
-  /// Hands back the current pointer and detaches this wrapper. Dispose then finds a zero handle and
-  /// never deletes it, so the caller becomes responsible for the native matrix.
+  /// Hands back the current pointer and takes cPtr in its place. Dispose then never deletes the
+  /// handed-back matrix, so the caller becomes responsible for it.
   /// </summary>
   public global::System.IntPtr SwapHandle(global::System.IntPtr cPtr) {
     global::System.IntPtr result = global::System.IntPtr.Zero;
     lock(this) {
       result = swigCPtr.Handle;
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     }
     return result;
   }

@@ -38,7 +38,8 @@ public class MediaAsset : Component {
     IntPtr result = IntPtr.Zero;
     lock(this) {
       result = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.MediaAsset_SWIGUpcast(cPtr));
     }
     return result;
   }

@@ -34,7 +34,8 @@ public class MediaStabilization : Component {
     IntPtr result = IntPtr.Zero;
     lock(this) {
       result = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.MediaStabilization_SWIGUpcast(cPtr));
     }
     return result;
   }

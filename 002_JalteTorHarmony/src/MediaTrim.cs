@@ -37,7 +37,8 @@ public class MediaTrim : Component {
     IntPtr result = IntPtr.Zero;
     lock(this) {
       result = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.MediaTrim_SWIGUpcast(cPtr));
     }
     return result;
   }

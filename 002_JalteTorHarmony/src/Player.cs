@@ -59,7 +59,8 @@ public class Player : Component {
     IntPtr ptr;
     lock(this) {
       ptr = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.Player_SWIGUpcast(cPtr));
     }
     return ptr;
   }

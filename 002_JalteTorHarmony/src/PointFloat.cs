@@ -49,7 +49,7 @@ public class PointFloat : IDisposable {
     IntPtr ptr;
     lock(this) {
       ptr = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ptr;
   }

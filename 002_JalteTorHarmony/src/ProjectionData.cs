@@ -42,13 +42,13 @@ public class ProjectionData : IDisposable {
   }
 
   /// <summary>
-  /// Clears the handle without deleting, so ownership of the native record moves to the caller.
+  /// Swaps cPtr in without deleting, so ownership of the old native record moves to the caller.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr ptr;
     lock(this) {
       ptr = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ptr;
   }

@@ -60,14 +60,14 @@ public class Quaternion : IDisposable {
   }
 
   /// <summary>
-  /// Hands back the raw pointer and zeroes the handle. A later Dispose then skips the delete, so
-  /// the caller becomes responsible for the native object.
+  /// Hands back the raw pointer and takes cPtr in its place. A later Dispose then skips the
+  /// handed-back object, so the caller becomes responsible for it.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr temp = IntPtr.Zero;
     lock(this) {
       temp = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return temp;
   }

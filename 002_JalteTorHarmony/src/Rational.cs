@@ -52,7 +52,7 @@ public class Rational : IDisposable {
     IntPtr temp = IntPtr.Zero;
     lock(this) {
       temp = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return temp;
   }

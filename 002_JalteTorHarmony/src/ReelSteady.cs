@@ -43,13 +43,15 @@ public class ReelSteady : Component {
   }
 
   /// <summary>
-  /// Clears only this class's pointer. The base Component keeps its own handle and ownership flag.
+  /// Takes cPtr for this class's pointer and its upcast for the base's, so neither deletes the one
+  /// handed back.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr temp = IntPtr.Zero;
     lock(this) {
       temp = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.ReelSteady_SWIGUpcast(cPtr));
     }
     return temp;
   }

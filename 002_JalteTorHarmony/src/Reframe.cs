@@ -35,14 +35,15 @@ namespace JalteTor.Harmony {
             }
         }
         /// <summary>
-        /// Returns the current pointer and leaves this wrapper with a zero handle, so Dispose will
-        /// no longer call delete_Reframe for it.
+        /// Returns the current pointer and leaves this wrapper with cPtr (the base with its upcast),
+        /// so Dispose will no longer call delete_Reframe for the one returned.
         /// </summary>
         public IntPtr SwapHandle(IntPtr cPtr) {
             var c = IntPtr.Zero;
             lock (this) {
                 c = swigCPtr.Handle;
-                swigCPtr = new HandleRef(null, IntPtr.Zero);
+                swigCPtr = new HandleRef(this, cPtr);
+                base.SwapHandle(HarmonyPINVOKE.Reframe_SWIGUpcast(cPtr));
             }
             return c;
         }

@@ -37,8 +37,8 @@ namespace JalteTor.Harmony {
     }
 
     /// <summary>
-    /// Returns the native pointer and leaves this wrapper with a zero handle, so Dispose no longer
-    /// deletes it. Returns zero if the handle was already cleared.
+    /// Returns the native pointer and leaves this wrapper with cPtr, so Dispose no longer
+    /// deletes the one returned. Returns zero if the handle was already cleared.
     /// </summary>
     public IntPtr SwapHandle (IntPtr cPtr)
     {
@@ -47,7 +47,7 @@ namespace JalteTor.Harmony {
       lock (this)
       {
            cRetVal = swigCPtr.Handle;          
-           swigCPtr = new HandleRef(null, IntPtr.Zero);
+           swigCPtr = new HandleRef(this, cPtr);
       }
       return cRetVal;
     }

@@ -58,14 +58,14 @@ public class StreamFormat : IDisposable {
   }
 
   /// <summary>
-  /// This detaches the native handle and returns it. Afterwards Dispose deletes nothing, so the
-  /// caller becomes responsible for the native object.
+  /// This swaps cPtr in for the native handle and returns the old one. Afterwards Dispose leaves
+  /// that one alone, so the caller becomes responsible for it.
   /// </summary>
   public IntPtr SwapHandle(IntPtr cPtr) {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     return ret;
   }

@@ -47,7 +47,8 @@ public class Transform : Component {
     IntPtr ret = IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      swigCPtr = new HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.Transform_SWIGUpcast(cPtr));
     }
     return ret;
   }

@@ -49,14 +49,14 @@ public class Vector : global::System.IDisposable {
   }
 
   /// <summary>
-  /// Detaches the native pointer and returns it without deleting it. After this, Dispose leaves the
-  /// native object alone.
+  /// Returns the native pointer without deleting it and takes cPtr in its place. After this,
+  /// Dispose leaves the returned object alone.
   /// </summary>
   public global::System.IntPtr SwapHandle(global::System.IntPtr cPtr) {
     global::System.IntPtr ret = global::System.IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     }
     return ret;
   }

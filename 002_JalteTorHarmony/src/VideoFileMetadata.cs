@@ -36,14 +36,15 @@ public class VideoFileMetadata : FileMetadata {
   }
 
   /// <summary>
-  /// Detaches and returns only the derived pointer, without deleting it. The base class keeps its
-  /// own handle.
+  /// Returns the derived pointer without deleting it and takes cPtr in its place; the base class
+  /// takes its upcast, so neither deletes the one returned.
   /// </summary>
   public new global::System.IntPtr SwapHandle(global::System.IntPtr cPtr) {
     global::System.IntPtr ret = global::System.IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.VideoFileMetadata_SWIGUpcast(cPtr));
     }
     return ret;
   }

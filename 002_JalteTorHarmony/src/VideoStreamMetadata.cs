@@ -39,7 +39,8 @@ public class VideoStreamMetadata : StreamMetadata {
     global::System.IntPtr ret = global::System.IntPtr.Zero;
     lock(this) {
       ret = swigCPtr.Handle;
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
+      base.SwapHandle(HarmonyPINVOKE.VideoStreamMetadata_SWIGUpcast(cPtr));
     }
     return ret;
   }

@@ -340,6 +340,50 @@ namespace JalteTor.Harmony.Tests {
         }
 
         [Fact]
+        public void OneKeyListenerOnTwoSignalsStaysOnTheOneNotDisconnected() {
+            Reframe reframe = null;
+            mScene.InjectScriptSync((EntityHandle root) => {
+                EntityHandle playback = root.AddChild("Playback");
+                playback.AddComponent<Player>();
+                reframe = playback.InsertComponent<Player, Reframe>();
+                return null;
+            }, false);
+            var keys = new List<ulong>();
+            SignalKeyFrame.ChangedDelegate onKey = (Keyframe key) => keys.Add(key.presentationTime);
+            reframe.OnKeyAdded.Connect(onKey);
+            reframe.OnKeyRemoved.Connect(onKey);
+            reframe.OnKeyAdded.Disconnect(onKey);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            mScene.InjectScriptSync((EntityHandle root) => {
+                reframe.AddKey(100_000);
+                reframe.RemoveKey(100_000);
+                return null;
+            }, false);
+
+            Assert.Equal(new ulong[] { 100_000 }, keys);
+        }
+
+        [Fact]
+        public void SwapHandleTakesTheGivenObjectAndLetsGoOfTheOldOneWhole() {
+            Exporter first = null, second = null;
+            mScene.InjectScriptSync((EntityHandle root) => {
+                first = root.AddChild("First").AddComponent<Exporter>();
+                second = root.AddChild("Second").AddComponent<Exporter>();
+                second.OutputFilePath.Data = "second.mp4";
+                return null;
+            }, false);
+
+            IntPtr taken = second.SwapHandle(IntPtr.Zero);
+            // The Component part lets go too, so its Dispose can't delete what was handed out.
+            Assert.Equal(IntPtr.Zero, ((Component)second).SwapHandle(IntPtr.Zero));
+            first.SwapHandle(taken);
+            Assert.Equal(taken, first.SwapHandle(taken));
+            Assert.Equal("second.mp4", first.OutputFilePath.Data);
+        }
+
+        [Fact]
         public void GraphicsDeviceListGivesEachDeviceWithItsIdAndLabel() {
             using (GraphicsDeviceInfoList devices = GraphicsDevice.List()) {
                 Assert.Equal(1, devices.Count);
