@@ -973,12 +973,12 @@ namespace Player
     /// </summary>
     private void UpdateTimelineSteps(bool stepLevelChanged)
     {
-      var TickDurationUs = (ulong)TIMELINE_STEP_DURATIONS[this.TimelineStepLevel];
-      var StepDurationUs = (double)TickDurationUs / TimelineTickCountPerStep;
+      var StepDurationUs = (ulong)TIMELINE_STEP_DURATIONS[this.TimelineStepLevel];
+      var TickDurationUs = (double)StepDurationUs / TimelineTickCountPerStep;
       double StepDistance = TimelineTickCountPerStep * TimelineTickSize;
-      // Equals DurationUs / TickDurationUs, rounded up below. For example, 12,300,000 µs at a step
+      // Equals DurationUs / StepDurationUs, rounded up below. For example, 12,300,000 µs at a step
       // duration of 1,000,000 µs gives 12.3, so 13 steps.
-      var StepCountf = DurationUs / StepDurationUs / TimelineTickCountPerStep;
+      var StepCountf = DurationUs / TickDurationUs / TimelineTickCountPerStep;
       var StepCount = (int)StepCountf;
       if (StepCountf != StepCount)
       {
@@ -1001,7 +1001,7 @@ namespace Player
         }
         if (stepChanged == true)
         {
-          TimelineStep.TimeUs = (ulong)i * TickDurationUs;
+          TimelineStep.TimeUs = (ulong)i * StepDurationUs;
         }
         // With a tick size of 10, StepDistance is 50, so step 2 sits at offset 100.
         TimelineStep.Offset = (i * StepDistance);
