@@ -5,7 +5,6 @@ using JalteTor.Utils;
 
 using System;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -266,7 +265,7 @@ namespace Player.Controls
 				// The value must not be null. Cursor indices are recomputed whenever keyframes are
 				// added, removed or moved.
 				m_Model.KeyFrames.CollectionChanged +=
-					((NotifyCollectionChangedEventHandler) ( (s, e) => UpdateCursorIcon() ));
+					(s, e) => UpdateCursorIcon();
 			}
 		}
 
@@ -287,7 +286,7 @@ namespace Player.Controls
 				if (m_Model.SyncPoints != null)
 				{
 					m_Model.SyncPoints.CollectionChanged +=
-						((NotifyCollectionChangedEventHandler) ( (s, e) => OnPropertyChanged("SyncPoints") ));
+						(s, e) => OnPropertyChanged("SyncPoints");
 				}
 
 				OnPropertyChanged("SyncPoints");
@@ -513,8 +512,7 @@ namespace Player.Controls
 		private ulong ConvertOffsetToTime(double position)
 		{
 			var factor = position / Slider.ActualWidth;
-			var timeUs = (ulong) (m_Model.DurationUs * factor);
-			return (timeUs);
+			return ((ulong) (m_Model.DurationUs * factor));
 		}
 
 		/// <summary>
@@ -543,8 +541,7 @@ namespace Player.Controls
 
 			var offset = Slider.ActualWidth / 2;
 			var factor = Math.Abs(position - offset) / Slider.ActualWidth;
-			var time = (ulong) (m_Model.DurationUs * factor);
-			return (time);
+			return ((ulong) (m_Model.DurationUs * factor));
 		}
 
 		/// <summary>
