@@ -655,10 +655,10 @@ namespace Player.Controls
 				var i = m_Model.TransitionIndex;
 				var positionA = ConvertTimeToPosition(m_Model.KeyFrames[i].TimeUs);
 				var j = i + 1;
-				var positionB = Math.Abs(
+				var width = Math.Abs(
 					ConvertTimeToPosition(m_Model.KeyFrames[j].TimeUs) - positionA);
 
-				HighlightedTransition.Width = positionB;
+				HighlightedTransition.Width = width;
 				// Converts keyframe A's translation back into a distance from the slider's left
 				// edge.
 				var margin = Slider.ActualWidth * .5 - positionA;
