@@ -66,11 +66,11 @@ namespace Player
 		/// </summary>
 		private static int MENU_FILE_OPEN_RECENT_COUNT_LIMIT = 5;
 
-		private static uint INFERTACE_VIDEO_WIDTH_MINIMUM = 620;
-		private static uint INFERTACE_IMAGE_WIDTH_MINIMUM = 620;
-		private static uint INFERTACE_SPLASH_HEIGHT_MINIMUM = 576;
+		private static uint INTERFACE_VIDEO_WIDTH_MINIMUM = 620;
+		private static uint INTERFACE_IMAGE_WIDTH_MINIMUM = 620;
+		private static uint INTERFACE_SPLASH_HEIGHT_MINIMUM = 576;
 
-		private static double INFERTACE_DEFAULT_ASPECT_RATIO = 16.0 / 9.0;
+		private static double INTERFACE_DEFAULT_ASPECT_RATIO = 16.0 / 9.0;
 
 		private Point							m_MousePosition		= new Point();
 		private System.Windows.Forms.Screen		m_Screen;
@@ -237,15 +237,15 @@ namespace Player
 				// The 85% size is fitted to whichever screen side limits a 16:9 window. Example: a
 				// 1920x1200 bounds at scale 1.25 has ratio 1.6, so width = 1920*0.85/1.25 = 1305.6
 				// and height = 734.4. These are truncated to 1305x734.
-				if((double)rect.Width / rect.Height <= INFERTACE_DEFAULT_ASPECT_RATIO)
+				if((double)rect.Width / rect.Height <= INTERFACE_DEFAULT_ASPECT_RATIO)
 				{
 					width = rect.Width * 0.85 / scale.X;
-					height = width / INFERTACE_DEFAULT_ASPECT_RATIO;
+					height = width / INTERFACE_DEFAULT_ASPECT_RATIO;
 				}
 				else
 				{
 					height = rect.Height * 0.85 / scale.Y;
-					width = height * INFERTACE_DEFAULT_ASPECT_RATIO;
+					width = height * INTERFACE_DEFAULT_ASPECT_RATIO;
 				}
 
 				UpdateWindowSize((uint)width, (uint)height, true);
@@ -473,7 +473,7 @@ namespace Player
 			var media = (PlayerView.DataContext as PlayerViewModel).Media;
 			if (media.Width == 0 || media.Height == 0)
 			{
-				return INFERTACE_DEFAULT_ASPECT_RATIO;
+				return INTERFACE_DEFAULT_ASPECT_RATIO;
 			}
 
 			return PlayerViewModel.GetWidthRatio(media.AspectRatio, media.Width, media.Height);
@@ -496,15 +496,15 @@ namespace Player
 			Rectangle rectFullScreen = VisualHelper.GetScreenMaxBounds(m_Screen);
 			Rectangle rectNotFullScreen = VisualHelper.GetScreenMaxBounds(m_Screen, false);
 
-			uint widthInterfaceMini = INFERTACE_VIDEO_WIDTH_MINIMUM;
+			uint widthInterfaceMini = INTERFACE_VIDEO_WIDTH_MINIMUM;
 
 			var player = PlayerView.DataContext as PlayerViewModel;
 			if (player.IsMediaLoaded && player.Media.IsImage)
 			{
-				widthInterfaceMini = INFERTACE_IMAGE_WIDTH_MINIMUM;
+				widthInterfaceMini = INTERFACE_IMAGE_WIDTH_MINIMUM;
 			}
 
-			uint heightInterfaceMini = INFERTACE_SPLASH_HEIGHT_MINIMUM;
+			uint heightInterfaceMini = INTERFACE_SPLASH_HEIGHT_MINIMUM;
 
 			// The minimum wins over the screen limit: on a screen smaller than the minimum, the
 			// view still gets the minimum. Example: a request of 500x400 becomes 620x576.
