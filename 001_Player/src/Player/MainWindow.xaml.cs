@@ -373,14 +373,14 @@ namespace Player
 			{
 				// The path comes from the media currently open, not from mTemporaryFile.FilePath.
 				// It is read before Player.Close.
-				string gumFilePath = Player.Media.FilePath;
+				string temporaryFilePath = Player.Media.FilePath;
 				// A file already copied by ShowSaveFileDialog is deleted without asking.
 				if (mTemporaryFile.IsSaved)
 				{
 					Player.Close();
-					if (FileHelper.FileExists(gumFilePath))
+					if (FileHelper.FileExists(temporaryFilePath))
 					{
-						FileHelper.FileDelete(gumFilePath);
+						FileHelper.FileDelete(temporaryFilePath);
 					}
 				}
 				else
@@ -394,7 +394,7 @@ namespace Player
 					{
 						case MessageWindow.Choice.YES:
 							// Save the file
-							string destinationFilePath = App.Instance.DisplayDestinationPath(this, mFileContext, gumFilePath, Player.Media.IsImage);
+							string destinationFilePath = App.Instance.DisplayDestinationPath(this, mFileContext, temporaryFilePath, Player.Media.IsImage);
 							// A null destination means no path was chosen, so nothing is closed or
 							// moved.
 							if (destinationFilePath == null)
@@ -406,7 +406,7 @@ namespace Player
 							Player.Close();
 
 							// The temporary file's own path keeps the file where it is
-							if (destinationFilePath == gumFilePath) { break; }
+							if (destinationFilePath == temporaryFilePath) { break; }
 
 							// Remove previous file
 							FileHelper.EnsureFolderWritePermission(destinationFilePath);
@@ -414,15 +414,15 @@ namespace Player
 							{
 								FileHelper.FileDelete(destinationFilePath);
 							}
-							FileHelper.FileMove(gumFilePath, destinationFilePath);
+							FileHelper.FileMove(temporaryFilePath, destinationFilePath);
 							break;
 						case MessageWindow.Choice.NO:
 							// Delete the file
 							Player.Close();
 
-							if (FileHelper.FileExists(gumFilePath))
+							if (FileHelper.FileExists(temporaryFilePath))
 							{
-								FileHelper.FileDelete(gumFilePath);
+								FileHelper.FileDelete(temporaryFilePath);
 							}
 							break;
 						case MessageWindow.Choice.CANCEL:
@@ -980,10 +980,10 @@ namespace Player
 			// already exists.
 			string dumpFileName = Path.GetFileName(dumpFilePath);
 			string dumpFileNameBase = Path.GetFileNameWithoutExtension(dumpFilePath);
-			string tempCrashTestReportFolder = Path.Combine(dumpFolder , dumpFileNameBase);
-			Directory.CreateDirectory(tempCrashTestReportFolder);
+			string tempCrashReportFolder = Path.Combine(dumpFolder , dumpFileNameBase);
+			Directory.CreateDirectory(tempCrashReportFolder);
 
-			if (!Directory.Exists(tempCrashTestReportFolder))
+			if (!Directory.Exists(tempCrashReportFolder))
 			{
 				return;
 			}
@@ -994,12 +994,12 @@ namespace Player
 				progressWindow.Progress = 100;
 			}));
 
-			File.Move(dumpFilePath, Path.Combine(tempCrashTestReportFolder, dumpFileName));
+			File.Move(dumpFilePath, Path.Combine(tempCrashReportFolder, dumpFileName));
 
 			string zipFilePath = string.Format("{0}.zip", dumpFileNameBase);
 			string targetZipFilePath = Path.Combine(dumpFolder , zipFilePath);
 
-			ZipFile.CreateFromDirectory(tempCrashTestReportFolder, targetZipFilePath);
+			ZipFile.CreateFromDirectory(tempCrashReportFolder, targetZipFilePath);
 
 			byte[] data = File.ReadAllBytes(targetZipFilePath);
 
@@ -1105,11 +1105,11 @@ namespace Player
 						}
 						case KEY.LEFT:
 						{
-							var fastForward = EngineImage.IsKeyPressed(ref keybordState, KEY.SHIFT);
+							var fastRewind = EngineImage.IsKeyPressed(ref keybordState, KEY.SHIFT);
 
 							if (Player.Media.IsVideo)
 							{
-								if (fastForward)
+								if (fastRewind)
 								{
 									// 10 seconds back
 									PlayerView.GoToTime(-10*Player_Constants.SEC_TO_USEC, SeekPosition.Current);
@@ -1311,9 +1311,9 @@ namespace Player
 
 					Rectangle screenRect = VisualHelper.GetScreenMaxBounds(m_Screen, Player.IsFullScreen);
 
-					WM_SIZING uLevel = (WM_SIZING)wParam.ToInt32();
+					WM_SIZING edge = (WM_SIZING)wParam.ToInt32();
 					
-					if (uLevel == WM_SIZING.TOP || uLevel == WM_SIZING.TOPLEFT || uLevel == WM_SIZING.TOPRIGHT)
+					if (edge == WM_SIZING.TOP || edge == WM_SIZING.TOPLEFT || edge == WM_SIZING.TOPRIGHT)
 					{
 						rect.Top 		= rect.Bottom - (int)(m_ViewHeight*scale.Y);
 					}
@@ -1322,7 +1322,7 @@ namespace Player
 						rect.Bottom 	= rect.Top + (int)(m_ViewHeight*scale.Y);
 					}
 
-					switch (uLevel)
+					switch (edge)
 					{
 						case WM_SIZING.LEFT:
 						case WM_SIZING.TOPLEFT:
