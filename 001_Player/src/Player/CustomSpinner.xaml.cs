@@ -34,14 +34,14 @@ namespace Player
         "Length",
         typeof(double),
         typeof(CustomSpinner),
-        new PropertyMetadata((double)50.0)
+        new PropertyMetadata(50.0)
         );
 
         public static readonly DependencyProperty ThicknessProperty = DependencyProperty.Register(
         "Thickness",
         typeof(double),
         typeof(CustomSpinner),
-        new PropertyMetadata((double)3.0)
+        new PropertyMetadata(3.0)
         );
 
         /// <summary>

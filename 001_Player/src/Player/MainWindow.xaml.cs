@@ -508,11 +508,9 @@ namespace Player
 
 			// The minimum wins over the screen limit: on a screen smaller than the minimum, the
 			// view still gets the minimum. Example: a request of 500x400 becomes 620x576.
-			var viewHeight = Math.Max(heightInterfaceMini, Math.Min(height, (uint) rectNotFullScreen.Height));
-			this.m_ViewHeight = viewHeight;
+			this.m_ViewHeight = Math.Max(heightInterfaceMini, Math.Min(height, (uint) rectNotFullScreen.Height));
 
-			var viewWidth = Math.Max(widthInterfaceMini, Math.Min(width, (uint) rectNotFullScreen.Width));
-			this.m_ViewWidth = viewWidth;
+			this.m_ViewWidth = Math.Max(widthInterfaceMini, Math.Min(width, (uint) rectNotFullScreen.Width));
 		}
 
 		private void UpdateWindowSize(uint width, uint height, bool defaultPosition)
