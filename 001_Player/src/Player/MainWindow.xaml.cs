@@ -66,11 +66,11 @@ namespace Player
 		/// </summary>
 		private static int MENU_FILE_OPEN_RECENT_COUNT_LIMIT = 5;
 
-		private static uint INFERTACE_VIDEO_WIDTH_MINIMUM = 620;
-		private static uint INFERTACE_IMAGE_WIDTH_MINIMUM = 620;
-		private static uint INFERTACE_SPLASH_HEIGHT_MINIMUM = 576;
+		private static uint INTERFACE_VIDEO_WIDTH_MINIMUM = 620;
+		private static uint INTERFACE_IMAGE_WIDTH_MINIMUM = 620;
+		private static uint INTERFACE_SPLASH_HEIGHT_MINIMUM = 576;
 
-		private static double INFERTACE_DEFAULT_ASPECT_RATIO = 16.0 / 9.0;
+		private static double INTERFACE_DEFAULT_ASPECT_RATIO = 16.0 / 9.0;
 
 		private Point							m_MousePosition		= new Point();
 		private System.Windows.Forms.Screen		m_Screen;
@@ -237,15 +237,15 @@ namespace Player
 				// The 85% size is fitted to whichever screen side limits a 16:9 window. Example: a
 				// 1920x1200 bounds at scale 1.25 has ratio 1.6, so width = 1920*0.85/1.25 = 1305.6
 				// and height = 734.4. These are truncated to 1305x734.
-				if((double)rect.Width / rect.Height <= INFERTACE_DEFAULT_ASPECT_RATIO)
+				if((double)rect.Width / rect.Height <= INTERFACE_DEFAULT_ASPECT_RATIO)
 				{
 					width = rect.Width * 0.85 / scale.X;
-					height = width / INFERTACE_DEFAULT_ASPECT_RATIO;
+					height = width / INTERFACE_DEFAULT_ASPECT_RATIO;
 				}
 				else
 				{
 					height = rect.Height * 0.85 / scale.Y;
-					width = height * INFERTACE_DEFAULT_ASPECT_RATIO;
+					width = height * INTERFACE_DEFAULT_ASPECT_RATIO;
 				}
 
 				UpdateWindowSize((uint)width, (uint)height, true);
@@ -373,14 +373,14 @@ namespace Player
 			{
 				// The path comes from the media currently open, not from mTemporaryFile.FilePath.
 				// It is read before Player.Close.
-				string gumFilePath = Player.Media.FilePath;
+				string temporaryFilePath = Player.Media.FilePath;
 				// A file already copied by ShowSaveFileDialog is deleted without asking.
 				if (mTemporaryFile.IsSaved)
 				{
 					Player.Close();
-					if (FileHelper.FileExists(gumFilePath))
+					if (FileHelper.FileExists(temporaryFilePath))
 					{
-						FileHelper.FileDelete(gumFilePath);
+						FileHelper.FileDelete(temporaryFilePath);
 					}
 				}
 				else
@@ -394,7 +394,7 @@ namespace Player
 					{
 						case MessageWindow.Choice.YES:
 							// Save the file
-							string destinationFilePath = App.Instance.DisplayDestinationPath(this, mFileContext, gumFilePath, Player.Media.IsImage);
+							string destinationFilePath = App.Instance.DisplayDestinationPath(this, mFileContext, temporaryFilePath, Player.Media.IsImage);
 							// A null destination means no path was chosen, so nothing is closed or
 							// moved.
 							if (destinationFilePath == null)
@@ -406,7 +406,7 @@ namespace Player
 							Player.Close();
 
 							// The temporary file's own path keeps the file where it is
-							if (destinationFilePath == gumFilePath) { break; }
+							if (destinationFilePath == temporaryFilePath) { break; }
 
 							// Remove previous file
 							FileHelper.EnsureFolderWritePermission(destinationFilePath);
@@ -414,15 +414,15 @@ namespace Player
 							{
 								FileHelper.FileDelete(destinationFilePath);
 							}
-							FileHelper.FileMove(gumFilePath, destinationFilePath);
+							FileHelper.FileMove(temporaryFilePath, destinationFilePath);
 							break;
 						case MessageWindow.Choice.NO:
 							// Delete the file
 							Player.Close();
 
-							if (FileHelper.FileExists(gumFilePath))
+							if (FileHelper.FileExists(temporaryFilePath))
 							{
-								FileHelper.FileDelete(gumFilePath);
+								FileHelper.FileDelete(temporaryFilePath);
 							}
 							break;
 						case MessageWindow.Choice.CANCEL:
@@ -473,7 +473,7 @@ namespace Player
 			var media = (PlayerView.DataContext as PlayerViewModel).Media;
 			if (media.Width == 0 || media.Height == 0)
 			{
-				return INFERTACE_DEFAULT_ASPECT_RATIO;
+				return INTERFACE_DEFAULT_ASPECT_RATIO;
 			}
 
 			return PlayerViewModel.GetWidthRatio(media.AspectRatio, media.Width, media.Height);
@@ -496,23 +496,21 @@ namespace Player
 			Rectangle rectFullScreen = VisualHelper.GetScreenMaxBounds(m_Screen);
 			Rectangle rectNotFullScreen = VisualHelper.GetScreenMaxBounds(m_Screen, false);
 
-			uint widthInterfaceMini = INFERTACE_VIDEO_WIDTH_MINIMUM;
+			uint widthInterfaceMini = INTERFACE_VIDEO_WIDTH_MINIMUM;
 
 			var player = PlayerView.DataContext as PlayerViewModel;
 			if (player.IsMediaLoaded && player.Media.IsImage)
 			{
-				widthInterfaceMini = INFERTACE_IMAGE_WIDTH_MINIMUM;
+				widthInterfaceMini = INTERFACE_IMAGE_WIDTH_MINIMUM;
 			}
 
-			uint heightInterfaceMini = INFERTACE_SPLASH_HEIGHT_MINIMUM;
+			uint heightInterfaceMini = INTERFACE_SPLASH_HEIGHT_MINIMUM;
 
 			// The minimum wins over the screen limit: on a screen smaller than the minimum, the
 			// view still gets the minimum. Example: a request of 500x400 becomes 620x576.
-			var viewHeight = Math.Max(heightInterfaceMini, Math.Min(height, (uint) rectNotFullScreen.Height));
-			this.m_ViewHeight = viewHeight;
+			this.m_ViewHeight = Math.Max(heightInterfaceMini, Math.Min(height, (uint) rectNotFullScreen.Height));
 
-			var viewWidth = Math.Max(widthInterfaceMini, Math.Min(width, (uint) rectNotFullScreen.Width));
-			this.m_ViewWidth = viewWidth;
+			this.m_ViewWidth = Math.Max(widthInterfaceMini, Math.Min(width, (uint) rectNotFullScreen.Width));
 		}
 
 		private void UpdateWindowSize(uint width, uint height, bool defaultPosition)
@@ -980,10 +978,10 @@ namespace Player
 			// already exists.
 			string dumpFileName = Path.GetFileName(dumpFilePath);
 			string dumpFileNameBase = Path.GetFileNameWithoutExtension(dumpFilePath);
-			string tempCrashTestReportFolder = Path.Combine(dumpFolder , dumpFileNameBase);
-			Directory.CreateDirectory(tempCrashTestReportFolder);
+			string tempCrashReportFolder = Path.Combine(dumpFolder , dumpFileNameBase);
+			Directory.CreateDirectory(tempCrashReportFolder);
 
-			if (!Directory.Exists(tempCrashTestReportFolder))
+			if (!Directory.Exists(tempCrashReportFolder))
 			{
 				return;
 			}
@@ -994,12 +992,12 @@ namespace Player
 				progressWindow.Progress = 100;
 			}));
 
-			File.Move(dumpFilePath, Path.Combine(tempCrashTestReportFolder, dumpFileName));
+			File.Move(dumpFilePath, Path.Combine(tempCrashReportFolder, dumpFileName));
 
 			string zipFilePath = string.Format("{0}.zip", dumpFileNameBase);
 			string targetZipFilePath = Path.Combine(dumpFolder , zipFilePath);
 
-			ZipFile.CreateFromDirectory(tempCrashTestReportFolder, targetZipFilePath);
+			ZipFile.CreateFromDirectory(tempCrashReportFolder, targetZipFilePath);
 
 			byte[] data = File.ReadAllBytes(targetZipFilePath);
 
@@ -1105,11 +1103,11 @@ namespace Player
 						}
 						case KEY.LEFT:
 						{
-							var fastForward = EngineImage.IsKeyPressed(ref keybordState, KEY.SHIFT);
+							var fastRewind = EngineImage.IsKeyPressed(ref keybordState, KEY.SHIFT);
 
 							if (Player.Media.IsVideo)
 							{
-								if (fastForward)
+								if (fastRewind)
 								{
 									// 10 seconds back
 									PlayerView.GoToTime(-10*Player_Constants.SEC_TO_USEC, SeekPosition.Current);
@@ -1311,9 +1309,9 @@ namespace Player
 
 					Rectangle screenRect = VisualHelper.GetScreenMaxBounds(m_Screen, Player.IsFullScreen);
 
-					WM_SIZING uLevel = (WM_SIZING)wParam.ToInt32();
+					WM_SIZING edge = (WM_SIZING)wParam.ToInt32();
 					
-					if (uLevel == WM_SIZING.TOP || uLevel == WM_SIZING.TOPLEFT || uLevel == WM_SIZING.TOPRIGHT)
+					if (edge == WM_SIZING.TOP || edge == WM_SIZING.TOPLEFT || edge == WM_SIZING.TOPRIGHT)
 					{
 						rect.Top 		= rect.Bottom - (int)(m_ViewHeight*scale.Y);
 					}
@@ -1322,7 +1320,7 @@ namespace Player
 						rect.Bottom 	= rect.Top + (int)(m_ViewHeight*scale.Y);
 					}
 
-					switch (uLevel)
+					switch (edge)
 					{
 						case WM_SIZING.LEFT:
 						case WM_SIZING.TOPLEFT:
