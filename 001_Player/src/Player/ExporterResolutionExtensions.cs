@@ -2,7 +2,7 @@ using JalteTor.Harmony;
 
 namespace Player
 {
-    public static class ResolutionExtensions
+    public static class ExporterResolutionExtensions
     {
         /// <summary>
         /// Both UPSCALED and plain 3840 map to the same size; the enum value, not the size, tells
