@@ -2,7 +2,7 @@ using System.Windows;
 
 namespace Player
 {
-    public static class ResolutionExtensions2
+    public static class ResolutionExtensions
     {
         /// <summary>
         /// Unknown values return Size.Empty, whose Width and Height are negative infinity, not
