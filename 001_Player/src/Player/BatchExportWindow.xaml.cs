@@ -1202,7 +1202,7 @@ namespace Player
         {
             // Only key-up messages are handled in this window; every other message goes to the
             // App. The hook always returns zero and never sets handled for keys.
-            if (msg == 0x0101) // WM_KEYUP
+            if (msg == (int)WM.KEYUP)
             {
                 var keyState = new byte[256];
                 EngineImage.GetKeyboardState(keyState);

@@ -27,7 +27,7 @@ namespace Player
 
         public override JalteTor.Harmony.BitstreamFormat BitstreamFormat
         {
-            get { return (JalteTor.Harmony.BitstreamFormat)0x20800020; }
+            get { return JalteTor.Harmony.BitstreamFormat.BITSTREAM_FORMAT_CF; }
         }
 
         public override float BitrateRatio { get { return 0; } }

@@ -445,7 +445,7 @@ namespace Player
 			App.Instance.ExportSettings.OutputCodecCineForm = m_ExportModel.OutputCodecCineForm.DeepCopy();
 			App.Instance.ExportSettings.HardwareEncode = m_ExportModel.HardwareEncode;
 			// A missing quality level is stored as 75.
-			App.Instance.ExportSettings.VideoQuality = m_ExportModel.QualityLevel ?? 75;
+			App.Instance.ExportSettings.VideoQuality = m_ExportModel.QualityLevel ?? ExportSettings.DEFAULT_QUALITY_LEVEL;
 			App.Instance.ExportSettings.OutputBitrate = m_ExportModel.OutputBitrate;
 			App.Instance.ExportSettings.OutputBitrateType = m_ExportModel.OutputBitrateType; 
 			App.Instance.ExportSettings.Serialize();

@@ -71,7 +71,7 @@ namespace Player
 			HardwareEncode = false;
 			AudioCodec = BitstreamFormat.BITSTREAM_FORMAT_AUDIO_PCM_F32LE;
 			VideoCodec = BitstreamFormat.BITSTREAM_FORMAT_VIDEO_H264;
-            QualityLevel = 75;
+            QualityLevel = Utils.ExportSettings.DEFAULT_QUALITY_LEVEL;
             OutputBitrate = 0;
 			OutputBitrateType = BitrateType.BITRATE_TYPE_LEVEL_BASED;
 

@@ -40,12 +40,12 @@ namespace Player
 
             if (gpuAccel)
             {
-                codecFlags |= 0x1;
+                codecFlags |= (int)CodecFlag.GPU_ACCELERATION;
             }
 
             if (lowLatency)
             {
-                codecFlags |= 0x2;
+                codecFlags |= (int)CodecFlag.LOW_LATENCY;
             }
 
             return (CodecFlag)codecFlags;
