@@ -86,7 +86,7 @@ namespace Player
 
         public BatchExportWindow(ExporterModel exporterModel)
         {
-            (App.Instance as App).RegisterWindow(this);
+            App.Instance.RegisterWindow(this);
 
             InitializeComponent();
             // Assigned through the field, so no PropertyChanged is raised during construction.
@@ -94,7 +94,7 @@ namespace Player
 
             m_ExportModel = exporterModel;
             // The queue writes to the folder kept in the settings, which UpdateOutputDirectory changes
-            m_ExportModel.OutputDirectory = (App.Instance as App).Settings.DestinationVideoBatchFolder;
+            m_ExportModel.OutputDirectory = App.Instance.Settings.DestinationVideoBatchFolder;
             m_ExportModel.FileToProcessChanged += RefreshProgressText;
             DataContext = m_ExportModel;
 
@@ -136,7 +136,7 @@ namespace Player
 
         private void BatchExportWindow_Closed(object sender, EventArgs e)
         {
-            (App.Instance as App).UnregisterWindow(this);
+            App.Instance.UnregisterWindow(this);
             // The queue outlives the window, so its handler must not keep this window
             m_ExportModel.FileToProcessChanged -= RefreshProgressText;
             // The drive-wide watcher would otherwise keep running and keep this window
@@ -894,7 +894,7 @@ namespace Player
         private void BatchAdd_Click(object sender, RoutedEventArgs e)
         {
             // Open windows explorer
-            var filepaths = (App.Instance as App).ShowOpenFileDialog(this, true);
+            var filepaths = App.Instance.ShowOpenFileDialog(this, true);
             AddFiles(filepaths);
         }
 
@@ -906,7 +906,7 @@ namespace Player
         private void TexBlockChooseFile_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // Open windows explorer
-            var filepaths = (App.Instance as App).ShowOpenFileDialog(this, true);
+            var filepaths = App.Instance.ShowOpenFileDialog(this, true);
             AddFiles(filepaths);
         }
 
@@ -1110,7 +1110,7 @@ namespace Player
             WatchOutputDirectory();
 
             // Update application settings
-            (App.Instance as App).Settings.DestinationVideoBatchFolder = newDirectory;
+            App.Instance.Settings.DestinationVideoBatchFolder = newDirectory;
 
             // Update file output
             m_ExportModel.UpdateAllFileDestinations(newDirectory, true);
@@ -1230,7 +1230,7 @@ namespace Player
             }
             else
             {
-                (App.Instance as App).OnMessage(hwnd, msg, wParam, lParam, ref handled);
+                App.Instance.OnMessage(hwnd, msg, wParam, lParam, ref handled);
             }
 
             return IntPtr.Zero;

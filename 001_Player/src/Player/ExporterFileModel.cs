@@ -240,7 +240,7 @@ namespace Player {
         }
 
         public IEnumerable<ExporterResolution> GetAvailableResolution() {
-            return GetAvailableResolution(IsReframe, IsSpherical, (uint)SourceWidth, (uint)SourceHeight);
+            return GetAvailableResolution(IsReframe, IsSpherical, SourceWidth, SourceHeight);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Player {
                 return (double)Width / Height;
             }
 
-            return GetWidthRatio(Settings.AspectRatio, (uint)Width, (uint)Height);
+            return GetWidthRatio(Settings.AspectRatio, Width, Height);
         }
         public static double GetWidthRatio(AspectRatio aspectRatio, uint sourceWidth, uint sourceHeight) {
             // ManualRatio is treated as 2:1 here.
@@ -372,7 +372,7 @@ namespace Player {
         }
 
         public void GetDefinedResolution(ref uint width, ref uint height) {
-            GetDefinedResolution(Settings.Resolution, Settings.AspectRatio, (uint)SourceWidth, (uint)SourceHeight, ref width, ref height);
+            GetDefinedResolution(Settings.Resolution, Settings.AspectRatio, SourceWidth, SourceHeight, ref width, ref height);
         }
 
         public static void GetDefinedResolution(ExporterResolution resolution, AspectRatio aspectRatio, uint sourceWidth, uint sourceHeight, ref uint width, ref uint height) {
