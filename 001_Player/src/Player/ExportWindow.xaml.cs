@@ -191,7 +191,7 @@ namespace Player
 			Close();
 		}
 
-		private void UpdateCustomResolutionTexBox(TextBox textBox)
+		private void UpdateCustomResolutionTextBox(TextBox textBox)
 		{
 			var textBoxBinding = BindingOperations.GetBindingExpression(textBox, TextBox.TextProperty);
 			if (textBoxBinding != null)

@@ -596,7 +596,7 @@ namespace Player {
                 colorProfile.nominalRange = mSettings.ExportColorNominalRange ?? ColorNominalRange.UNSPECIFIED;
                 exporter.VisualColorProfile.Data = colorProfile;
                 exporter.OutputFilePath.Data = outputFilePath;
-                exporter.OutputContainerFormat.Data = settings.VideoCodec.GetConainerFormat();
+                exporter.OutputContainerFormat.Data = settings.VideoCodec.GetContainerFormat();
                 exporter.OnProgressed.Connect((ulong done, ulong total) => {
                     file.Progress = (uint)Math.Min(100, done * 100 / Math.Max(total, 1));
                     if (mContext != null) {

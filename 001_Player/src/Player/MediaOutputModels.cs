@@ -55,7 +55,7 @@ namespace Player
     public static class BitstreamFormatExtensions
     {
         /// <summary>
-        /// CineForm gets a "mov" extension while GetConainerFormat below reports MP4 for it;
+        /// CineForm gets a "mov" extension while GetContainerFormat below reports MP4 for it;
         /// unknown formats get "bin".
         /// </summary>
         public static string GetExtension(this BitstreamFormat bitstreamFormat)
@@ -75,7 +75,7 @@ namespace Player
         /// <summary>
         /// Unknown formats give CONTAINER_FORMAT_UNKNOWN.
         /// </summary>
-        public static ContainerFormat GetConainerFormat(this BitstreamFormat bitstreamFormat)
+        public static ContainerFormat GetContainerFormat(this BitstreamFormat bitstreamFormat)
         {
             switch (bitstreamFormat)
             {

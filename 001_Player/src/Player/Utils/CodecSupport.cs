@@ -135,10 +135,10 @@ namespace Player.Utils
             private readonly uint mOutputFormat;
             private readonly (ulong Num, ulong Den) mFramerate;
 
-            public CodecSupportKey(uint inputFormat, uint ouputFormat, (ulong Num, ulong Den) framerate)
+            public CodecSupportKey(uint inputFormat, uint outputFormat, (ulong Num, ulong Den) framerate)
             {
                 mInputFormat = inputFormat;
-                mOutputFormat = ouputFormat;
+                mOutputFormat = outputFormat;
                 mFramerate = framerate;
             }
 
