@@ -261,8 +261,8 @@ namespace Player.Tests
             // The output size ReelSteady gives the media, 16:9.
             file.SetAdjustedResolution(1920, 1080);
             Utils.CodecSupport.Clear();
-            Func<BitstreamFormat, BitstreamFormat, (ulong, ulong), CodecCapababilities> check = (input, output, framerate) =>
-                new CodecCapababilities(new CodecCapabability(output, (1000, 2000)), new CodecCapabability(output, (3000, 1000)));
+            Func<BitstreamFormat, BitstreamFormat, (ulong, ulong), CodecCapabilities> check = (input, output, framerate) =>
+                new CodecCapabilities(new CodecCapability(output, (1000, 2000)), new CodecCapability(output, (3000, 1000)));
             Utils.CodecSupport.CheckRequested += check;
             uint minWidth = 0, maxWidth = 0, minHeight = 0, maxHeight = 0;
             try

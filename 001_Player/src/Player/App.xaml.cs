@@ -377,15 +377,15 @@ namespace Player
         /// Answers Utils.CodecSupport: the engine's CodecSupport component runs the query once for
         /// software and once for hardware decoding, on the selected device.
         /// </summary>
-        private CodecCapababilities CheckCodecSupport(BitstreamFormat input, BitstreamFormat output, (ulong Num, ulong Den) framerate)
+        private CodecCapabilities CheckCodecSupport(BitstreamFormat input, BitstreamFormat output, (ulong Num, ulong Den) framerate)
         {
-            return new CodecCapababilities(QueryCodec(input, output, framerate, false), QueryCodec(input, output, framerate, true));
+            return new CodecCapabilities(QueryCodec(input, output, framerate, false), QueryCodec(input, output, framerate, true));
         }
 
         /// <summary>
         /// Null when the engine reports the conversion unsupported.
         /// </summary>
-        private CodecCapabability QueryCodec(BitstreamFormat input, BitstreamFormat output, (ulong Num, ulong Den) framerate, bool hardware)
+        private CodecCapability QueryCodec(BitstreamFormat input, BitstreamFormat output, (ulong Num, ulong Den) framerate, bool hardware)
         {
             using (JalteTor.Harmony.CodecSupport query = new JalteTor.Harmony.CodecSupport())
             {
@@ -404,7 +404,7 @@ namespace Player
                 }
 
                 // The engine leaves in OutputFormat the format it can produce.
-                return new CodecCapabability(query.OutputFormat.Data, (query.MaxWidth.Data, query.MaxHeight.Data));
+                return new CodecCapability(query.OutputFormat.Data, (query.MaxWidth.Data, query.MaxHeight.Data));
             }
         }
 

@@ -881,7 +881,7 @@ namespace Player {
                 // format.
                 BitstreamFormat renderFormat = BitstreamFormat.RGFFFFUINT8;
                 if (mMedia.IsVideo) {
-                    CodecCapababilities codecs = Utils.CodecSupport.Check(mMedia.VisualFormat, mMedia.SuggestedDecodeFormat, (mMedia.FramerateNumerator, mMedia.FramerateDenominator));
+                    CodecCapabilities codecs = Utils.CodecSupport.Check(mMedia.VisualFormat, mMedia.SuggestedDecodeFormat, (mMedia.FramerateNumerator, mMedia.FramerateDenominator));
                     if (codecs.Recommended != null) {
                         renderFormat = Utils.CodecSupport.GetRGBFormat(codecs.Recommended.Format);
                     }

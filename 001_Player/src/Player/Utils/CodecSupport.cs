@@ -8,7 +8,7 @@ namespace Player.Utils
     /// Either capability may be null; Mode and Recommended are derived only from which of the two
     /// are present.
     /// </summary>
-    public class CodecCapababilities
+    public class CodecCapabilities
     {
         public CodecMode Mode
         {
@@ -37,7 +37,7 @@ namespace Player.Utils
         /// Hardware is preferred whenever it exists; null is returned only when neither path is
         /// available.
         /// </summary>
-        public CodecCapabability Recommended
+        public CodecCapability Recommended
         {
             get
             {
@@ -55,22 +55,22 @@ namespace Player.Utils
             }
         }
 
-        public CodecCapabability Software { get; }
-        public CodecCapabability Hardware { get; }
+        public CodecCapability Software { get; }
+        public CodecCapability Hardware { get; }
 
-        public CodecCapababilities(CodecCapabability software, CodecCapabability hardware)
+        public CodecCapabilities(CodecCapability software, CodecCapability hardware)
         {
             Software = software;
             Hardware = hardware;
         }
     }
 
-	public class CodecCapabability
+	public class CodecCapability
     {
         public BitstreamFormat          Format          { get; }
         public (uint Width, uint Height)  MaxResolution   { get; }
 
-        public CodecCapabability(BitstreamFormat format, (uint Width, uint Height) maxResolution)
+        public CodecCapability(BitstreamFormat format, (uint Width, uint Height) maxResolution)
 		{
             Format          = format;
             MaxResolution   = maxResolution;
@@ -158,18 +158,18 @@ namespace Player.Utils
             }
         }
 
-        private static Dictionary<CodecSupportKey, CodecCapababilities> mCapabilities = new Dictionary<CodecSupportKey, CodecCapababilities>();
+        private static Dictionary<CodecSupportKey, CodecCapabilities> mCapabilities = new Dictionary<CodecSupportKey, CodecCapabilities>();
 
         /// <summary>
         /// Only the first result is cached, and with several handlers only the last one's return
         /// value is kept.
         /// </summary>
-        public static event Func<BitstreamFormat, BitstreamFormat, (ulong Num, ulong Den), CodecCapababilities> CheckRequested;
+        public static event Func<BitstreamFormat, BitstreamFormat, (ulong Num, ulong Den), CodecCapabilities> CheckRequested;
 
-        public static CodecCapababilities Check(BitstreamFormat inputFormat, BitstreamFormat outputFormat, (ulong Num, ulong Den) framerate)
+        public static CodecCapabilities Check(BitstreamFormat inputFormat, BitstreamFormat outputFormat, (ulong Num, ulong Den) framerate)
         {
             CodecSupportKey key = new CodecSupportKey((uint)inputFormat, (uint)outputFormat, framerate);
-            CodecCapababilities caps = null;
+            CodecCapabilities caps = null;
 
             lock (mCapabilities)
             {
