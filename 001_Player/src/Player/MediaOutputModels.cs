@@ -40,12 +40,12 @@ namespace Player
 
             if (gpuAccel)
             {
-                codecFlags |= 0x1;
+                codecFlags |= (int)CodecFlag.GPU_ACCELERATION;
             }
 
             if (lowLatency)
             {
-                codecFlags |= 0x2;
+                codecFlags |= (int)CodecFlag.LOW_LATENCY;
             }
 
             return (CodecFlag)codecFlags;
@@ -55,7 +55,7 @@ namespace Player
     public static class BitstreamFormatExtensions
     {
         /// <summary>
-        /// CineForm gets a "mov" extension while GetConainerFormat below reports MP4 for it;
+        /// CineForm gets a "mov" extension while GetContainerFormat below reports MP4 for it;
         /// unknown formats get "bin".
         /// </summary>
         public static string GetExtension(this BitstreamFormat bitstreamFormat)
@@ -75,7 +75,7 @@ namespace Player
         /// <summary>
         /// Unknown formats give CONTAINER_FORMAT_UNKNOWN.
         /// </summary>
-        public static ContainerFormat GetConainerFormat(this BitstreamFormat bitstreamFormat)
+        public static ContainerFormat GetContainerFormat(this BitstreamFormat bitstreamFormat)
         {
             switch (bitstreamFormat)
             {

@@ -1,31 +1,56 @@
-using JalteTor.Harmony;
+using System.Windows;
 
 namespace Player
 {
     public static class ResolutionExtensions
     {
         /// <summary>
-        /// Both UPSCALED and plain 3840 map to the same size; the enum value, not the size, tells
-        /// them apart. Unknown values give 0x0.
+        /// Unknown values return Size.Empty, whose Width and Height are negative infinity, not
+        /// zero, so check IsEmpty first.
         /// </summary>
-        public static SizeUInt GetSizeUInt(this ExporterResolution resolution)
+        public static Size GetSize(this Resolution resolution)
         {
             switch (resolution)
             {
-                case ExporterResolution.WIDTH_5376_HEIGHT_2688:
-                    return new SizeUInt(5376, 2688);
-                case ExporterResolution.WIDTH_3840_HEIGHT_1920_UPSCALED:
-                    return new SizeUInt(3840, 1920);
-                case ExporterResolution.WIDTH_3840_HEIGHT_1920:
-                    return new SizeUInt(3840, 1920);
-                case ExporterResolution.WIDTH_3072_HEIGHT_1536:
-                    return new SizeUInt(3072, 1536);
-                case ExporterResolution.WIDTH_1920_HEIGHT_1080:
-                    return new SizeUInt(1920, 1080);
-                case ExporterResolution.WIDTH_1280_HEIGHT_720:
-                    return new SizeUInt(1280, 720);
+                case Resolution.R60K:
+                    return new Size(5760, 2880);
+                case Resolution.R56K:
+                    return new Size(5376, 2688);
+                case Resolution.R40K:
+                    return new Size(3840, 1920);
+                case Resolution.R30K:
+                    return new Size(3072, 1536);
+                case Resolution.R1080P:
+                    return new Size(1920, 1080);
+                case Resolution.R720P:
+                    return new Size(1280, 720);
                 default:
-                    return new SizeUInt(0, 0);
+                    return Size.Empty;
+            }
+        }
+
+        /// <summary>
+        /// X is the numerator and Y the denominator of the frame rate: 30000/1001 is about 29.97
+        /// fps and 60000/1001 about 59.94. Unknown values give 0/0.
+        /// </summary>
+        public static Vector GetMaxFramerate(this Resolution resolution)
+        {
+            switch (resolution)
+            {
+                case Resolution.R60K:
+                    return new Vector(30000, 1001);
+                case Resolution.R56K:
+                    return new Vector(30000, 1001);
+                case Resolution.R40K:
+                    return new Vector(30000, 1001);
+                case Resolution.R30K:
+                    return new Vector(60000, 1001);
+                case Resolution.R1080P:
+                    return new Vector(60000, 1001);
+                case Resolution.R720P:
+                    return new Vector(60000, 1001);
+                default:
+                    return new Vector(0, 0);
             }
         }
     }
