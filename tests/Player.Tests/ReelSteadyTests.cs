@@ -7,7 +7,7 @@ using Xunit;
 namespace Player.Tests;
 
 /// <summary>
-/// ReelSteady (jobs 24 and 25): its view model, and SceneHelper over the engine stand-in as
+/// ReelSteady: its view model, and SceneHelper over the engine stand-in as
 /// PlayerViewModel calls it. The view model's prompts open windows, so they are not called.
 /// </summary>
 public class ReelSteadyTests : IDisposable {
@@ -175,7 +175,7 @@ public class ReelSteadyTests : IDisposable {
 
     [Fact]
     public void AnAdjustedSyncPointTakesItsOffsetFromWhereEditingStarted() {
-        // The Scrubber hands on its slider's value, the adjustment so far, at every move (job 26).
+        // The Scrubber hands on its slider's value, the adjustment so far, at every move.
         List<ulong> frames = new List<ulong>();
         List<double> offsets = new List<double>();
         SignalErrorULongULongDouble.ChangedDelegate onAdded = (ErrorCode errorCode, ulong frameIndex, ulong centerTimeUs, double offset) => { frames.Add(frameIndex); };
