@@ -22,7 +22,6 @@ using Player.Utils;
 using System.Threading.Tasks;
 using static JalteTor.Utils.VisualHelper;
 using Microsoft.Win32;
-using EngineDll;
 
 namespace Player
 {

@@ -1,11 +1,8 @@
 #define TRACE
 
-using JalteTor.Common;
 using JalteTor.Harmony;
 using JalteTor.Storage;
-using JalteTor.Tracing;
 using JalteTor.Utils;
-using JalteTor.Windows.Controls;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.Win32;
 using Player.Utils;

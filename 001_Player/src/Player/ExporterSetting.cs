@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using JalteTor.Common;
 using JalteTor.Harmony;
 using JalteTor.Utils;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using JalteTor.Core.Graphic;
 using JalteTor.Feature.ReelSteady;
 using JalteTor.Harmony;
 using JalteTor.Utils;
