@@ -69,7 +69,7 @@ namespace JalteTor.Feature.SydeFen
 														// the cropping speed.
 														if (!settings.IsStaticCropEnabled.GetValueOrDefault())
 														{
-															int newCrop = (int)RSGOViewModel.ReverseSliderValue(0, 100, (int)e.NewValue);
+															int newCrop = RSGOViewModel.ReverseSliderValue(0, 100, (int)e.NewValue);
 															// Both callbacks write to each other. This equality
 															// check, and the one in CroppingSpeed's callback,
 															// stop the back-and-forth once the values agree.
@@ -97,7 +97,7 @@ namespace JalteTor.Feature.SydeFen
 
 													if (settings.SmoothnessAndCroppingSpeedLinked)
 													{
-														int newSmoothness = (int)RSGOViewModel.ReverseSliderValue(0, 100, (int)e.NewValue);
+														int newSmoothness = RSGOViewModel.ReverseSliderValue(0, 100, (int)e.NewValue);
 														if (newSmoothness != settings.Smoothness)
 														{
 															settings.Smoothness = newSmoothness;
