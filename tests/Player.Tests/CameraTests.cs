@@ -4,7 +4,7 @@ using Xunit;
 namespace Player.Tests;
 
 /// <summary>
-/// The camera gestures of job 13, through the engine stand-in.
+/// The camera gestures, through the engine stand-in.
 /// </summary>
 public class CameraTests {
     [Fact]
