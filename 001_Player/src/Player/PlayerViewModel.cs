@@ -414,8 +414,7 @@ namespace Player {
         }
         public double MediaFrameDurationUs {
             get {
-                // 1000000 is microseconds per second
-                return ((double)mMedia.FramerateDenominator / (double)mMedia.FramerateNumerator) * 1000000;
+                return ((double)mMedia.FramerateDenominator / (double)mMedia.FramerateNumerator) * Player_Constants.SEC_TO_USEC;
             }
         }
 
@@ -1003,7 +1002,7 @@ namespace Player {
 
         public object GetDataFeature(Feature feature) {
             FeatureModel model = mFeatures[(int)feature];
-            return model != null ? (object)model.Data : null;
+            return model != null ? model.Data : null;
         }
 
         /// <summary>
