@@ -9,7 +9,7 @@ namespace Player
     /// </summary>
     public class CameraModel
     {
-        public JalteTor.Harmony.CameraMode Mode;
+        public CameraMode Mode;
         public CameraAction Action;
         public CameraAction ActionDetected;
         public float LensZoom;
