@@ -132,7 +132,7 @@ namespace Player
 					// With no stored codec, the model's current codec is checked instead.
 					var outCodec = settings.VideoCodec ?? m_ExportModel.VideoCodec.Value;
 					// A stored resolution is restored when the model currently offers it, as for reframe clips.
-					var maxResolution = settings.Resolution != null && m_ExportModel.Resolutions.Contains(settings.Resolution.Value) ? settings.Resolution.Value : m_ExportModel.Resolution.Value;
+					var outResolution = settings.Resolution != null && m_ExportModel.Resolutions.Contains(settings.Resolution.Value) ? settings.Resolution.Value : m_ExportModel.Resolution.Value;
 
 					var media = fileModel.SourceMedia;
 
@@ -150,7 +150,7 @@ namespace Player
 							settings.CustomHeight <= cap.MaxResolution.Item2)
 						{
 							m_ExportModel.VideoCodec = outCodec;
-							m_ExportModel.Resolution = maxResolution;
+							m_ExportModel.Resolution = outResolution;
 						}
 					}
 				}
