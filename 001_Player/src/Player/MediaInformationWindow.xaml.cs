@@ -131,7 +131,7 @@ namespace Player
         /// DurationUs is in microseconds and a tick is 100 ns, so times 10; 2,000,000 us gives 2 s.
         /// </summary>
         public TimeSpan Duration { get => new TimeSpan(Convert.ToInt64(Model.DurationUs) * 10); }
-        public bool IsVideo => Model.MajorType == MediaMajorType.MEDIA_MAJOR_TYPE_VIDEO;
+        public bool IsVideo => Model.MajorType == BitstreamFormat.VIDEO;
         public bool IsSpherical => Model.Projection != ProjectionFormat.PROJECTION_FORMAT_2D;
         public ProjectionFormat Projection => Model.Projection;
 

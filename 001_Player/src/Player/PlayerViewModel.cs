@@ -786,7 +786,7 @@ namespace Player {
             } else {
                 // Feature support is checked only for video files, and .Result blocks this thread
                 // until the check finishes.
-                FeatureDescModel[] featureDescs = metadata.GetType() == Mediainfo_GetType.FILE_TYPE_VIDEO ? SceneHelper.CheckAllFeaturesSupport(mScene, mMediaEntity).Result : null;
+                FeatureDescModel[] featureDescs = metadata.GetType() == BitstreamFormat.VIDEO ? SceneHelper.CheckAllFeaturesSupport(mScene, mMediaEntity).Result : null;
                 mMedia = new MediaModel(metadata, featureDescs);
             }
             Model.MediaTimeUs = 0;
