@@ -420,7 +420,7 @@ namespace JalteTor.Harmony
     /// Capability bits combine by OR; a file reporting VALID | VIDEO | SPHERICAL has the value
     /// 0x0D.
     /// </summary>
-    public enum FileCapabality
+    public enum FileCapability
     {
         VALID = 0x01,
         DECODE = 0x02,
