@@ -68,8 +68,8 @@ public class MediaAsset : Component {
     return ret;
   }
 
-  public Error CloseStream(SWIGTYPE_p_JalteTor__Media__ReaderWorker steam) {
-    IntPtr cPtr = HarmonyPINVOKE.MediaAsset_CloseStream(swigCPtr, SWIGTYPE_p_JalteTor__Media__ReaderWorker.getCPtr(steam));
+  public Error CloseStream(SWIGTYPE_p_JalteTor__Media__ReaderWorker stream) {
+    IntPtr cPtr = HarmonyPINVOKE.MediaAsset_CloseStream(swigCPtr, SWIGTYPE_p_JalteTor__Media__ReaderWorker.getCPtr(stream));
     // The caller owns the returned Error. A zero pointer yields null.
     Error ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
     return ret;

@@ -117,8 +117,8 @@ public class Vector : global::System.IDisposable {
     HarmonyPINVOKE.Vector_setZ(swigCPtr, z);
   }
 
-  public void setW(float z) {
-    HarmonyPINVOKE.Vector_setW(swigCPtr, z);
+  public void setW(float w) {
+    HarmonyPINVOKE.Vector_setW(swigCPtr, w);
   }
 
   public Vector normalized() {

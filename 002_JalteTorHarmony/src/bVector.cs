@@ -115,8 +115,8 @@ public class bVector : global::System.IDisposable {
     HarmonyPINVOKE.bVector_setZ(swigCPtr, z);
   }
 
-  public void setW(bool z) {
-    HarmonyPINVOKE.bVector_setW(swigCPtr, z);
+  public void setW(bool w) {
+    HarmonyPINVOKE.bVector_setW(swigCPtr, w);
   }
 
   public bool isZero() {
