@@ -39,17 +39,17 @@ namespace JalteTor.Harmony {
         /// so Dispose will no longer call delete_Reframe for the one returned.
         /// </summary>
         public IntPtr SwapHandle(IntPtr cPtr) {
-            var c = IntPtr.Zero;
+            var ret = IntPtr.Zero;
             lock (this) {
-                c = swigCPtr.Handle;
+                ret = swigCPtr.Handle;
                 swigCPtr = new HandleRef(this, cPtr);
                 base.SwapHandle(HarmonyPINVOKE.Reframe_SWIGUpcast(cPtr));
             }
-            return c;
+            return ret;
         }
         public static uint Id() {
-            var c = HarmonyPINVOKE.Reframe_Id();
-            return c;
+            var ret = HarmonyPINVOKE.Reframe_Id();
+            return ret;
         }
         /// <summary>
         /// The implicit values are PLAYBACK = 0 and EDIT = 1. Reordering the members changes those
@@ -67,73 +67,73 @@ namespace JalteTor.Harmony {
         /// frees it, and a zero pointer comes back as null. Setters pass a zero handle for null.
         /// </summary>
         public PropertyReframeMode Mode { get {
-                var c = HarmonyPINVOKE.Reframe_Mode_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyReframeMode(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_Mode_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyReframeMode(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_Mode_set(swigCPtr, PropertyReframeMode.getCPtr(value));
         }
 
         public PropertyEntity CameraEntity { get {
-                var c = HarmonyPINVOKE.Reframe_CameraEntity_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyEntity(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_CameraEntity_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyEntity(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_CameraEntity_set(swigCPtr, PropertyEntity.getCPtr(value));
         }
 
         public PropertyString FilePath { get {
-                var c = HarmonyPINVOKE.Reframe_FilePath_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyString(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_FilePath_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyString(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_FilePath_set(swigCPtr, PropertyString.getCPtr(value));
         }
 
         public PropertyTime Duration { get {
-                var c = HarmonyPINVOKE.Reframe_Duration_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyTime(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_Duration_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyTime(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_Duration_set(swigCPtr, PropertyTime.getCPtr(value));
         }
 
         public PropertySizeFloat AspectRatio { get {
-                var c = HarmonyPINVOKE.Reframe_AspectRatio_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertySizeFloat(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_AspectRatio_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertySizeFloat(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_AspectRatio_set(swigCPtr, PropertySizeFloat.getCPtr(value));
         }
 
         public PropertyStabilization Stabilization { get {
-                var c = HarmonyPINVOKE.Reframe_Stabilization_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyStabilization(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_Stabilization_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyStabilization(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_Stabilization_set(swigCPtr, PropertyStabilization.getCPtr(value));
         }
 
         public PropertyEasing CurrentEasing { get {
-                var c = HarmonyPINVOKE.Reframe_CurrentEasing_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyEasing(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_CurrentEasing_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyEasing(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_CurrentEasing_set(swigCPtr, PropertyEasing.getCPtr(value));
         }
 
         public PropertyBool CurrentMotionBlurEnabled { get {
-                var c = HarmonyPINVOKE.Reframe_CurrentMotionBlurEnabled_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyBool(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_CurrentMotionBlurEnabled_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyBool(cPtr, false);
+                return ret;
             } set =>
                 HarmonyPINVOKE.Reframe_CurrentMotionBlurEnabled_set(swigCPtr, PropertyBool.getCPtr(value));
         }
 
         public PropertyFloat CurrentMotionBlur { get {
-                var c = HarmonyPINVOKE.Reframe_CurrentMotionBlur_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new PropertyFloat(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_CurrentMotionBlur_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new PropertyFloat(cPtr, false);
+                return ret;
             } set =>
                 HarmonyPINVOKE.Reframe_CurrentMotionBlur_set(swigCPtr, PropertyFloat.getCPtr(value));
         }
@@ -142,62 +142,62 @@ namespace JalteTor.Harmony {
         /// becomes null.
         /// </summary>
         public Error AddKey(ulong time) {
-            var c = HarmonyPINVOKE.Reframe_AddKey(swigCPtr, time);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_AddKey(swigCPtr, time);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
         public Error UpdateKey(ulong time, bool update_orientation) {
-            var c = HarmonyPINVOKE.Reframe_UpdateKey(swigCPtr, time, update_orientation);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_UpdateKey(swigCPtr, time, update_orientation);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
         public Error RemoveKey(ulong time) {
-            var c = HarmonyPINVOKE.Reframe_RemoveKey(swigCPtr, time);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_RemoveKey(swigCPtr, time);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
         public Error ClearAllKeys() {
-            var c = HarmonyPINVOKE.Reframe_ClearAllKeys(swigCPtr);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_ClearAllKeys(swigCPtr);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
         public uint GetKeyCount() {
-            var c = HarmonyPINVOKE.Reframe_GetKeyCount(swigCPtr);
-            return c;
+            var ret = HarmonyPINVOKE.Reframe_GetKeyCount(swigCPtr);
+            return ret;
         }
         /// <summary>
         /// The Keyframe is wrapped without ownership. A zero pointer becomes null.
         /// </summary>
         public Keyframe GetKeyByTime(ulong time) {
-            var c = HarmonyPINVOKE.Reframe_GetKeyByTime(swigCPtr, time);
-            var e = (c == IntPtr.Zero) ? null : new Keyframe(c, false);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_GetKeyByTime(swigCPtr, time);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Keyframe(cPtr, false);
+            return ret;
         }
         public Error Deserialize() {
-            var c = HarmonyPINVOKE.Reframe_Deserialize(swigCPtr);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_Deserialize(swigCPtr);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
         public Error Serialize() {
-            var c = HarmonyPINVOKE.Reframe_Serialize(swigCPtr);
-            var e = (c == IntPtr.Zero) ? null : new Error(c, true);
-            return e;
+            var cPtr = HarmonyPINVOKE.Reframe_Serialize(swigCPtr);
+            var ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+            return ret;
         }
 
         /// <summary>
         /// Signals follow the property pattern and are wrapped without ownership.
         /// </summary>
         public SignalKeyFrame OnKeyAdded { get {
-                var c = HarmonyPINVOKE.Reframe_OnKeyAdded_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new SignalKeyFrame(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_OnKeyAdded_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new SignalKeyFrame(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_OnKeyAdded_set(swigCPtr, SignalKeyFrame.getCPtr(value));
         }
         public SignalKeyFrame OnKeyRemoved { get {
-                var c = HarmonyPINVOKE.Reframe_OnKeyRemoved_get(swigCPtr);
-                var e = (c == IntPtr.Zero) ? null : new SignalKeyFrame(c, false);
-                return e;
+                var cPtr = HarmonyPINVOKE.Reframe_OnKeyRemoved_get(swigCPtr);
+                var ret = (cPtr == IntPtr.Zero) ? null : new SignalKeyFrame(cPtr, false);
+                return ret;
             } set => 
                 HarmonyPINVOKE.Reframe_OnKeyRemoved_set(swigCPtr, SignalKeyFrame.getCPtr(value));
         }
