@@ -3330,7 +3330,7 @@ class HarmonyPINVOKE {
   [global::System.Runtime.InteropServices.DllImport("JalteTorHarmony", EntryPoint="CSharp_JalteTorHarmony_bVector_compare")]
   public static extern bool bVector_compare(global::System.Runtime.InteropServices.HandleRef jarg1, global::System.Runtime.InteropServices.HandleRef jarg2);
 
-  // The classes the wrapper lacked. What crosses here:
+  // What crosses the entry points below:
   // - Engine_CreateScene returns an ExpectedScene* the wrapper owns. ExpectedScene_Error_get
   //   returns a fresh Error* copy (owned; null when the scene was made), ExpectedScene_Value_get a
   //   Scene* the engine keeps until Engine_DestroyScene.
