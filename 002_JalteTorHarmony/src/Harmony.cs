@@ -8,133 +8,133 @@ namespace JalteTor.Harmony {
             // Passing true makes the new Vector own the native result, so disposing or finalizing
             // it frees that memory. Every wrapper built with true in this class follows the same
             // rule.
-            Vector c = new Vector(HarmonyPINVOKE.crossProduct(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.crossProduct(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
             // The native side records an error during the call, and this check rethrows it here.
             // It has to stay right after the call and before the return, so a caller never gets a
             // result from a failed call. The wrapper built just above is then left for the garbage
             // collector.
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float distance(Vector v1, Vector v2) {
-            float c = HarmonyPINVOKE.distance__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2));
+            float ret = HarmonyPINVOKE.distance__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float dotProduct(Vector v1, Vector v2) {
-            float c = HarmonyPINVOKE.dotProduct__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2));
+            float ret = HarmonyPINVOKE.dotProduct__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector mix(Vector v1, Vector v2, Vector alpha) {
-            Vector c = new Vector(HarmonyPINVOKE.mix__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2), Vector.getCPtr(alpha)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.mix__SWIG_0(Vector.getCPtr(v1), Vector.getCPtr(v2), Vector.getCPtr(alpha)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector mix(Vector v1, Vector v2, bVector alpha) {
-            Vector c = new Vector(HarmonyPINVOKE.mix__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2), bVector.getCPtr(alpha)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.mix__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2), bVector.getCPtr(alpha)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector pow(Vector v, float e) {
-            Vector c = new Vector(HarmonyPINVOKE.pow__SWIG_0(Vector.getCPtr(v), e), true);
+            Vector ret = new Vector(HarmonyPINVOKE.pow__SWIG_0(Vector.getCPtr(v), e), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector pow(Vector v, Vector e) {
-            Vector c = new Vector(HarmonyPINVOKE.pow__SWIG_1(Vector.getCPtr(v), Vector.getCPtr(e)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.pow__SWIG_1(Vector.getCPtr(v), Vector.getCPtr(e)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector exp(Vector v) {
-            Vector c = new Vector(HarmonyPINVOKE.exp(Vector.getCPtr(v)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.exp(Vector.getCPtr(v)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector log(Vector v) {
-            Vector c = new Vector(HarmonyPINVOKE.log(Vector.getCPtr(v)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.log(Vector.getCPtr(v)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector sqrt(Vector v) {
-            Vector c = new Vector(HarmonyPINVOKE.sqrt(Vector.getCPtr(v)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.sqrt(Vector.getCPtr(v)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector min(Vector v, float v2) {
-            Vector c = new Vector(HarmonyPINVOKE.min__SWIG_0(Vector.getCPtr(v), v2), true);
+            Vector ret = new Vector(HarmonyPINVOKE.min__SWIG_0(Vector.getCPtr(v), v2), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector min(Vector v1, Vector v2) {
-            Vector c = new Vector(HarmonyPINVOKE.min__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.min__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector max(Vector v, float c) {
-            Vector e = new Vector(HarmonyPINVOKE.max__SWIG_0(Vector.getCPtr(v), c), true);
+            Vector ret = new Vector(HarmonyPINVOKE.max__SWIG_0(Vector.getCPtr(v), c), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return e;
+            return ret;
         }
 
         public static Vector max(Vector v1, Vector v2) {
-            Vector c = new Vector(HarmonyPINVOKE.max__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.max__SWIG_1(Vector.getCPtr(v1), Vector.getCPtr(v2)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float dotProduct(Quaternion p, Quaternion q) {
-            float c = HarmonyPINVOKE.dotProduct__SWIG_1(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
+            float ret = HarmonyPINVOKE.dotProduct__SWIG_1(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion negate(Quaternion q) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.negate(Quaternion.getCPtr(q)), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.negate(Quaternion.getCPtr(q)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion normalize(Quaternion q) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.normalize(Quaternion.getCPtr(q)), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.normalize(Quaternion.getCPtr(q)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion inverse(Quaternion q) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.inverse(Quaternion.getCPtr(q)), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.inverse(Quaternion.getCPtr(q)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float lengthSquared(Quaternion q) {
-            float c = HarmonyPINVOKE.lengthSquared(Quaternion.getCPtr(q));
+            float ret = HarmonyPINVOKE.lengthSquared(Quaternion.getCPtr(q));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float length(Quaternion q) {
-            float c = HarmonyPINVOKE.length(Quaternion.getCPtr(q));
+            float ret = HarmonyPINVOKE.length(Quaternion.getCPtr(q));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static float angle(Quaternion p, Quaternion q) {
-            float c = HarmonyPINVOKE.angle(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
+            float ret = HarmonyPINVOKE.angle(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         /// <summary>
@@ -143,52 +143,52 @@ namespace JalteTor.Harmony {
         /// queries.
         /// </summary>
         public static float sinc(float x) {
-            float c = HarmonyPINVOKE.sinc(x);
-            return c;
+            float ret = HarmonyPINVOKE.sinc(x);
+            return ret;
         }
 
         public static float recip(float x) {
-            float c = HarmonyPINVOKE.recip(x);
-            return c;
+            float ret = HarmonyPINVOKE.recip(x);
+            return ret;
         }
 
         public static float rsqrt(float x) {
-            float c = HarmonyPINVOKE.rsqrt(x);
-            return c;
+            float ret = HarmonyPINVOKE.rsqrt(x);
+            return ret;
         }
 
         public static float distance(Quaternion p, Quaternion q) {
-            float c = HarmonyPINVOKE.distance__SWIG_1(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
+            float ret = HarmonyPINVOKE.distance__SWIG_1(Quaternion.getCPtr(p), Quaternion.getCPtr(q));
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion slerpInternal(Quaternion q0, Quaternion q1, float t) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.slerpInternal(Quaternion.getCPtr(q0), Quaternion.getCPtr(q1), t), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.slerpInternal(Quaternion.getCPtr(q0), Quaternion.getCPtr(q1), t), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion qCatmullRom(Quaternion q00, Quaternion q01, Quaternion q02, Quaternion q03, float t) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.qCatmullRom(Quaternion.getCPtr(q00), Quaternion.getCPtr(q01), Quaternion.getCPtr(q02), Quaternion.getCPtr(q03), t), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.qCatmullRom(Quaternion.getCPtr(q00), Quaternion.getCPtr(q01), Quaternion.getCPtr(q02), Quaternion.getCPtr(q03), t), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion QuaternionMakeWithMatrix3(float m00, float m01, float m02, float m10, float m11, float m12, float m20, float m21, float m22) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.QuaternionMakeWithMatrix3(m00, m01, m02, m10, m11, m12, m20, m21, m22), true);
-            return c;
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.QuaternionMakeWithMatrix3(m00, m01, m02, m10, m11, m12, m20, m21, m22), true);
+            return ret;
         }
 
         public static Quaternion fromAxes(Vector xAxis, Vector yAxis, Vector zAxis) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.fromAxes(Vector.getCPtr(xAxis), Vector.getCPtr(yAxis), Vector.getCPtr(zAxis)), true);
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.fromAxes(Vector.getCPtr(xAxis), Vector.getCPtr(yAxis), Vector.getCPtr(zAxis)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Quaternion QuaternionMakeWithMatrix3AppleOrder(float m00, float m01, float m02, float m10, float m11, float m12, float m20, float m21, float m22) {
-            Quaternion c = new Quaternion(HarmonyPINVOKE.QuaternionMakeWithMatrix3AppleOrder(m00, m01, m02, m10, m11, m12, m20, m21, m22), true);
-            return c;
+            Quaternion ret = new Quaternion(HarmonyPINVOKE.QuaternionMakeWithMatrix3AppleOrder(m00, m01, m02, m10, m11, m12, m20, m21, m22), true);
+            return ret;
         }
 
         /// <summary>
@@ -196,38 +196,38 @@ namespace JalteTor.Harmony {
         /// reads its elements.
         /// </summary>
         public static SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t matrix3x3MakeWithQuaternion(Quaternion q) {
-            SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t c = new SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t(HarmonyPINVOKE.matrix3x3MakeWithQuaternion(Quaternion.getCPtr(q)), true);
+            SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t ret = new SWIGTYPE_p_std__arrayT_std__arrayT_float_3_t_3_t(HarmonyPINVOKE.matrix3x3MakeWithQuaternion(Quaternion.getCPtr(q)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static bool GetFormatImageIsYUV(BitstreamFormat format) {
             // The enum is passed as its underlying int, so its member values must match the native
             // numbering.
-            bool c = HarmonyPINVOKE.GetFormatImageIsYUV((int)format);
-            return c;
+            bool ret = HarmonyPINVOKE.GetFormatImageIsYUV((int)format);
+            return ret;
         }
 
         public static string GetFormatImageName(BitstreamFormat format) {
-            string c = HarmonyPINVOKE.GetFormatImageName((int)format);
-            return c;
+            string ret = HarmonyPINVOKE.GetFormatImageName((int)format);
+            return ret;
         }
 
         public static FormatLayout GetFormatImageLayout(BitstreamFormat format) {
             // Casting an int to an enum does no range check. A value outside the named
             // FormatLayout members still comes back without error.
-            FormatLayout c = (FormatLayout)HarmonyPINVOKE.GetFormatImageLayout((int)format);
-            return c;
+            FormatLayout ret = (FormatLayout)HarmonyPINVOKE.GetFormatImageLayout((int)format);
+            return ret;
         }
 
         public static string GetFormatImageLayoutName(BitstreamFormat format) {
-            string c = HarmonyPINVOKE.GetFormatImageLayoutName((int)format);
-            return c;
+            string ret = HarmonyPINVOKE.GetFormatImageLayoutName((int)format);
+            return ret;
         }
 
         public static uint GetFormatBitDepth(BitstreamFormat format) {
-            uint c = HarmonyPINVOKE.GetFormatBitDepth((int)format);
-            return c;
+            uint ret = HarmonyPINVOKE.GetFormatBitDepth((int)format);
+            return ret;
         }
 
         /// <summary>
@@ -235,20 +235,20 @@ namespace JalteTor.Harmony {
         /// calls and should be disposed once it is no longer needed.
         /// </summary>
         public static ColorTransform GetColorTransform(uint sourceHeight, BitstreamFormat inputFormat, ColorProfile inputColor, BitstreamFormat outputFormat, ColorProfile outputColor) {
-            ColorTransform c = new ColorTransform(HarmonyPINVOKE.GetColorTransform(sourceHeight, (int)inputFormat, ColorProfile.getCPtr(inputColor), (int)outputFormat, ColorProfile.getCPtr(outputColor)), true);
+            ColorTransform ret = new ColorTransform(HarmonyPINVOKE.GetColorTransform(sourceHeight, (int)inputFormat, ColorProfile.getCPtr(inputColor), (int)outputFormat, ColorProfile.getCPtr(outputColor)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static Vector ApplyColorTransform(ColorTransform transform, Vector color) {
-            Vector c = new Vector(HarmonyPINVOKE.ApplyColorTransform(ColorTransform.getCPtr(transform), Vector.getCPtr(color)), true);
+            Vector ret = new Vector(HarmonyPINVOKE.ApplyColorTransform(ColorTransform.getCPtr(transform), Vector.getCPtr(color)), true);
             if (HarmonyPINVOKE.SWIGPendingException.Pending) throw HarmonyPINVOKE.SWIGPendingException.Retrieve();
-            return c;
+            return ret;
         }
 
         public static ColorProfile GetColorProfileFromFormat(BitstreamFormat format) {
-            ColorProfile c = new ColorProfile(HarmonyPINVOKE.GetColorProfileFromFormat((int)format), true);
-            return c;
+            ColorProfile ret = new ColorProfile(HarmonyPINVOKE.GetColorProfileFromFormat((int)format), true);
+            return ret;
         }
 
         /// <summary>
@@ -279,8 +279,8 @@ namespace JalteTor.Harmony {
         /// Each read builds a new wrapper object, so two reads never return the same instance.
         /// </summary>
         public static SWIGTYPE_p_google__protobuf__internal__DescriptorTable descriptor_table_KeyframeEasing_2eproto { get {
-      SWIGTYPE_p_google__protobuf__internal__DescriptorTable e = new SWIGTYPE_p_google__protobuf__internal__DescriptorTable(HarmonyPINVOKE.descriptor_table_KeyframeEasing_2eproto_get(), true);
-      return e;
+      SWIGTYPE_p_google__protobuf__internal__DescriptorTable ret = new SWIGTYPE_p_google__protobuf__internal__DescriptorTable(HarmonyPINVOKE.descriptor_table_KeyframeEasing_2eproto_get(), true);
+      return ret;
     }
      }
 
@@ -289,8 +289,8 @@ namespace JalteTor.Harmony {
         /// accepts any value.
         /// </summary>
         public static bool KeyframeEasing_IsValid(int value) {
-            bool c = HarmonyPINVOKE.KeyframeEasing_IsValid(value);
-            return c;
+            bool ret = HarmonyPINVOKE.KeyframeEasing_IsValid(value);
+            return ret;
         }
 
         /// <summary>
@@ -298,14 +298,14 @@ namespace JalteTor.Harmony {
         /// caching the value.
         /// </summary>
         public static KeyframeEasing KeyframeEasing_MIN { get {
-      KeyframeEasing c = (KeyframeEasing)HarmonyPINVOKE.KeyframeEasing_MIN_get();
-      return c;
+      KeyframeEasing ret = (KeyframeEasing)HarmonyPINVOKE.KeyframeEasing_MIN_get();
+      return ret;
     }
      }
 
         public static KeyframeEasing KeyframeEasing_MAX { get {
-      KeyframeEasing c = (KeyframeEasing)HarmonyPINVOKE.KeyframeEasing_MAX_get();
-      return c;
+      KeyframeEasing ret = (KeyframeEasing)HarmonyPINVOKE.KeyframeEasing_MAX_get();
+      return ret;
     }
      }
 
@@ -314,8 +314,8 @@ namespace JalteTor.Harmony {
         /// For example, a MAX of 3 gives 4.
         /// </summary>
         public static int KeyframeEasing_ARRAYSIZE { get {
-      int c = HarmonyPINVOKE.KeyframeEasing_ARRAYSIZE_get();
-      return c;
+      int ret = HarmonyPINVOKE.KeyframeEasing_ARRAYSIZE_get();
+      return ret;
     }
      }
 
@@ -333,8 +333,8 @@ namespace JalteTor.Harmony {
         /// Unlike the readonly fields above, this is fetched from the native side on each access.
         /// </summary>
         public static uint NULL_KEY { get {
-      uint c = HarmonyPINVOKE.NULL_KEY_get();
-      return c;
+      uint ret = HarmonyPINVOKE.NULL_KEY_get();
+      return ret;
     } } 
     }
 
