@@ -475,7 +475,7 @@ namespace Player.Controls
 			// each tick is 100,000 us. A 10,000,000 us clip then has 100 ticks, which at 8 px each
 			// is 800 px.
 			var stepUs = (double) ScrubberModel.TIMELINE_STEP_DURATIONS[m_Model.TimelineStepLevel];
-			var singleTickUs = stepUs / (double) m_Model.TimelineTickCountPerStep;
+			var singleTickUs = stepUs / m_Model.TimelineTickCountPerStep;
 			var target = m_Model.DurationUs / singleTickUs * m_Model.TimelineTickSize;
 			// The control is never narrower than the window, so the jump buttons can be placed
 			// anywhere across it. The slider itself stays at the exact timeline width.
@@ -505,7 +505,7 @@ namespace Player.Controls
 				return (0);
 			}
 
-			return (timeUs * Slider.ActualWidth / (double) m_Model.DurationUs);
+			return (timeUs * Slider.ActualWidth / m_Model.DurationUs);
 		}
 
 		private ulong ConvertOffsetToTime(double position)
